@@ -494,7 +494,7 @@ namespace SelroTro.Dokumenty
 
             // Only the Edit mode makes the dialog editable; any other value of trybd leaves the
             // fields read-only.
-            edycja = (trybd == FmDokumenty.TrybDokumentow.Edit) ? true : false; // tryb = edit ?
+            edycja = (trybd == FmDokumenty.TrybDokumentow.EDYCJA) ? true : false; // tryb = edit ?
             dok_id = obj.DokId; // numer dokumentu
             rodzaj = obj.Rodzaj;
 

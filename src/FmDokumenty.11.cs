@@ -43,17 +43,6 @@ namespace SelroTro.Dokumenty
 
         #region Enums        
 
-        private enum ZapytanieStrona
-        {
-            STRONA_FIRST,
-            STRONA_LAST,
-            STRONA_DOWN,
-            STRONA_UP,
-            KLAWISZ,
-            DATA,
-            ODSWIEZ,
-        }
-
         /// <summary>
         /// Members take implicit values 0, 1, 2… in declaration order. Inserting or reordering a
         /// member shifts every later value, so any code that maps these to grid column positions

@@ -37,7 +37,6 @@ using GALBEVIA.Common.Controls;
 
 namespace SelroTro.Dokumenty
 {
-    [Guid("9294F1FD-9E96-4EC1-8F97-F06FCDAE8EFB")]
     public partial class FmDokumenty : FmModulBazowy
     {
         private void tvDokumenty_DoubleClick(object sender, EventArgs e)

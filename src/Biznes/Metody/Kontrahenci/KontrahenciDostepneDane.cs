@@ -1,0 +1,9 @@
+namespace SelroTro.Biznes.Metody.Kontrahenci
+{
+	/// <summary>
+	/// FmDokumenty.5.cs imports it with using static and uses none of its members.
+	/// </summary>
+	public static class KontrahenciDostepneDane
+	{
+	}
+}

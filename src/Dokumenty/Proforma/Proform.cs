@@ -1,0 +1,8 @@
+using System;
+
+namespace SelroTro.Dokumenty.Proforma
+{
+	public enum Proform
+	{
+	}
+}

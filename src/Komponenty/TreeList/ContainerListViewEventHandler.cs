@@ -1,0 +1,4 @@
+namespace SelroTro.Komponenty.TreeList
+{
+	public delegate void ContainerListViewEventHandler(object sender, ContainerListViewEventArgs e);
+}

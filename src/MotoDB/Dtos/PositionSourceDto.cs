@@ -1,0 +1,8 @@
+using System;
+
+namespace SelroTro.MotoDB.Dtos
+{
+	public class PositionSourceDto
+	{
+	}
+}

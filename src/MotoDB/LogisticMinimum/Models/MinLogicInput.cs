@@ -1,0 +1,8 @@
+using System;
+
+namespace SelroTro.MotoDB.LogisticMinimum.Models
+{
+	public class MinLogicInput
+	{
+	}
+}

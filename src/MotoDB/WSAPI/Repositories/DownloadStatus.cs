@@ -1,0 +1,8 @@
+using System;
+
+namespace SelroTro.MotoDB.WSAPI.Repositories
+{
+	public enum DownloadStatus
+	{
+	}
+}

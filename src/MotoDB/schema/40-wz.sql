@@ -1,0 +1,6 @@
+-- WZ scanning: the quantity scanned for each line of a goods-issue document, and the user who saved it last.
+CREATE TABLE wz_pozycje_zeskanowane (
+	poz_id INTEGER PRIMARY KEY,
+	ilosc_zeskanowana NUMERIC NOT NULL DEFAULT 0,
+	uzyt_id INTEGER
+);

@@ -1,0 +1,201 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using SelroTro.MotoDB;
+using SelroTro.Zwrotnica;
+
+namespace SelroTro.ObiektyDanych
+{
+	/// <summary>
+	/// A warehouse document: WZ, reservation, PZ, return, MM, RW, ZT, WZD, shortages, stock-taking.
+	/// </summary>
+	public class CLDokumentMag : CLDokumentBase
+	{
+		/// <summary>
+		/// The route that stands for the customer's own pickup.
+		/// </summary>
+		public const string TrasaOdbiorOsobisty = "ODBIÓR OSOBISTY";
+
+		public CLDokumentMag(int filiaId) : base(filiaId)
+		{
+		}
+
+		public override bool MagSp => true;
+		public override string NazwaTabeli => "dokumenty_mag";
+		protected override string KolumnaId => "dokmag_id";
+
+		public string Docelowo { get; set; } = "";
+		public string DokSprzedazy { get; set; } = "N";
+		public string Trasa { get; set; } = "";
+		public string ExternalId { get; set; } = "";
+		public int NrMagazynu { get; set; } = 1;
+		public StatusWydania? StatusMagazynowy { get; set; }
+		public bool MaZwrot { get; set; }
+		public int IloscZlozonych { get; set; }
+		public int IloscOczekujacych { get; set; }
+		public bool CzyOdbiorOsobisty { get; set; }
+
+		#region Wczytanie
+
+		public static CLDokumentMag ZwrocDokumentMag(int dokId)
+		{
+			DataTable t = BazaDanych.Tabela(
+				"SELECT d.*, IFNULL(k.skrot, '') AS k_skrot FROM dokumenty_mag d LEFT JOIN kontrahenci k ON k.kontr_id = d.kontr_id WHERE d.dokmag_id = @dokId", new { dokId });
+			if (t.Rows.Count == 0)
+				return null;
+			DataRow w = t.Rows[0];
+			var dok = new CLDokumentMag(Convert.ToInt32(w["filia_id"]));
+			dok.Wypelnij(w);
+			dok.Docelowo = w["docelowo"].ToString();
+			dok.DokSprzedazy = w["dok_sprzedazy"].ToString();
+			dok.Trasa = w["trasa"].ToString();
+			dok.ExternalId = w["external_id"].ToString();
+			dok.NrMagazynu = Convert.ToInt32(w["nr_magazynu"]);
+			int status = Convert.ToInt32(w["status_magazynowy"]);
+			dok.StatusMagazynowy = status > 0 ? (StatusWydania?)status : null;
+			dok.MaZwrot = dok.SprawdzZnacznik(0x0100);
+			dok.AnalizujCzyOdbiorOsobisty();
+			return dok;
+		}
+
+		private static CLDokumentMag ZwrocPierwszy(string sql, object parametry)
+		{
+			object id = BazaDanych.Wartosc(sql, parametry);
+			return id == null || id is DBNull ? null : ZwrocDokumentMag(Convert.ToInt32(id));
+		}
+
+		/// <summary>
+		/// The warehouse document of a sales document (e.g. a delivery's PZ).
+		/// </summary>
+		public static CLDokumentMag ZwrocDokumentMagPowiazany(int dokspId)
+		{
+			return ZwrocPierwszy("SELECT dokmag_id FROM dokumenty_mag WHERE doksp_id = @dokspId AND status <> 'S' ORDER BY dokmag_id LIMIT 1", new { dokspId });
+		}
+
+		/// <summary>
+		/// The shortages document (C) made for the document dokId.
+		/// </summary>
+		public static CLDokumentMag ZwrocDokumentBrakow(int dokId)
+		{
+			return ZwrocPierwszy("SELECT dokmag_id FROM dokumenty_mag WHERE rodzaj = 'C' AND id_powiazanego = @dokId ORDER BY dokmag_id LIMIT 1", new { dokId });
+		}
+
+		/// <summary>
+		/// The PZ correction (PZK) made for the PZ dokId.
+		/// </summary>
+		public static CLDokumentMag ZaladujPzKDlaKorekty(int dokId)
+		{
+			return ZwrocPierwszy("SELECT dokmag_id FROM dokumenty_mag WHERE rodzaj = 'P' AND id_powiazanego = @dokId AND dokmag_id <> @dokId ORDER BY dokmag_id LIMIT 1", new { dokId });
+		}
+
+		/// <summary>
+		/// An MM's two halves: the PZ on the target warehouse and the WZ on the source one.
+		/// </summary>
+		public static void ZwrocDokumentyPzMWz_DlaMM(int dokId, out CLDokumentMag dokPZ, out CLDokumentMag dokWZ)
+		{
+			dokPZ = ZwrocPierwszy("SELECT dokmag_id FROM dokumenty_mag WHERE id_powiazanego = @dokId AND rodzaj = 'P' ORDER BY dokmag_id LIMIT 1", new { dokId });
+			dokWZ = ZwrocPierwszy("SELECT dokmag_id FROM dokumenty_mag WHERE id_powiazanego = @dokId AND rodzaj = 'W' ORDER BY dokmag_id LIMIT 1", new { dokId });
+		}
+
+		public Dictionary<string, string> ZwrocSlownikPoleWartosc()
+		{
+			var slownik = new Dictionary<string, string>();
+			DataTable t = BazaDanych.Tabela("SELECT * FROM dokumenty_mag WHERE dokmag_id = @DokId", new { DokId });
+			if (t.Rows.Count > 0)
+				foreach (DataColumn k in t.Columns)
+					slownik[k.ColumnName] = t.Rows[0][k].ToString();
+			return slownik;
+		}
+
+		#endregion
+
+		/// <summary>
+		/// A document whose route is the customer's own pickup.
+		/// </summary>
+		public void AnalizujCzyOdbiorOsobisty()
+		{
+			CzyOdbiorOsobisty = string.Equals(Trasa, TrasaOdbiorOsobisty, StringComparison.CurrentCultureIgnoreCase);
+		}
+
+		/// <summary>
+		/// Sets the route of the document dokId after its (new) contractor: his own pickup, or his town.
+		/// </summary>
+		public void UstawTrase(int kontrId, int dokId, bool odbiorOsobisty)
+		{
+			string trasa = odbiorOsobisty
+				? TrasaOdbiorOsobisty
+				: Convert.ToString(BazaDanych.Wartosc("SELECT f_miejscowosc FROM kontrahenci WHERE kontr_id = @kontrId", new { kontrId })) ?? "";
+			BazaDanych.Wykonaj("UPDATE dokumenty_mag SET trasa = @trasa WHERE dokmag_id = @dokId", new { trasa, dokId });
+			if (dokId == DokId)
+			{
+				Trasa = trasa;
+				AnalizujCzyOdbiorOsobisty();
+			}
+		}
+
+		/// <summary>
+		/// Closes an online shop reservation: it is realised (0x40) and leaves the open ones.
+		/// </summary>
+		public void ZamknijRezerwacjeInternetowa()
+		{
+			BazaDanych.Wykonaj("UPDATE dokumenty_mag SET status = 'W', znacznik = znacznik | 64 WHERE dokmag_id = @DokId AND rodzaj = 'X'", new { DokId });
+			Znacznik |= 0x40;
+		}
+
+		/// <summary>
+		/// Sends the WZ to the warehouse for issuing; false when the warehouse already handles it.
+		/// </summary>
+		public bool WydajNaMagazynie()
+		{
+			int zmienione = BazaDanych.Wykonaj(
+				"UPDATE dokumenty_mag SET status_magazynowy = 0 WHERE dokmag_id = @DokId AND status_magazynowy = -1", new { DokId });
+			if (zmienione == 0)
+				return false;
+			StatusMagazynowy = null;
+			return true;
+		}
+
+		/// <summary>
+		/// Issues the sales documents of a WZ's lines not yet invoiced: one for the lines to invoice (F) and one
+		/// for those to receipt (G), after the target of each line. Returns their numbers joined by ", ",
+		/// "BRAK" when there was nothing to invoice.
+		/// </summary>
+		public string WystawDokumentWZ(CLKontrahent kontrahent)
+		{
+			var numery = new List<string>();
+			foreach (string rodzaj in new[] { "F", "G" })
+			{
+				DataTable linie = BazaDanych.Tabela(
+					"SELECT poz_id FROM pozycje WHERE dokmag_id = @DokId AND doksp_id = 0 AND status <> 'S' AND (docelowo = @rodzaj OR (@rodzaj = 'F' AND docelowo NOT IN ('F', 'G')))",
+					new { DokId, rodzaj });
+				if (linie.Rows.Count == 0)
+					continue;
+				long dokspId = 0;
+				BazaDanych.WTransakcji(() =>
+				{
+					dokspId = BazaDanych.Wstaw(
+						"INSERT INTO dokumenty_sp (rodzaj, numer, status, kontr_id, filia_id, uzyt_id, nr_magazynu, data_wystawienia, data_wprowadzenia, kurs, nr_waluty, " +
+						"id_tabeli_kursu, skonto, nr_dok_powiazanego, nr_sposobu_platnosci) " +
+						"SELECT @rodzaj, '', 'Z', kontr_id, filia_id, @uzytId, nr_magazynu, @teraz, @teraz, kurs, nr_waluty, id_tabeli_kursu, @skonto, numer, @sposob " +
+						"FROM dokumenty_mag WHERE dokmag_id = @DokId",
+						new { rodzaj, uzytId = CLUzytkownik.Uzytkownik.Uzyt_id, teraz = ZWDokument.DataBazy(DateTime.Now), skonto = kontrahent?.Skonto ?? 0m,
+							sposob = kontrahent?.Nr_sposobu_platnosci ?? 0, DokId });
+					BazaDanych.Wykonaj(
+						"UPDATE pozycje SET doksp_id = @dokspId WHERE dokmag_id = @DokId AND doksp_id = 0 AND status <> 'S' " +
+						"AND (docelowo = @rodzaj OR (@rodzaj = 'F' AND docelowo NOT IN ('F', 'G')))",
+						new { dokspId, DokId, rodzaj });
+				});
+				CLDokumentSp dokument = CLDokumentSp.ZwrocDokumentSp((int)dokspId);
+				if (dokument.WystawDokumentSp(false, "", true, DateTime.MinValue, FiliaId, false) != 0)
+					numery.Add(dokument.Numer);
+			}
+			if (numery.Count == 0)
+				return "BRAK";
+			BazaDanych.Wykonaj("UPDATE dokumenty_mag SET dok_sprzedazy = 'R', nr_dok_powiazanego = @numery WHERE dokmag_id = @DokId",
+				new { numery = string.Join(", ", numery), DokId });
+			DokSprzedazy = "R";
+			return string.Join(", ", numery);
+		}
+	}
+}

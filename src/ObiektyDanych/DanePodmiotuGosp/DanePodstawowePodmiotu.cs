@@ -1,0 +1,7 @@
+namespace SelroTro.ObiektyDanych.DanePodmiotuGosp
+{
+	public class DanePodstawowePodmiotu
+	{
+		public string Nazwa { get; set; }
+	}
+}

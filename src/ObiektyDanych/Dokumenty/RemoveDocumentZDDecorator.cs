@@ -1,0 +1,8 @@
+using System;
+
+namespace SelroTro.ObiektyDanych.Dokumenty
+{
+	public class RemoveDocumentZDDecorator
+	{
+	}
+}

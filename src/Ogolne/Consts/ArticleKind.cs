@@ -1,0 +1,9 @@
+namespace SelroTro.Ogolne.Consts
+{
+	/// <summary>
+	/// The kind of an article on a document line.
+	/// </summary>
+	public enum ArticleKind
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace SelroTro.Ogolne.Models
+{
+	public class DocumentZDLinkedRegeneration
+	{
+	}
+}

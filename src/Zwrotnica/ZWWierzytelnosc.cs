@@ -1,0 +1,8 @@
+using System;
+
+namespace SelroTro.Zwrotnica
+{
+	public partial class ZWWierzytelnosc
+	{
+	}
+}
