@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using SelroTro.FormatkiOgolne;
 using SelroTro.ModulBazowy;
 using SelroTro.Komponenty.TreeList;
 using SelroTro.ObiektyDanych;

@@ -774,7 +774,7 @@ namespace SelroTro.Dokumenty
                 return;
 
             // Anything whose Rodzaj is not the invoice type is sent as a receipt number.
-            var type = Consts.DocumentType.FAKTURA.EqualsString(document.Rodzaj) ? DocumentKind.FA : DocumentKind.PR;
+            var type = Ogolne.Consts.DocumentType.FAKTURA.EqualsString(document.Rodzaj) ? DocumentKind.FA : DocumentKind.PR;
             // The order link is found through the related delivery note number; when that note has
             // no platform record, the invoice or receipt number is not sent.
             var externalData = new ZWIntegrations().GetDocumentNumbersWithWZNumber(new[] { relatedDocumentNumber }).FirstOrDefault();

@@ -783,7 +783,7 @@ public partial class FmDokumenty : FmModulBazowy
         tvDokumenty.DefaultItemHeight = 20;
         tvDokumenty.Dock = System.Windows.Forms.DockStyle.Fill;
         tvDokumenty.FilterStronicowanieObslugaWewnetrzna = false;
-        tvDokumenty.FilterTextBox = null;
+        tvDokumenty.FilterTextBox = ftBox;
         tvDokumenty.GridLineColor = System.Drawing.Color.Silver;
         tvDokumenty.GridLines = Komponenty.TreeList.GridLines.VerticalAndHorizontal;
         tvDokumenty.InactiveColors = false;

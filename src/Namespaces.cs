@@ -7,6 +7,7 @@ namespace Dokumenty.UI { }
 namespace GALBEVIA.Common.Controls { }
 namespace GALBEVIA.Integrations.BaseLinker.Common.Entities { }
 namespace GALBEVIA.Integrations.BaseLinker.Services.Service { }
+namespace GALBEVIA.Integrations.ExternalServices { }
 namespace GALBEVIA.Integrations.ExternalServices.Services { }
 namespace PBR.Common.Controls.ControlExtensions { }
 namespace PBR.Common.Controls.GenerujAutomatyczne { }
@@ -48,7 +49,6 @@ namespace SelroTro.Dokumenty.Repozytorium { }
 namespace SelroTro.Dokumenty.RezerwacjaOperacje { }
 namespace SelroTro.Dokumenty.Services { }
 namespace SelroTro.Dokumenty.Tree { }
-namespace SelroTro.Dokumenty.Wz.Formatki { }
 namespace SelroTro.DokumentyCntxt.Dokumenty.Models.MM { }
 namespace SelroTro.DokumentyCntxt.Dokumenty.Models.ZC { }
 namespace SelroTro.DokumentyCntxt.Dokumenty.Models.ZF { }
@@ -118,4 +118,5 @@ namespace SelroTro.ViewModels.Dokumenty { }
 namespace SelroTro.Wspolrzedne { }
 namespace SelroTro.WydrukFaktur { }
 namespace SelroTro.Zwrotnica.RaportyManager { }
+namespace SelroTro.Zwrotnica.ZAD_17.Nowa { }
 namespace UslugiZewnetrzne.ArIntegration { }

@@ -36,7 +36,7 @@ namespace SelroTro.ObiektyDanych
 			foreach (string linia in Linie(dok, true))
 				html.Append("<p>").Append(System.Net.WebUtility.HtmlEncode(linia)).Append("</p>");
 			html.Append("</body></html>");
-			var serwis = new global::GALBEVIA.Integrations.ExternalServices.Service.DocumentService();
+			var serwis = new GALBEVIA.Integrations.ExternalServices.Service.DocumentService();
 			serwis.SavePDFDocument(dok.DokId.ToString(), serwis.ConvertHtmlToPDF(html.ToString()));
 		}
 

@@ -9,7 +9,7 @@ using System.Text.RegularExpressions;
 using SelroTro.ObiektyDanych;
 using SelroTro.UslugiZewnetrzne;
 
-namespace GALBEVIA.Integrations.ExternalServices.Service
+namespace SelroTro.GALBEVIA.Integrations.ExternalServices.Service
 {
 	public class DocumentService
 	{

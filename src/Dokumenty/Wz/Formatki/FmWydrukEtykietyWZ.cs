@@ -7,7 +7,7 @@ using SelroTro.Ogolne.Dto.Dokument;
 using SelroTro.UslugiZewnetrzne;
 using SelroTro.Zwrotnica;
 
-namespace Dokumenty.Wz.Formatki
+namespace SelroTro.Dokumenty.Wz.Formatki
 {
 	/// <summary>
 	/// Prints address labels of a WZ: the label printer (the local setting "DrukarkaEtykiet"), the label's size in
