@@ -620,9 +620,9 @@ UstawDanePlatnosciPoczatkowe();
 	  /// Returns the purchase VAT procedure flags as "T" when the box is ticked and "N" when it is
 	  /// not.
 	  /// </summary>
-	  public DodatkoweProceduryVAT.DodatkoweProceduryVATDokumentZak ZwrocDodatkoweProceduryVATPz()
+	  public MotoCls.DodatkoweProceduryVAT.DodatkoweProceduryVATDokumentZak ZwrocDodatkoweProceduryVATPz()
 	  {
-		  var dodatkoweProceduryVATPz = new DodatkoweProceduryVAT.DodatkoweProceduryVATDokumentZak()
+		  var dodatkoweProceduryVATPz = new MotoCls.DodatkoweProceduryVAT.DodatkoweProceduryVATDokumentZak()
 		  {
 			  I_42 = chbI_42.Checked ? "T" : "N",
 			  I_63 = chbI_63.Checked ? "T" : "N"

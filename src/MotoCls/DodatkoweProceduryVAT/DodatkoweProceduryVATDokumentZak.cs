@@ -1,7 +1,3 @@
-// FmDokSzczegoly.4.cs names this type as DodatkoweProceduryVAT.DodatkoweProceduryVATDokumentZak from within
-// SelroTro.Dokumenty, where no using brings the namespace in by that short name: this alias does.
-global using DodatkoweProceduryVAT = SelroTro.MotoCls.DodatkoweProceduryVAT;
-
 namespace SelroTro.MotoCls.DodatkoweProceduryVAT
 {
 	/// <summary>
