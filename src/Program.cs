@@ -1,10 +1,12 @@
 using System;
 using System.Windows.Forms;
+using SelroTro.MotoDB;
+using SelroTro.ObiektyDanych;
 
 namespace SelroTro.Dokumenty
 {
     /// <summary>
-    /// The start of the documents module program.
+    /// The start of the documents module program: the database and the current user, then the module window.
     /// </summary>
     public static class Program
     {
@@ -13,6 +15,22 @@ namespace SelroTro.Dokumenty
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            if (!Przygotuj())
+                return;
+            Application.Run(new FmDokumenty(null));
+        }
+
+        /// <summary>
+        /// Opens the database (made from the schema on the first start) and reads the current user, whose login
+        /// is the local setting "Uzytkownik". False, with a message, when there is no such user.
+        /// </summary>
+        public static bool Przygotuj()
+        {
+            BazaDanych.Otworz().Dispose();
+            if (CLUzytkownik.Uzytkownik != null)
+                return true;
+            MessageBox.Show("Brak użytkownika \"" + CLConfig.OdczytajWartosc("Uzytkownik") + "\" w bazie " + BazaDanych.Sciezka + ".", "SelroTro", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return false;
         }
     }
 }

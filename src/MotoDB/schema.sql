@@ -380,6 +380,10 @@ CREATE TABLE dokumenty_sp (
 	pochodzenie_korekty TEXT NOT NULL DEFAULT '',
 	tytul_korekty_id INTEGER NOT NULL DEFAULT 0,
 	korekta_zbiorcza INTEGER NOT NULL DEFAULT 0,    -- 1: a collective correction (its lines correct several invoices)
+	zbiorcza_id INTEGER NOT NULL DEFAULT 0,         -- a correction gathered into a collective correction (@): its id
+	tytul_korekty TEXT NOT NULL DEFAULT '',
+	nr_faktora INTEGER NOT NULL DEFAULT 0,
+	pomijany_rotacja TEXT NOT NULL DEFAULT 'N',    -- T: left out of the turnover (rotation) reports
 	numer_ksef TEXT NOT NULL DEFAULT '',
 	url_ksef TEXT NOT NULL DEFAULT '',
 	nr_przewozowy TEXT NOT NULL DEFAULT '',
@@ -422,6 +426,9 @@ CREATE TABLE dokumenty_mag (
 	trasa TEXT NOT NULL DEFAULT '',
 	external_id TEXT NOT NULL DEFAULT '',
 	status_magazynowy INTEGER NOT NULL DEFAULT -1, -- StatusWydania of a WZ, -1 none
+	priorytet_id INTEGER NOT NULL DEFAULT -1,      -- WZ priority (priorytety_wz), -1 none
+	nr_zlecenia TEXT NOT NULL DEFAULT '',
+	aktualizacja_pz TEXT NOT NULL DEFAULT 'NNN',   -- PZ: three T/N flags; [1] base prices, [2] orders (T current, S special, N none)
 	nr_przewozowy TEXT NOT NULL DEFAULT '',
 	systemowy INTEGER NOT NULL DEFAULT 0
 );
@@ -456,13 +463,17 @@ CREATE TABLE pozycje (
 	poz_id_korygowanej INTEGER NOT NULL DEFAULT 0,
 	ilosc_przed_korekta NUMERIC NOT NULL DEFAULT 0,
 	cena_przed_korekta NUMERIC NOT NULL DEFAULT 0,
-	poz_id_zrodla INTEGER NOT NULL DEFAULT 0,      -- ZD/return: the line it was returned from
+	poz_id_zrodla INTEGER NOT NULL DEFAULT 0,      -- ZD/return: the line it was returned from; a sale: the delivery (PZ) line its goods come from
+	poz_id_nadrzednej INTEGER NOT NULL DEFAULT 0,  -- a deposit note line: the goods line it is the deposit of
 	uzyt_id INTEGER NOT NULL DEFAULT 0,
 	data_modyfikacji TEXT NOT NULL DEFAULT ''
 );
 CREATE INDEX pozycje_doksp ON pozycje (doksp_id);
 CREATE INDEX pozycje_dokmag ON pozycje (dokmag_id);
 CREATE INDEX pozycje_korygowanej ON pozycje (poz_id_korygowanej);
+
+-- Pending reservation lines (the reservations window's "pending" list) are rows of pozycje with doksp_id 0 and
+-- dokmag_id 0; sales' table oczekujace (oczek_id = their poz_id) keeps their reservation, status and date.
 
 -- The last number given in a series: kind, branch and year.
 CREATE TABLE numeracja (
@@ -543,9 +554,17 @@ CREATE TABLE wz_pozycje_zeskanowane (
 	uzyt_id INTEGER
 );
 
+-- A WZ marked as scanned on the warehouse terminal, by whom and when.
+CREATE TABLE wz_zeskanowane_terminal (
+	dokmag_id INTEGER PRIMARY KEY,
+	uzyt_id INTEGER NOT NULL,
+	data TEXT NOT NULL
+);
+
 -- Sales: cash registers and their KP/KW documents, payments of receivables, advances settled on invoices,
 -- orders to suppliers, customers' pending demand, reservations sent by e-mail, reasons for deleting WZ lines.
--- Proformas (Rodzaj '6') and reservations (Rodzaj 'X') are rows of the documents' header and line tables.
+-- Proformas (Rodzaj '6') and reservations (Rodzaj 'X') are rows of the documents' tables (dokumenty_sp,
+-- dokumenty_mag, pozycje; 30-dokumenty.sql).
 
 -- One register per branch; otwarta 'T' lets cash documents be issued, blokada is the amount blocked on it.
 CREATE TABLE kasy (
@@ -614,19 +633,23 @@ CREATE TABLE pozycje_zamowien (
 	nr_magazynu INTEGER NOT NULL
 );
 
--- Demand a reservation could not cover: status 'O' waits, 'Z' is on an order to the supplier.
+-- Demand a reservation could not cover (a pending line): the line itself is a row of pozycje with doksp_id 0
+-- and dokmag_id 0 (article, customer, quantity, price, warehouse, remarks); oczek_id is that row's poz_id.
+-- dokmag_id is the reservation it came with; status 'O' waits, 'Z' is on an order to the supplier.
 CREATE TABLE oczekujace (
-	oczek_id INTEGER PRIMARY KEY AUTOINCREMENT,
-	art_id INTEGER NOT NULL,
-	kontr_id INTEGER NOT NULL,
+	oczek_id INTEGER PRIMARY KEY,
 	dokmag_id INTEGER NOT NULL DEFAULT 0,
-	nr_magazynu INTEGER NOT NULL,
-	ilosc NUMERIC NOT NULL,
-	uzyt_id INTEGER NOT NULL,
-	uwagi TEXT NOT NULL DEFAULT '',
 	status TEXT NOT NULL DEFAULT 'O',
 	data_wprowadzenia TEXT NOT NULL
 );
+CREATE INDEX oczekujace_dokmag ON oczekujace (dokmag_id);
+CREATE TRIGGER pozycje_oczekujace_usun AFTER DELETE ON pozycje
+BEGIN
+	DELETE FROM oczekujace WHERE oczek_id = OLD.poz_id;
+END;
+
+-- The article of the transport cost line that ZWSprzedaz.DopiszKosztTransportu adds to a sales document.
+INSERT INTO artykuly (art_id, prefiks, indeks, nazwa, rodzaj) VALUES (0, 'USL', 'TRANSPORT', 'Koszt transportu', 'U');
 
 CREATE TABLE rezerwacje_wyslane (
 	dokmag_id INTEGER PRIMARY KEY,

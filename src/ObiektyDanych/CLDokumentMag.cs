@@ -35,6 +35,20 @@ namespace SelroTro.ObiektyDanych
 		public int IloscZlozonych { get; set; }
 		public int IloscOczekujacych { get; set; }
 		public bool CzyOdbiorOsobisty { get; set; }
+		/// <summary>
+		/// The WZ's priority (priorytety_wz), -1 none.
+		/// </summary>
+		public int PriorytetId { get; set; } = -1;
+		public string NrZlecenia { get; set; } = "";
+		/// <summary>
+		/// A PZ's three T/N update flags: [1] base prices, [2] orders (T current, S special, N none).
+		/// </summary>
+		public string AktualizacjaPZ { get; set; } = "NNN";
+
+		/// <summary>
+		/// The route shown for the document: the customer's own pickup or its route.
+		/// </summary>
+		public string TrasaOdbior => CzyOdbiorOsobisty ? TrasaOdbiorOsobisty : Trasa;
 
 		#region Wczytanie
 
@@ -55,6 +69,9 @@ namespace SelroTro.ObiektyDanych
 			int status = Convert.ToInt32(w["status_magazynowy"]);
 			dok.StatusMagazynowy = status > 0 ? (StatusWydania?)status : null;
 			dok.MaZwrot = dok.SprawdzZnacznik(0x0100);
+			dok.PriorytetId = Convert.ToInt32(w["priorytet_id"]);
+			dok.NrZlecenia = w["nr_zlecenia"].ToString();
+			dok.AktualizacjaPZ = w["aktualizacja_pz"].ToString();
 			dok.AnalizujCzyOdbiorOsobisty();
 			return dok;
 		}

@@ -34,6 +34,13 @@ namespace SelroTro.ObiektyDanych
 		public string PochodzenieKorekty { get; set; } = "";
 		public int TytulKorektyId { get; set; }
 		public string NumerKsef { get; set; } = "";
+		public int NrFaktora { get; set; }
+		public string PomijanyRotacja { get; set; } = "N";
+		public string TytulKorekty { get; set; } = "";
+		/// <summary>
+		/// The collective correction (@) this correction was gathered into, 0 none.
+		/// </summary>
+		public int ZbiorczaId { get; set; }
 		public bool MaKorekty { get; set; }
 		public bool FakturaParagonowa { get; set; }
 		public bool MaBraki { get; set; }
@@ -64,6 +71,10 @@ namespace SelroTro.ObiektyDanych
 			dok.PochodzenieKorekty = w["pochodzenie_korekty"].ToString();
 			dok.TytulKorektyId = Convert.ToInt32(w["tytul_korekty_id"]);
 			dok.NumerKsef = w["numer_ksef"].ToString();
+			dok.NrFaktora = Convert.ToInt32(w["nr_faktora"]);
+			dok.PomijanyRotacja = w["pomijany_rotacja"].ToString();
+			dok.TytulKorekty = w["tytul_korekty"].ToString();
+			dok.ZbiorczaId = Convert.ToInt32(w["zbiorcza_id"]);
 			dok.MaKorekty = dok.SprawdzZnacznik(0x0001);
 			dok.FakturaParagonowa = dok.SprawdzZnacznik(0x0002);
 			dok.MaBraki = dok.SprawdzZnacznik(0x0004);
@@ -155,7 +166,26 @@ namespace SelroTro.ObiektyDanych
 			EdycjaId = 0;
 			if (wydruk == "Z")
 				WydrukujDokument(oryginal, podglad, drukPdf);
+			if (wydruk == "F" && Rodzaj == "G")
+				Fiskalizuj();
 			return DokId;
+		}
+
+		/// <summary>
+		/// Hands the issued receipt (its number and lines) to the fiscal printer and marks it fiscalised.
+		/// </summary>
+		private void Fiskalizuj()
+		{
+			var xml = new System.Xml.Linq.XElement("paragon", new System.Xml.Linq.XAttribute("numer", Numer),
+				new ZWDokument().ZaladujPozycjeDokumentu(DokId, Rodzaj, "N").Rows.Cast<DataRow>().Select(w => new System.Xml.Linq.XElement("pozycja",
+					new System.Xml.Linq.XAttribute("nazwa", w["zmieniona_nazwa"] is DBNull ? w["nazwa"] : w["zmieniona_nazwa"]),
+					new System.Xml.Linq.XAttribute("ilosc", ZWDokument.Dec(w["ilosc"]).ToString(CultureInfo.InvariantCulture)),
+					new System.Xml.Linq.XAttribute("cena", ZWDokument.Dec(w["cena"]).ToString(CultureInfo.InvariantCulture)),
+					new System.Xml.Linq.XAttribute("vat", ZWDokument.Dec(w["procent_vat"]).ToString(CultureInfo.InvariantCulture)))),
+				new System.Xml.Linq.XElement("suma", (Netto + Vat).ToString(CultureInfo.InvariantCulture)));
+			new Infoxin.XML_Drukarka_Fiskalna.DrukarkaFiskalna().DrukujParagon(xml.ToString());
+			BazaDanych.Wykonaj("UPDATE dokumenty_sp SET zafiskalizowany = 'T' WHERE doksp_id = @DokId", new { DokId });
+			Zafiskalizowany = "T";
 		}
 
 		/// <summary>
@@ -349,7 +379,25 @@ namespace SelroTro.ObiektyDanych
 			return true;
 		}
 
+		/// <summary>
+		/// Issues the delivery correction in preparation and prints it.
+		/// </summary>
+		public bool WystawKorekteDostawy()
+		{
+			LokalizacjaZwroty[] zwroty;
+			return WystawKorekte(out zwroty, false);
+		}
+
 		#endregion
+
+		/// <summary>
+		/// Stores the document's remarks.
+		/// </summary>
+		public void ZapiszUwagi(string uwagi)
+		{
+			BazaDanych.Wykonaj("UPDATE dokumenty_sp SET uwagi = @uwagi WHERE doksp_id = @DokId", new { uwagi = uwagi ?? "", DokId });
+			Uwagi = uwagi ?? "";
+		}
 
 		#region Nowe dokumenty
 

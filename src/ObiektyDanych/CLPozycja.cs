@@ -120,7 +120,7 @@ namespace SelroTro.ObiektyDanych
 		}
 
 		/// <summary>
-		/// The line poz_id, null when there is none.
+		/// The line poz_id (also a pending reservation line), null when there is none.
 		/// </summary>
 		public static CLPozycja ZaladujPozycje(int pozId)
 		{

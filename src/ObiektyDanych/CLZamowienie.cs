@@ -54,9 +54,9 @@ namespace SelroTro.ObiektyDanych
 		public static DataTable ZwrocListeOczekujacychDoZamowienia()
 		{
 			return BazaDanych.Tabela(
-				"SELECT o.oczek_id, o.art_id, o.ilosc, o.uzyt_id, a.id_dostawcy_wiodacego, k.skrot, a.il_sprzedazna AS ilosc_sprzedazna, " +
-				"(SELECT IFNULL(AVG(s.cena_zakupu_fifo), 0) FROM stany s WHERE s.art_id=o.art_id) AS cena_zakupu_srednia " +
-				"FROM oczekujace o JOIN artykuly a ON a.art_id=o.art_id JOIN kontrahenci k ON k.kontr_id=a.id_dostawcy_wiodacego " +
+				"SELECT o.oczek_id, p.art_id, p.ilosc, p.uzyt_id, a.id_dostawcy_wiodacego, k.skrot, a.il_sprzedazna AS ilosc_sprzedazna, " +
+				"(SELECT IFNULL(AVG(s.cena_zakupu_fifo), 0) FROM stany s WHERE s.art_id=p.art_id) AS cena_zakupu_srednia " +
+				"FROM oczekujace o JOIN pozycje p ON p.poz_id=o.oczek_id JOIN artykuly a ON a.art_id=p.art_id JOIN kontrahenci k ON k.kontr_id=a.id_dostawcy_wiodacego " +
 				"WHERE o.status='O' ORDER BY k.skrot, o.oczek_id");
 		}
 	}

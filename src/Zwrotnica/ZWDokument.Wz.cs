@@ -45,6 +45,23 @@ namespace SelroTro.Zwrotnica
 		}
 
 		/// <summary>
+		/// Whether the WZ was marked as scanned on the warehouse terminal.
+		/// </summary>
+		public bool SprawdzCzySkanowany(int dokId)
+		{
+			return Convert.ToInt32(BazaDanych.Wartosc("SELECT COUNT(*) FROM wz_zeskanowane_terminal WHERE dokmag_id = @dokId", new { dokId })) > 0;
+		}
+
+		/// <summary>
+		/// Marks the WZ as scanned on the warehouse terminal by the user.
+		/// </summary>
+		public void OznaczWzJakoZeskanowany(int dokId, int uzytId)
+		{
+			BazaDanych.Wykonaj("INSERT OR REPLACE INTO wz_zeskanowane_terminal (dokmag_id, uzyt_id, data) VALUES (@dokId, @uzytId, @data)",
+				new { dokId, uzytId, data = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") });
+		}
+
+		/// <summary>
 		/// Saves the warehouse issue status (StatusWydania) of a WZ.
 		/// </summary>
 		public void UstawStatusMagazynowyWz(int dokId, int status)

@@ -4,8 +4,11 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Text;
+using SelroTro.MotoCls;
 using SelroTro.MotoDB;
+using SelroTro.MotoDB.WSAPI.Repositories;
 using SelroTro.ObiektyDanych;
+using SelroTro.UslugiZewnetrzne;
 using SelroTro.Ogolne.Abstractions.Uzytkownik;
 
 namespace SelroTro.Zwrotnica
@@ -367,13 +370,15 @@ namespace SelroTro.Zwrotnica
 			"LEFT JOIN uzytkownicy u ON u.uzyt_id = p.uzyt_id";
 
 		/// <summary>
-		/// The lines of a document of the kind rodzaj (its first letter; "|A" may follow). dokSprzedazy "N" leaves out
-		/// the deleted lines.
+		/// The lines of a document of the kind rodzaj (its first letter; "|A" may follow); of a collective correction
+		/// ("@"), the lines of the corrections gathered into it. dokSprzedazy "N" leaves out the deleted lines.
 		/// </summary>
 		public DataTable ZaladujPozycjeDokumentu(int dokId, string rodzaj, string dokSprzedazy)
 		{
-			string kolumna = CLDokumentBase.JestMagazynowy((rodzaj ?? "").Split('|')[0]) ? "p.dokmag_id" : "p.doksp_id";
-			return BazaDanych.Tabela(SelectPozycji + " WHERE " + kolumna + " = @dokId" + (dokSprzedazy == "N" ? " AND p.status <> 'S'" : "") + " ORDER BY p.poz_id",
+			string kolumna = CLDokumentBase.JestMagazynowy((rodzaj ?? "").Split('|')[0]) ? "p.dokmag_id = @dokId" : "p.doksp_id = @dokId";
+			if ((rodzaj ?? "").StartsWith("@"))
+				kolumna = "p.doksp_id IN (SELECT doksp_id FROM dokumenty_sp WHERE zbiorcza_id = @dokId)";
+			return BazaDanych.Tabela(SelectPozycji + " WHERE " + kolumna + (dokSprzedazy == "N" ? " AND p.status <> 'S'" : "") + " ORDER BY p.poz_id",
 				new { dokId });
 		}
 
@@ -391,6 +396,21 @@ namespace SelroTro.Zwrotnica
 			obliczenia.WykonajObliczenia();
 			BazaDanych.Wykonaj("UPDATE dokumenty_sp SET netto = @netto, vat = @vat WHERE doksp_id = @dokspId",
 				new { netto = obliczenia.WartoscNettoSuma, vat = obliczenia.WartoscVatSuma, dokspId });
+		}
+
+		/// <summary>
+		/// Recomputes the net and VAT of a warehouse document from its lines.
+		/// </summary>
+		internal static void PrzeliczSumyDokumentuMag(int dokmagId)
+		{
+			CLDokumentMag dok = CLDokumentMag.ZwrocDokumentMag(dokmagId);
+			var pozycje = new Dictionary<int, Obliczenia.CLPozycjaObl>();
+			foreach (DataRow w in new ZWDokument().ZaladujPozycjeDokumentu(dokmagId, dok.Rodzaj, "N").Rows)
+				pozycje[Convert.ToInt32(w["poz_id"])] = new Obliczenia.CLPozycjaObl(Dec(w["cena"]), Dec(w["ilosc"]), Dec(w["procent_vat"]), "N", 0, 0, 0, false, false);
+			var obliczenia = new Obliczenia.CLObliczenia(pozycje, dok.Kurs, false, 'N', false);
+			obliczenia.WykonajObliczenia();
+			BazaDanych.Wykonaj("UPDATE dokumenty_mag SET netto = @netto, vat = @vat WHERE dokmag_id = @dokmagId",
+				new { netto = obliczenia.WartoscNettoSuma, vat = obliczenia.WartoscVatSuma, dokmagId });
 		}
 
 		/// <summary>
@@ -514,6 +534,436 @@ namespace SelroTro.Zwrotnica
 				w["poz_id"], w["art_id"], w["poz_id_zrodla"], w["dokmag_id"], w["doksp_id"], w["nr_magazynu_poz"], Pole(w["nazwa"]), Pole(w["prefiks"]), Pole(w["indeks"]),
 				decimal.ToInt32(Dec(w["ilosc"])), w["cena_zrodla"] is DBNull ? "" : Tekst(Dec(w["cena_zrodla"])), Pole(w["uwagi"]), Tekst(Dec(w["kurs"])), Pole(w["waluta"]),
 				Pole(w["nr_fakt_dostawcy"]), Pole(w["numer_pz"]))).ToList();
+		}
+
+		#endregion
+
+		#region Edycja nagłówka
+
+		/// <summary>
+		/// Stores what the details window changes on a sales/purchase document. On an issued document the discount
+		/// and the transaction date stay, and the payment method changes only with zmianaSposobuPlatnosci; an invoice
+		/// made for a receipt keeps the receipt's method. An empty date or a 0 title keeps the stored one.
+		/// Returns -1 when there is no such document, 0 when it is cancelled or another user holds it, else 1.
+		/// </summary>
+		public int EdytujDokumentSp(int dokId, decimal skonto, int nrSposobuPlatnosci, DateTime terminPlatnosci, string uwagi, char drukowanieUwag, int uzytId,
+			int nrFaktora, int tytulKorektyId, string nrFaktDostawcy, DateTime dataTransakcji, char pomijanyRotacja, string tytulKorekty, string pochodzenieKorekty,
+			bool zmianaSposobuPlatnosci, bool fakturaParagonowa)
+		{
+			DataTable t = BazaDanych.Tabela("SELECT status, edycja_id FROM dokumenty_sp WHERE doksp_id = @dokId", new { dokId });
+			if (t.Rows.Count == 0)
+				return -1;
+			int edycja = Convert.ToInt32(t.Rows[0]["edycja_id"]);
+			if (t.Rows[0]["status"].ToString() == "S" || (edycja != 0 && edycja != uzytId))
+				return 0;
+			object termin = terminPlatnosci > DateTime.MinValue ? DataBazy(terminPlatnosci) : null;
+			object transakcja = dataTransakcji > DateTime.MinValue ? DataBazy(dataTransakcji) : null;
+			BazaDanych.WTransakcji(() =>
+			{
+				BazaDanych.Wykonaj(
+					"UPDATE dokumenty_sp SET uwagi = @uwagi, drukowanie_uwag = @druk, nr_faktora = @nrFaktora, pomijany_rotacja = @pomijany, " +
+					"nr_fakt_dostawcy = @nrFaktDostawcy, tytul_korekty = @tytulKorekty, pochodzenie_korekty = @pochodzenieKorekty, " +
+					"tytul_korekty_id = CASE WHEN @tytulKorektyId > 0 THEN @tytulKorektyId ELSE tytul_korekty_id END, " +
+					"termin_platnosci = IFNULL(@termin, termin_platnosci), " +
+					"skonto = CASE WHEN status IN ('Z', 'P') THEN @skonto ELSE skonto END, " +
+					"data_transakcji = CASE WHEN status IN ('Z', 'P') THEN IFNULL(@transakcja, data_transakcji) ELSE data_transakcji END, " +
+					"nr_sposobu_platnosci = CASE WHEN @nrSposobu > 0 AND @paragonowa = 0 AND (status IN ('Z', 'P') OR @zmiana = 1) THEN @nrSposobu ELSE nr_sposobu_platnosci END " +
+					"WHERE doksp_id = @dokId",
+					new
+					{
+						uwagi = uwagi ?? "", druk = drukowanieUwag.ToString(), nrFaktora, pomijany = pomijanyRotacja.ToString(), nrFaktDostawcy = nrFaktDostawcy ?? "",
+						tytulKorekty = tytulKorekty ?? "", pochodzenieKorekty = pochodzenieKorekty ?? "", tytulKorektyId, termin, skonto, transakcja,
+						nrSposobu = nrSposobuPlatnosci, paragonowa = fakturaParagonowa ? 1 : 0, zmiana = zmianaSposobuPlatnosci ? 1 : 0, dokId
+					});
+				if (termin != null)
+					BazaDanych.Wykonaj("UPDATE wierzytelnosci SET termin_platnosci = @termin WHERE doksp_id = @dokId AND status <> 'T'", new { termin, dokId });
+			});
+			return 1;
+		}
+
+		/// <summary>
+		/// Stores what the details window changes on a warehouse document. "B" (or 'B', -1) keeps a value: docelowo
+		/// the target (F, G, M, N, 5), docelowoPozycji 'T' gives the target to its lines not invoiced yet,
+		/// oznaczMail "T" marks a reservation sent by mail, zamknij "T" marks it realised, priorytetId the WZ priority.
+		/// </summary>
+		public bool EdytujDokumentWZ(int dokId, string uwagi, char drukowanieUwag, int uzytId, string docelowo, char docelowoPozycji, string oznaczMail, string zamknij, int priorytetId)
+		{
+			int zmienione = 0;
+			BazaDanych.WTransakcji(() =>
+			{
+				zmienione = BazaDanych.Wykonaj(
+					"UPDATE dokumenty_mag SET uwagi = @uwagi, drukowanie_uwag = @druk, docelowo = CASE WHEN @docelowo = 'B' THEN docelowo ELSE @docelowo END, " +
+					"priorytet_id = CASE WHEN @priorytetId = -1 THEN priorytet_id ELSE @priorytetId END, " +
+					"znacznik = CASE WHEN @zamknij = 'T' THEN znacznik | 64 ELSE znacznik END WHERE dokmag_id = @dokId AND status <> 'S'",
+					new { uwagi = uwagi ?? "", druk = drukowanieUwag.ToString(), docelowo = docelowo ?? "B", priorytetId, zamknij, dokId });
+				if (zmienione == 0)
+					return;
+				if (docelowoPozycji == 'T' && docelowo != "B")
+					BazaDanych.Wykonaj("UPDATE pozycje SET docelowo = @docelowo, uzyt_id = @uzytId WHERE dokmag_id = @dokId AND doksp_id = 0 AND status <> 'S'",
+						new { docelowo, uzytId, dokId });
+				if (oznaczMail == "T")
+					new ZWSprzedaz().OznaczRezerwacjaWyslanaMailem(dokId);
+			});
+			return zmienione > 0;
+		}
+
+		/// <summary>
+		/// As the other EdytujDokumentWZ, and the WZ's route becomes the customer's own pickup (odbiorOsobisty) or
+		/// his town.
+		/// </summary>
+		public bool EdytujDokumentWZ(int dokId, string uwagi, char drukowanieUwag, int uzytId, string docelowo, char docelowoPozycji, string oznaczMail, bool odbiorOsobisty,
+			string zamknij, int priorytetId)
+		{
+			bool zapisano = false;
+			BazaDanych.WTransakcji(() =>
+			{
+				zapisano = EdytujDokumentWZ(dokId, uwagi, drukowanieUwag, uzytId, docelowo, docelowoPozycji, oznaczMail, zamknij, priorytetId);
+				if (zapisano)
+				{
+					CLDokumentMag wz = CLDokumentMag.ZwrocDokumentMag(dokId);
+					if (wz.CzyOdbiorOsobisty != odbiorOsobisty)
+						wz.UstawTrase(wz.KontrId, dokId, odbiorOsobisty);
+				}
+			});
+			return zapisano;
+		}
+
+		/// <summary>
+		/// Stores a PZ's remarks and its delivery's payment, supplier's invoice number and transaction date.
+		/// </summary>
+		public bool EdytujDokumentPZ(int dokmagId, int nrSposobuPlatnosci, DateTime terminPlatnosci, string uwagi, char drukowanieUwag, string nrFaktDostawcy,
+			DateTime dataTransakcji, int uzytId)
+		{
+			int zmienione = 0;
+			BazaDanych.WTransakcji(() =>
+			{
+				zmienione = BazaDanych.Wykonaj("UPDATE dokumenty_mag SET uwagi = @uwagi, drukowanie_uwag = @druk WHERE dokmag_id = @dokmagId",
+					new { uwagi = uwagi ?? "", druk = drukowanieUwag.ToString(), dokmagId });
+				BazaDanych.Wykonaj(
+					"UPDATE dokumenty_sp SET nr_sposobu_platnosci = CASE WHEN @nrSposobu > 0 THEN @nrSposobu ELSE nr_sposobu_platnosci END, " +
+					"termin_platnosci = IFNULL(@termin, termin_platnosci), nr_fakt_dostawcy = @nrFaktDostawcy, data_transakcji = IFNULL(@transakcja, data_transakcji) " +
+					"WHERE doksp_id = (SELECT doksp_id FROM dokumenty_mag WHERE dokmag_id = @dokmagId) AND doksp_id <> 0",
+					new
+					{
+						nrSposobu = nrSposobuPlatnosci, termin = terminPlatnosci > DateTime.MinValue ? DataBazy(terminPlatnosci) : null, nrFaktDostawcy = nrFaktDostawcy ?? "",
+						transakcja = dataTransakcji > DateTime.MinValue ? DataBazy(dataTransakcji) : null, dokmagId
+					});
+			});
+			return zmienione > 0;
+		}
+
+		/// <summary>
+		/// Stores a collective correction's remarks.
+		/// </summary>
+		public bool EdytujDokumentKorektaZbiorcza(int dokId, string uwagi, char drukowanieUwag, int uzytId)
+		{
+			return BazaDanych.Wykonaj("UPDATE dokumenty_sp SET uwagi = @uwagi, drukowanie_uwag = @druk WHERE doksp_id = @dokId AND rodzaj = '@'",
+				new { uwagi = uwagi ?? "", druk = drukowanieUwag.ToString(), dokId }) > 0;
+		}
+
+		/// <summary>
+		/// Stores the waybill number on a sales document that has no receivable.
+		/// </summary>
+		public bool AktualizujNumerPrzewozowy(int dokspId, string numer)
+		{
+			return BazaDanych.Wykonaj("UPDATE dokumenty_sp SET nr_przewozowy = @numer WHERE doksp_id = @dokspId", new { numer = numer ?? "", dokspId }) > 0;
+		}
+
+		/// <summary>
+		/// Stores the KSeF number of a sales/purchase document.
+		/// </summary>
+		public bool ZapiszNumerKsefNaDoksp(int dokspId, string numerKsef)
+		{
+			return BazaDanych.Wykonaj("UPDATE dokumenty_sp SET numer_ksef = @numerKsef WHERE doksp_id = @dokspId", new { numerKsef = numerKsef ?? "", dokspId }) > 0;
+		}
+
+		/// <summary>
+		/// Where the document's e-invoice can be seen in KSeF, "" when it has no KSeF number.
+		/// </summary>
+		public string ZwrocUrlFaKsef(int dokspId)
+		{
+			string numer = Convert.ToString(BazaDanych.Wartosc("SELECT numer_ksef FROM dokumenty_sp WHERE doksp_id = @dokspId", new { dokspId })) ?? "";
+			return numer == "" ? "" : KsefSerwis.AdresFaktury(numer);
+		}
+
+		/// <summary>
+		/// The annotations chosen for a sales (sp) or warehouse document, in their order.
+		/// </summary>
+		public DataTable ZaladujAdnotacjeDokumentu(int dokId, bool sp)
+		{
+			return BazaDanych.Tabela(
+				"SELECT a.* FROM dokumenty_adnotacje d JOIN adnotacje a ON a.adn_id = d.adn_id WHERE d.dok_id = @dokId AND d.rodzaj = @rodzaj ORDER BY d.rowid",
+				new { dokId, rodzaj = sp ? "S" : "M" });
+		}
+
+		/// <summary>
+		/// Replaces the annotations of a sales (sp) or warehouse document by these, in this order.
+		/// </summary>
+		public bool ZapiszAdnotacjeDokumentu(int dokId, bool sp, int[] adnIds)
+		{
+			string rodzaj = sp ? "S" : "M";
+			BazaDanych.WTransakcji(() =>
+			{
+				BazaDanych.Wykonaj("DELETE FROM dokumenty_adnotacje WHERE dok_id = @dokId AND rodzaj = @rodzaj", new { dokId, rodzaj });
+				foreach (int adnId in adnIds.Distinct())
+					BazaDanych.Wykonaj("INSERT INTO dokumenty_adnotacje (dok_id, rodzaj, adn_id) VALUES (@dokId, @rodzaj, @adnId)", new { dokId, rodzaj, adnId });
+			});
+			return true;
+		}
+
+		/// <summary>
+		/// Whether a line of the sales (sp) or warehouse document holds an article sold on invoice only.
+		/// </summary>
+		public bool CheckIfOnlyOnInvoice(int dokId, bool sp)
+		{
+			return Convert.ToInt64(BazaDanych.Wartosc(
+				"SELECT COUNT(*) FROM pozycje WHERE " + (sp ? "doksp_id" : "dokmag_id") + " = @dokId AND status <> 'S' AND tylko_faktura = 'T'", new { dokId })) > 0;
+		}
+
+		/// <summary>
+		/// Releases the document from editing: held by uzytId, or by anyone when 0; zKontrahentem also releases
+		/// its contractor.
+		/// </summary>
+		public bool ZwolnijDokumentDoEdycji(int dokId, string rodzaj, bool zKontrahentem, int uzytId)
+		{
+			bool mag = CLDokumentBase.JestMagazynowy(rodzaj);
+			string tabela = mag ? "dokumenty_mag" : "dokumenty_sp", kolumna = mag ? "dokmag_id" : "doksp_id";
+			int zmienione = BazaDanych.Wykonaj("UPDATE " + tabela + " SET edycja_id = 0 WHERE " + kolumna + " = @dokId AND (@uzytId = 0 OR edycja_id = @uzytId)", new { dokId, uzytId });
+			if (zKontrahentem)
+			{
+				object kontrId = BazaDanych.Wartosc("SELECT kontr_id FROM " + tabela + " WHERE " + kolumna + " = @dokId", new { dokId });
+				if (kontrId != null)
+					new ZWKontrahent().ZwolnijKontrahentaDoEdycji(Convert.ToInt32(kontrId));
+			}
+			return zmienione > 0;
+		}
+
+		#endregion
+
+		#region Pobrania dokumentów dostawców
+
+		/// <summary>
+		/// The state of the supplier's online document fetched for the document (rodzaj F invoice, W its WZ); null
+		/// when none was fetched.
+		/// </summary>
+		public DownloadStatusInfo GetDownloadStatusInfo(int dokId, string rodzaj)
+		{
+			DataTable t = BazaDanych.Tabela("SELECT status, data FROM dokumenty_pobrania WHERE dok_id = @dokId AND rodzaj = @rodzaj", new { dokId, rodzaj });
+			if (t.Rows.Count == 0)
+				return null;
+			return new DownloadStatusInfo { Status = (DownloadStatus)Convert.ToInt32(t.Rows[0]["status"]), Date = Data(t.Rows[0]["data"]) };
+		}
+
+		/// <summary>
+		/// Forgets the fetch of the supplier's document, so that it is fetched again.
+		/// </summary>
+		public bool RemoveDownloadInfo(int dokId, string rodzaj)
+		{
+			return BazaDanych.Wykonaj("DELETE FROM dokumenty_pobrania WHERE dok_id = @dokId AND rodzaj = @rodzaj", new { dokId, rodzaj }) > 0;
+		}
+
+		#endregion
+
+		#region Proformy, WZ
+
+		/// <summary>
+		/// Stores a proforma's remarks, discount and contractor, and its sums.
+		/// </summary>
+		public bool ZapiszProforme(int dokspId, string uwagi, string drukowanieUwag, decimal skonto, int uzytId, int kontrId)
+		{
+			int zmienione = 0;
+			BazaDanych.WTransakcji(() =>
+			{
+				zmienione = BazaDanych.Wykonaj(
+					"UPDATE dokumenty_sp SET uwagi = @uwagi, drukowanie_uwag = @drukowanieUwag, skonto = @skonto, kontr_id = @kontrId, edycja_id = 0 WHERE doksp_id = @dokspId AND rodzaj = '6'",
+					new { uwagi = uwagi ?? "", drukowanieUwag, skonto, kontrId, dokspId });
+				if (zmienione == 0)
+					return;
+				BazaDanych.Wykonaj("UPDATE pozycje SET kontr_id = @kontrId WHERE doksp_id = @dokspId", new { kontrId, dokspId });
+				PrzeliczSumyDokumentuSp(dokspId);
+			});
+			return zmienione > 0;
+		}
+
+		/// <summary>
+		/// Deletes a proforma with its lines.
+		/// </summary>
+		public bool SkasujProformePlus(int dokspId, int uzytId)
+		{
+			int usuniete = 0;
+			BazaDanych.WTransakcji(() =>
+			{
+				usuniete = BazaDanych.Wykonaj("DELETE FROM dokumenty_sp WHERE doksp_id = @dokspId AND rodzaj = '6'", new { dokspId });
+				if (usuniete > 0)
+					BazaDanych.Wykonaj("DELETE FROM pozycje WHERE doksp_id = @dokspId AND dokmag_id = 0", new { dokspId });
+			});
+			return usuniete > 0;
+		}
+
+		/// <summary>
+		/// Prices the WZ's lines (not invoiced, not at a fixed price) anew for the contractor: the retail price in
+		/// the WZ's currency less his discount. False when the WZ is invoiced or missing.
+		/// </summary>
+		public bool PrzeliczCenyNaWZ(int dokmagId, int kontrId, int uzytId)
+		{
+			DataTable t = BazaDanych.Tabela("SELECT nr_waluty, dok_sprzedazy FROM dokumenty_mag WHERE dokmag_id = @dokmagId AND status <> 'S'", new { dokmagId });
+			if (t.Rows.Count == 0 || t.Rows[0]["dok_sprzedazy"].ToString() == "R")
+				return false;
+			BazaDanych.WTransakcji(() =>
+			{
+				BazaDanych.Wykonaj(
+					"UPDATE pozycje SET podstawowa_cena_zbytu = IFNULL((SELECT c.cena_detaliczna FROM ceny c WHERE c.art_id = pozycje.art_id AND c.nr_waluty = @nrWaluty), 0), " +
+					"rabat_procentowy = IFNULL((SELECT rabat FROM kontrahenci WHERE kontr_id = @kontrId), 0), " +
+					"cena = ROUND(IFNULL((SELECT c.cena_detaliczna FROM ceny c WHERE c.art_id = pozycje.art_id AND c.nr_waluty = @nrWaluty), 0) * " +
+					"(1 - IFNULL((SELECT rabat FROM kontrahenci WHERE kontr_id = @kontrId), 0) / 100.0), 2), uzyt_id = @uzytId, data_modyfikacji = @teraz " +
+					"WHERE dokmag_id = @dokmagId AND doksp_id = 0 AND status <> 'S' AND sztywna_cena <> 'T'",
+					new { nrWaluty = t.Rows[0]["nr_waluty"], kontrId, uzytId, teraz = DataBazy(DateTime.Now), dokmagId });
+				PrzeliczSumyDokumentuMag(dokmagId);
+			});
+			return true;
+		}
+
+		/// <summary>
+		/// Moves the WZ's lines not invoiced yet onto a new MM (not accepted yet) from its warehouse to the warehouse
+		/// nrMagazynuDocelowego of the branch filiaDocelowa; the WZ is deleted when no line is left on it. False
+		/// when the warehouse is not the branch's or there is nothing to move.
+		/// </summary>
+		public bool WystawMM_Z_WZ(int dokmagId, int uzytId, int nrMagazynuDocelowego, int filiaId, int filiaDocelowa)
+		{
+			if (Convert.ToInt64(BazaDanych.Wartosc("SELECT COUNT(*) FROM magazyny WHERE nr_magazynu = @nrMagazynuDocelowego AND filia_id = @filiaDocelowa",
+				new { nrMagazynuDocelowego, filiaDocelowa })) == 0)
+				return false;
+			bool wystawiono = false;
+			BazaDanych.WTransakcji(() =>
+			{
+				if (Convert.ToInt64(BazaDanych.Wartosc("SELECT COUNT(*) FROM pozycje WHERE dokmag_id = @dokmagId AND doksp_id = 0 AND status <> 'S'", new { dokmagId })) == 0)
+					return;
+				DateTime teraz = DateTime.Now;
+				long mmId = BazaDanych.Wstaw(
+					"INSERT INTO dokumenty_mag (rodzaj, numer, status, kontr_id, filia_id, uzyt_id, nr_magazynu, nr_magazynu_docelowego, data_wystawienia, kurs, nr_waluty, " +
+					"uwagi, id_powiazanego, nr_dok_powiazanego) SELECT 'M', @numer, 'N', 0, @filiaId, @uzytId, nr_magazynu, @nrMagazynuDocelowego, @teraz, kurs, nr_waluty, uwagi, " +
+					"dokmag_id, numer FROM dokumenty_mag WHERE dokmag_id = @dokmagId",
+					new { numer = CLDokumentBase.NastepnyNumer("M", filiaId, teraz), filiaId, uzytId, nrMagazynuDocelowego, teraz = DataBazy(teraz), dokmagId });
+				BazaDanych.Wykonaj("UPDATE pozycje SET dokmag_id = @mmId, kontr_id = 0, uzyt_id = @uzytId WHERE dokmag_id = @dokmagId AND doksp_id = 0 AND status <> 'S'",
+					new { mmId, uzytId, dokmagId });
+				PrzeliczSumyDokumentuMag((int)mmId);
+				if (Convert.ToInt64(BazaDanych.Wartosc("SELECT COUNT(*) FROM pozycje WHERE dokmag_id = @dokmagId AND status <> 'S'", new { dokmagId })) == 0)
+				{
+					BazaDanych.Wykonaj("DELETE FROM pozycje WHERE dokmag_id = @dokmagId", new { dokmagId });
+					BazaDanych.Wykonaj("DELETE FROM dokumenty_mag WHERE dokmag_id = @dokmagId", new { dokmagId });
+				}
+				else
+					PrzeliczSumyDokumentuMag(dokmagId);
+				wystawiono = true;
+			});
+			return wystawiono;
+		}
+
+		#endregion
+
+		#region Korekty zbiorcze
+
+		/// <summary>
+		/// The contractor's corrections in preparation not yet in a collective one: doksp_id, numer, numer_fa (the
+		/// corrected document's number), netto, data_wystawienia.
+		/// </summary>
+		public DataTable ZaladujKorektyPrzygDlaKontr(int kontrId)
+		{
+			return BazaDanych.Tabela(
+				"SELECT doksp_id, numer, nr_korygowanej AS numer_fa, netto, data_wystawienia FROM dokumenty_sp " +
+				"WHERE kontr_id = @kontrId AND rodzaj IN ('K', 'T') AND status = 'Z' AND zbiorcza_id = 0 ORDER BY doksp_id", new { kontrId });
+		}
+
+		/// <summary>
+		/// The lines of the corrections gathered into the collective correction.
+		/// </summary>
+		public DataTable ZaladujPozycjeKorektyZbiorczej(int dokId)
+		{
+			return ZaladujPozycjeDokumentu(dokId, "@", "N");
+		}
+
+		/// <summary>
+		/// Issues the contractor's corrections in preparation given and gathers them into a new issued collective
+		/// correction (@) paid by the method nrSposobuPlatnosci. wartosc is their gross value (negative: paid out);
+		/// a payout greater than the cash stanKasy (not checked when below 0) issues nothing. False also when
+		/// collective corrections are switched off or none of the corrections can be issued.
+		/// </summary>
+		public bool GenerujZbiorczaRynek(int kontrId, int uzytId, int nrWaluty, int[] korekty, int nrSposobuPlatnosci, decimal stanKasy,
+			out LokalizacjaZwroty[] zwroty, out decimal wartosc, out int dokId, out string numer, bool korektyZbiorcze)
+		{
+			zwroty = new LokalizacjaZwroty[0];
+			wartosc = 0;
+			dokId = 0;
+			numer = "";
+			if (!korektyZbiorcze)
+				return false;
+			var doWystawienia = new List<CLDokumentSp>();
+			foreach (int id in korekty)
+			{
+				CLDokumentSp korekta = CLDokumentSp.ZwrocDokumentSp(id);
+				if (korekta != null && korekta.KontrId == kontrId && korekta.Status == "Z" && korekta.Korekta && korekta.ZbiorczaId == 0 && korekta.SprawdzCzyWystawicKorekte())
+				{
+					PrzeliczSumyDokumentuSp(id);
+					korekta = CLDokumentSp.ZwrocDokumentSp(id);
+					doWystawienia.Add(korekta);
+					wartosc += korekta.Netto + korekta.Vat;
+				}
+			}
+			if (doWystawienia.Count == 0 || (stanKasy >= 0 && wartosc < 0 && -wartosc > stanKasy))
+				return false;
+			var wszystkieZwroty = new List<LokalizacjaZwroty>();
+			long zbiorczaId = 0;
+			string numerZbiorczej = "";
+			BazaDanych.WTransakcji(() =>
+			{
+				DateTime teraz = DateTime.Now;
+				int filiaId = doWystawienia[0].FiliaId;
+				numerZbiorczej = CLDokumentBase.NastepnyNumer("@", filiaId, teraz);
+				zbiorczaId = BazaDanych.Wstaw(
+					"INSERT INTO dokumenty_sp (rodzaj, numer, status, kontr_id, filia_id, uzyt_id, data_wystawienia, data_transakcji, data_wprowadzenia, termin_platnosci, " +
+					"nr_waluty, nr_sposobu_platnosci, korekta_zbiorcza) VALUES ('@', @numer, 'W', @kontrId, @filiaId, @uzytId, @teraz, @teraz, @teraz, @teraz, @nrWaluty, @nrSposobuPlatnosci, 1)",
+					new { numer = numerZbiorczej, kontrId, filiaId, uzytId, teraz = DataBazy(teraz), nrWaluty, nrSposobuPlatnosci });
+				foreach (CLDokumentSp korekta in doWystawienia)
+				{
+					LokalizacjaZwroty[] z;
+					korekta.WystawKorekte(out z, true);
+					wszystkieZwroty.AddRange(z);
+					BazaDanych.Wykonaj("UPDATE dokumenty_sp SET zbiorcza_id = @zbiorczaId, nr_sposobu_platnosci = @nrSposobuPlatnosci WHERE doksp_id = @DokId",
+						new { zbiorczaId, nrSposobuPlatnosci, korekta.DokId });
+				}
+				BazaDanych.Wykonaj(
+					"UPDATE dokumenty_sp SET netto = (SELECT IFNULL(SUM(netto), 0) FROM dokumenty_sp k WHERE k.zbiorcza_id = @zbiorczaId), " +
+					"vat = (SELECT IFNULL(SUM(vat), 0) FROM dokumenty_sp k WHERE k.zbiorcza_id = @zbiorczaId) WHERE doksp_id = @zbiorczaId", new { zbiorczaId });
+			});
+			zwroty = wszystkieZwroty.ToArray();
+			dokId = (int)zbiorczaId;
+			numer = numerZbiorczej;
+			return true;
+		}
+
+		/// <summary>
+		/// The id of the collective correction of that number, 0 when none.
+		/// </summary>
+		public int PobierzIdDokKZ(string numer)
+		{
+			return Convert.ToInt32(BazaDanych.Wartosc("SELECT doksp_id FROM dokumenty_sp WHERE numer = @numer AND rodzaj = '@'", new { numer = numer ?? "" }) ?? 0);
+		}
+
+		/// <summary>
+		/// Prints the collective correction (the original) through the print server.
+		/// </summary>
+		public bool WydrukujKorekteZbiorcza(int dokId, string komputer, int uzytId, string drukarka)
+		{
+			return DodrukujKorekteZbiorcza(dokId, komputer, uzytId, drukarka, true);
+		}
+
+		/// <summary>
+		/// Prints the collective correction again: the original, or a copy.
+		/// </summary>
+		public bool DodrukujKorekteZbiorcza(int dokId, string komputer, int uzytId, string drukarka, bool oryginal)
+		{
+			CLDokumentSp dok = CLDokumentSp.ZwrocDokumentKorektaZbiorcza(dokId);
+			return dok != null && dok.WydrukujDokument(oryginal, false);
 		}
 
 		#endregion

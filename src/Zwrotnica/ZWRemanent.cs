@@ -24,5 +24,19 @@ namespace SelroTro.Zwrotnica
 				new { dokId, ilosc, cena, nrWaluty, nazwa = nazwa ?? "", sztywna = sztywnaCena.ToString(), nrMagazynu, uzytId, teraz = ZWDokument.DataBazy(DateTime.Now), artId });
 			return true;
 		}
+
+		/// <summary>
+		/// A new empty stock-taking document in preparation of the kind on the warehouse; its id, 0 when the
+		/// warehouse does not exist.
+		/// </summary>
+		public int UtworzPustyDokRem(string rodzaj, int nrMagazynu, int uzytId)
+		{
+			object filia = BazaDanych.Wartosc("SELECT filia_id FROM magazyny WHERE nr_magazynu = @nrMagazynu", new { nrMagazynu });
+			if (filia == null)
+				return 0;
+			return (int)BazaDanych.Wstaw(
+				"INSERT INTO dokumenty_mag (rodzaj, numer, status, filia_id, uzyt_id, nr_magazynu, data_wystawienia) VALUES (@rodzaj, 'PRZYGOTOWANIE', 'Z', @filia, @uzytId, @nrMagazynu, @teraz)",
+				new { rodzaj, filia, uzytId, nrMagazynu, teraz = ZWDokument.DataBazy(DateTime.Now) });
+		}
 	}
 }

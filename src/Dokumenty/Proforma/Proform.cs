@@ -1,8 +1,11 @@
-using System;
-
 namespace SelroTro.Dokumenty.Proforma
 {
+	/// <summary>
+	/// The document a proforma is made from.
+	/// </summary>
 	public enum Proform
 	{
+		Faktura,
+		Paragon
 	}
 }

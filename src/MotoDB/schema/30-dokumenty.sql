@@ -44,6 +44,10 @@ CREATE TABLE dokumenty_sp (
 	pochodzenie_korekty TEXT NOT NULL DEFAULT '',
 	tytul_korekty_id INTEGER NOT NULL DEFAULT 0,
 	korekta_zbiorcza INTEGER NOT NULL DEFAULT 0,    -- 1: a collective correction (its lines correct several invoices)
+	zbiorcza_id INTEGER NOT NULL DEFAULT 0,         -- a correction gathered into a collective correction (@): its id
+	tytul_korekty TEXT NOT NULL DEFAULT '',
+	nr_faktora INTEGER NOT NULL DEFAULT 0,
+	pomijany_rotacja TEXT NOT NULL DEFAULT 'N',    -- T: left out of the turnover (rotation) reports
 	numer_ksef TEXT NOT NULL DEFAULT '',
 	url_ksef TEXT NOT NULL DEFAULT '',
 	nr_przewozowy TEXT NOT NULL DEFAULT '',
@@ -86,6 +90,9 @@ CREATE TABLE dokumenty_mag (
 	trasa TEXT NOT NULL DEFAULT '',
 	external_id TEXT NOT NULL DEFAULT '',
 	status_magazynowy INTEGER NOT NULL DEFAULT -1, -- StatusWydania of a WZ, -1 none
+	priorytet_id INTEGER NOT NULL DEFAULT -1,      -- WZ priority (priorytety_wz), -1 none
+	nr_zlecenia TEXT NOT NULL DEFAULT '',
+	aktualizacja_pz TEXT NOT NULL DEFAULT 'NNN',   -- PZ: three T/N flags; [1] base prices, [2] orders (T current, S special, N none)
 	nr_przewozowy TEXT NOT NULL DEFAULT '',
 	systemowy INTEGER NOT NULL DEFAULT 0
 );
@@ -120,13 +127,17 @@ CREATE TABLE pozycje (
 	poz_id_korygowanej INTEGER NOT NULL DEFAULT 0,
 	ilosc_przed_korekta NUMERIC NOT NULL DEFAULT 0,
 	cena_przed_korekta NUMERIC NOT NULL DEFAULT 0,
-	poz_id_zrodla INTEGER NOT NULL DEFAULT 0,      -- ZD/return: the line it was returned from
+	poz_id_zrodla INTEGER NOT NULL DEFAULT 0,      -- ZD/return: the line it was returned from; a sale: the delivery (PZ) line its goods come from
+	poz_id_nadrzednej INTEGER NOT NULL DEFAULT 0,  -- a deposit note line: the goods line it is the deposit of
 	uzyt_id INTEGER NOT NULL DEFAULT 0,
 	data_modyfikacji TEXT NOT NULL DEFAULT ''
 );
 CREATE INDEX pozycje_doksp ON pozycje (doksp_id);
 CREATE INDEX pozycje_dokmag ON pozycje (dokmag_id);
 CREATE INDEX pozycje_korygowanej ON pozycje (poz_id_korygowanej);
+
+-- Pending reservation lines (the reservations window's "pending" list) are rows of pozycje with doksp_id 0 and
+-- dokmag_id 0; sales' table oczekujace (oczek_id = their poz_id) keeps their reservation, status and date.
 
 -- The last number given in a series: kind, branch and year.
 CREATE TABLE numeracja (

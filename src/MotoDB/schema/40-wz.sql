@@ -4,3 +4,10 @@ CREATE TABLE wz_pozycje_zeskanowane (
 	ilosc_zeskanowana NUMERIC NOT NULL DEFAULT 0,
 	uzyt_id INTEGER
 );
+
+-- A WZ marked as scanned on the warehouse terminal, by whom and when.
+CREATE TABLE wz_zeskanowane_terminal (
+	dokmag_id INTEGER PRIMARY KEY,
+	uzyt_id INTEGER NOT NULL,
+	data TEXT NOT NULL
+);

@@ -1,6 +1,7 @@
 -- Sales: cash registers and their KP/KW documents, payments of receivables, advances settled on invoices,
 -- orders to suppliers, customers' pending demand, reservations sent by e-mail, reasons for deleting WZ lines.
--- Proformas (Rodzaj '6') and reservations (Rodzaj 'X') are rows of the documents' header and line tables.
+-- Proformas (Rodzaj '6') and reservations (Rodzaj 'X') are rows of the documents' tables (dokumenty_sp,
+-- dokumenty_mag, pozycje; 30-dokumenty.sql).
 
 -- One register per branch; otwarta 'T' lets cash documents be issued, blokada is the amount blocked on it.
 CREATE TABLE kasy (
@@ -69,19 +70,23 @@ CREATE TABLE pozycje_zamowien (
 	nr_magazynu INTEGER NOT NULL
 );
 
--- Demand a reservation could not cover: status 'O' waits, 'Z' is on an order to the supplier.
+-- Demand a reservation could not cover (a pending line): the line itself is a row of pozycje with doksp_id 0
+-- and dokmag_id 0 (article, customer, quantity, price, warehouse, remarks); oczek_id is that row's poz_id.
+-- dokmag_id is the reservation it came with; status 'O' waits, 'Z' is on an order to the supplier.
 CREATE TABLE oczekujace (
-	oczek_id INTEGER PRIMARY KEY AUTOINCREMENT,
-	art_id INTEGER NOT NULL,
-	kontr_id INTEGER NOT NULL,
+	oczek_id INTEGER PRIMARY KEY,
 	dokmag_id INTEGER NOT NULL DEFAULT 0,
-	nr_magazynu INTEGER NOT NULL,
-	ilosc NUMERIC NOT NULL,
-	uzyt_id INTEGER NOT NULL,
-	uwagi TEXT NOT NULL DEFAULT '',
 	status TEXT NOT NULL DEFAULT 'O',
 	data_wprowadzenia TEXT NOT NULL
 );
+CREATE INDEX oczekujace_dokmag ON oczekujace (dokmag_id);
+CREATE TRIGGER pozycje_oczekujace_usun AFTER DELETE ON pozycje
+BEGIN
+	DELETE FROM oczekujace WHERE oczek_id = OLD.poz_id;
+END;
+
+-- The article of the transport cost line that ZWSprzedaz.DopiszKosztTransportu adds to a sales document.
+INSERT INTO artykuly (art_id, prefiks, indeks, nazwa, rodzaj) VALUES (0, 'USL', 'TRANSPORT', 'Koszt transportu', 'U');
 
 CREATE TABLE rezerwacje_wyslane (
 	dokmag_id INTEGER PRIMARY KEY,

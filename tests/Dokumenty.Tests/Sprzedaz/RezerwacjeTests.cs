@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using SelroTro.MotoDB;
+using SelroTro.ObiektyDanych;
 using SelroTro.Zwrotnica;
 using Xunit;
 
@@ -19,7 +20,7 @@ namespace SelroTro.Dokumenty.Tests
 			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
 			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
 			BazaDanych.Wykonaj("INSERT INTO artykuly (prefiks, indeks, nazwa, nr_stawki_vat) VALUES ('AB', '1', 'Filtr', 1), ('AB', '2', 'Pasek', 1)");
-			BazaDanych.Wykonaj("INSERT INTO stany (art_id, nr_magazynu, stan_calkowity) SELECT art_id, 1, 10 FROM artykuly");
+			BazaDanych.Wykonaj("INSERT INTO stany (art_id, nr_magazynu, stan_calkowity) SELECT art_id, 1, 10 FROM artykuly WHERE prefiks='AB'");
 			var z = new ZWSprzedaz();
 			int rz1 = 0, rz2 = 0;
 			z.ImportujArtykulDoKoszyka("AB", "1", 2, "", 10m, 0, "F", 1, kontrId, kontrId, 1, 1, 1, 0, true, false, false, ref rz1, true, "");
@@ -35,6 +36,28 @@ namespace SelroTro.Dokumenty.Tests
 			Assert.Equal(13.8m, Convert.ToDecimal(rz[rz1]["vat"]));
 			Assert.Equal(20m, Convert.ToDecimal(rz[rz2]["netto"]));
 			Assert.Equal(4.6m, Convert.ToDecimal(rz[rz2]["vat"]));
+		}
+
+		/// <summary>
+		/// 3 asked, 1 free: 1 is reserved, 2 become a pending line that the documents module loads as a line
+		/// by its id (FmDokumenty.4: CLPozycja.ZaladujPozycje(lvi.Id)).
+		/// </summary>
+		[Fact]
+		public void BrakNaMagazynieZostajeOczekujacaPozycja()
+		{
+			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
+			BazaDanych.Wykonaj("INSERT INTO artykuly (prefiks, indeks, nazwa, nr_stawki_vat) VALUES ('AB', '1', 'Filtr', 1)");
+			BazaDanych.Wykonaj("INSERT INTO stany (art_id, nr_magazynu, stan_calkowity) SELECT art_id, 1, 1 FROM artykuly WHERE indeks='1'");
+			int rz = 0;
+
+			string[] wynik = new ZWSprzedaz().ImportujArtykulDoKoszyka("AB", "1", 3, "", 10m, 0, "F", 1, kontrId, kontrId, 1, 1, 1, 0, true, false, false, ref rz, true, "");
+
+			Assert.Equal(1m, Convert.ToDecimal(new ZWSprzedaz().ZaladujPozycjeRZ(kontrId, false, rz).Rows[0]["ilosc"]));
+			CLPozycja oczekujaca = CLPozycja.ZaladujPozycje(int.Parse(wynik[2].Split('|')[0]));
+			Assert.Equal(2m, oczekujaca.Ilosc);
+			Assert.Equal(kontrId, oczekujaca.KontrId);
+			Assert.Equal(1L, BazaDanych.Wartosc("SELECT COUNT(*) FROM oczekujace WHERE dokmag_id=@rz AND status='O'", new { rz }));
 		}
 	}
 }

@@ -1,0 +1,46 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using SelroTro.Komponenty.TreeList;
+using SelroTro.MotoDB;
+using SelroTro.ObiektyDanych;
+using SelroTro.Zwrotnica;
+using Xunit;
+
+namespace SelroTro.Dokumenty.Tests
+{
+	public class FmRezerwacjeTests
+	{
+		/// <summary>
+		/// The window lists the customer's two reservations; the checked line of the selected one moves onto the other.
+		/// </summary>
+		[Fact]
+		public void ZaznaczonaPozycjaPrzechodziNaWskazanaRezerwacje()
+		{
+			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
+			BazaDanych.Wykonaj("INSERT INTO artykuly (prefiks, indeks, nazwa, nr_stawki_vat) VALUES ('AB', '1', 'Filtr', 1), ('AB', '2', 'Pasek', 1)");
+			BazaDanych.Wykonaj("INSERT INTO stany (art_id, nr_magazynu, stan_calkowity) SELECT art_id, 1, 10 FROM artykuly WHERE prefiks='AB'");
+			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
+			var z = new ZWSprzedaz();
+			int rz1 = 0, rz2 = 0;
+			z.ImportujArtykulDoKoszyka("AB", "1", 2, "", 10m, 0, "F", 1, kontrId, kontrId, 1, 1, 1, 0, true, false, false, ref rz1, true, "");
+			z.ImportujArtykulDoKoszyka("AB", "2", 3, "", 20m, 0, "F", 1, kontrId, kontrId, 1, 1, 1, 0, true, false, false, ref rz2, true, "");
+
+			using (var fm = new FmRezerwacje(kontrId, 1, "K1"))
+			{
+				var lewo = (ContainerListView)Okna.Kontrolka(fm, "tvRZLewo");
+				var pozycje = (ContainerListView)Okna.Kontrolka(fm, "tvPoz");
+				Assert.Equal(2, lewo.Items.Count);
+				lewo.SetItemSelected(lewo.Items.Cast<ContainerListViewItem>().Single(i => i.Id == rz2), true, true, true);
+				pozycje.Items[0].CheckBoxState = System.Windows.Forms.CheckState.Checked;
+				typeof(FmRezerwacje).GetMethod("PrzeniesPoz", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fm, new object[] { rz1 });
+			}
+
+			Assert.Equal(2, z.ZaladujPozycjeRZ(kontrId, false, rz1).Rows.Count);
+			Assert.Equal(0, z.ZaladujPozycjeRZ(kontrId, false, rz2).Rows.Count);
+			CLUzytkownik.Uzytkownik = null;
+		}
+	}
+}
