@@ -23,19 +23,30 @@ namespace SelroTro.Dokumenty
             tcDokumenty_SelectedIndexChanged(null, null);
         }
 
+        /// <summary>
+        /// The keys that the window's hint line names: Ctrl+B net/gross, Ctrl+R refresh, Ctrl+Z settlements,
+        /// Ctrl+left/right the neighbouring tab; and Ctrl+K the corrections of an invoice, as its tooltip says.
+        /// </summary>
         private void FmDokumenty_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Escape)
-                btZamknij_Click(null, null);
-            if (e.KeyCode == Keys.K && e.Control && anKorektyDlaFA.Enabled)
-                btKorektyDlaFA_Click(null, null);
-            // Ctrl+B flips net/gross for the value columns and redraws the rows.
-            if (e.KeyCode == Keys.B && e.Control)
+            if (!e.Control)
+                return;
+            if (e.KeyCode == Keys.B)
             {
                 CLOgolne.NettoBrutto = !CLOgolne.NettoBrutto;
                 UstawNettoBrutto();
                 Odswiez();
             }
+            if (e.KeyCode == Keys.R)
+                Odswiez();
+            if (e.KeyCode == Keys.Z && anRozliczenia.Enabled)
+                btRozlicz_Click(null, null);
+            if (e.KeyCode == Keys.K && anKorektyDlaFA.Enabled)
+                btKorektyDlaFA_Click(null, null);
+            if (e.KeyCode == Keys.Left && tcDokumenty.SelectedIndex > 0)
+                tcDokumenty.SelectedIndex--;
+            if (e.KeyCode == Keys.Right && tcDokumenty.SelectedIndex < tcDokumenty.TabCount - 1)
+                tcDokumenty.SelectedIndex++;
         }
 
         private void UstawCaption()
@@ -53,6 +64,15 @@ namespace SelroTro.Dokumenty
         {
             if (tcDokumenty.SelectedTab == null)
                 return;
+            // The list and the filters of the tab stand on the page selected (the designer keeps them elsewhere).
+            Panel filtry = anKorektyDlaFA.Checked || anKorektyDlaDostawy.Checked ? panKorekty : PanelFiltrow(tcDokumenty.SelectedTab);
+            tcDokumenty.SelectedTab.Controls.Add(panLista);
+            if (filtry != null)
+            {
+                filtry.Dock = DockStyle.Top;
+                tcDokumenty.SelectedTab.Controls.Add(filtry);
+            }
+            panLista.BringToFront();
             zmiana_zakladki = true;
             try
             {
@@ -73,6 +93,21 @@ namespace SelroTro.Dokumenty
             {
                 zmiana_zakladki = false;
             }
+        }
+
+        private Panel PanelFiltrow(TabPage zakladka)
+        {
+            if (zakladka == pageFaktury) return panFaktury;
+            if (zakladka == pageParagony) return panParagony;
+            if (zakladka == pageWZ) return panWZ;
+            if (zakladka == pagePZ) return panPZ;
+            if (zakladka == pageDostawy) return panDostawy;
+            if (zakladka == pageRezerwacje) return panRezerwacje;
+            if (zakladka == pageZD) return panZD;
+            if (zakladka == pageZwroty) return panZwroty;
+            if (zakladka == pageWewn) return panWewnetrzne;
+            if (zakladka == pageProforma) return panProforma;
+            return null;
         }
 
         private static RadioButton ZaznaczonaOpcja(Control rodzic)

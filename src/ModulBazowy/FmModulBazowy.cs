@@ -29,6 +29,14 @@ namespace SelroTro.ModulBazowy
 			ODSWIEZ,
 		}
 
+		/// <summary>
+		/// A module's window sees its shortcut keys before its controls do.
+		/// </summary>
+		public FmModulBazowy()
+		{
+			KeyPreview = true;
+		}
+
 		public string Nazwa { get; set; }
 		public string Opis { get; set; }
 		public string Wersja { get; set; }
