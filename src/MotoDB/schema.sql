@@ -344,7 +344,7 @@ CREATE INDEX historia_rekord ON historia (tabela, rekord_id);
 CREATE TABLE dokumenty_sp (
 	doksp_id INTEGER PRIMARY KEY AUTOINCREMENT,
 	rodzaj TEXT NOT NULL,
-	podtyp TEXT NOT NULL DEFAULT '',
+	podtyp TEXT NOT NULL DEFAULT 'K',              -- K domestic, U EU, E export (the invoices tab's subtype filter)
 	podrodzaj TEXT NOT NULL DEFAULT '',            -- list variant after '|': D 1 special; 'S' marks a checked delivery
 	numer TEXT NOT NULL DEFAULT '',
 	status TEXT NOT NULL DEFAULT 'Z',

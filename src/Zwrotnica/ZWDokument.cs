@@ -200,7 +200,7 @@ namespace SelroTro.Zwrotnica
 			string[] kontr =
 			{
 				Pole(w["k_skrot"]), w["kontr_id"].ToString(), Pole(w["k_miejscowosc"]), w["k_nr_waluty"] is DBNull ? "" : w["k_nr_waluty"].ToString(),
-				Pole(w["k_nip"]), w["k_rodzaj_kraj"] is DBNull ? "K" : w["k_rodzaj_kraj"].ToString(), Pole(w["k_nazwa"]), Pole(w["k_f_nazwa"])
+				Pole(w["k_fiks"]), w["k_rodzaj_kraj"] is DBNull ? "K" : w["k_rodzaj_kraj"].ToString(), Pole(w["k_priorytet"]), Pole(w["k_f_nazwa"])
 			};
 			return string.Join("|", pola) + "{<->}" + string.Join("|", kontr);
 		}
@@ -320,8 +320,8 @@ namespace SelroTro.Zwrotnica
 		/// The columns of a list line, from both header tables.
 		/// </summary>
 		private const string SelectListy =
-			"SELECT d.*, IFNULL(k.skrot, '') AS k_skrot, k.f_miejscowosc AS k_miejscowosc, k.nr_waluty AS k_nr_waluty, k.nip AS k_nip, " +
-			"k.rodzaj_kraj AS k_rodzaj_kraj, k.nazwa AS k_nazwa, k.f_nazwa AS k_f_nazwa, u.nazwisko_imie, " +
+			"SELECT d.*, IFNULL(k.skrot, '') AS k_skrot, k.f_miejscowosc AS k_miejscowosc, k.nr_waluty AS k_nr_waluty, k.fiks AS k_fiks, " +
+			"k.rodzaj_kraj AS k_rodzaj_kraj, (SELECT pw.nazwa FROM priorytety_wz pw WHERE pw.priorytet_id = k.priorytet_id_wz) AS k_priorytet, k.f_nazwa AS k_f_nazwa, u.nazwisko_imie, " +
 			"(SELECT IFNULL(SUM(p.ilosc * p.cena_zakupu), 0) FROM pozycje p WHERE p.status <> 'S' AND (CASE d.tabela WHEN 'S' THEN p.doksp_id ELSE p.dokmag_id END) = d.id) AS koszt, " +
 			"(CASE d.tabela WHEN 'S' THEN (SELECT COUNT(*) FROM zaliczki z WHERE z.doksp_id_faktury = d.id) ELSE 0 END) AS zaliczki, " +
 			"(CASE d.tabela WHEN 'M' THEN (SELECT COUNT(*) FROM oczekujace o WHERE o.dokmag_id = d.id AND o.status = 'Z') ELSE 0 END) AS ilosc_zlozonych, " +

@@ -22,6 +22,7 @@ namespace SelroTro.Dokumenty.Tests
 		public void PodgladDajeNaglowekPozycjeIUstawieniaZPolWyboru()
 		{
 			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
 			long artId = BazaDanych.Wstaw("INSERT INTO artykuly (prefiks, indeks, nazwa) VALUES ('BOS', '0986', 'Klocki hamulcowe')");
 			BazaDanych.Wykonaj("INSERT INTO stany (art_id, nr_magazynu, lokalizacja) VALUES (@artId, 1, 'A-01-02')", new { artId });
 			long dokId = BazaDanych.Wstaw("INSERT INTO dokumenty_mag (rodzaj, numer, uzyt_id, data_wystawienia, trasa, uwagi) VALUES ('X', 'RZ/5/2024', 1, '2024-03-01 10:00:00', '', 'Odbiór jutro')");
@@ -53,6 +54,7 @@ namespace SelroTro.Dokumenty.Tests
 				Assert.True(cenaPrzed);
 				Assert.False(cenaPo);
 			}
+			CLUzytkownik.Uzytkownik = null;
 		}
 	}
 }
