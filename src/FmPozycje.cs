@@ -2689,7 +2689,7 @@ namespace SelroTro.Dokumenty
 
             // Only the first record's status is checked. The message names the other document in
             // the set, and Single throws unless exactly one such record exists.
-            if (documentsData.FirstOrDefault().DocumentStatus == "W")
+            if (documentsData.FirstOrDefault()?.DocumentStatus == "W")
             {
                 comment = "Nie można usunąć tej pozycji, ponieważ dokument powiązany został już utworzony (dokument " + documentsData.Single(s => s.DocumentID != docID).DocumentName + ")";
 

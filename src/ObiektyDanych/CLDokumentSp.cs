@@ -59,9 +59,9 @@ namespace SelroTro.ObiektyDanych
 			DataRow w = t.Rows[0];
 			var dok = new CLDokumentSp(Convert.ToInt32(w["filia_id"]));
 			dok.Wypelnij(w);
-			dok.DataTransakcji = ZWDokument.Data(w["data_transakcji"]);
+			dok.DataTransakcji = w["data_transakcji"] is DBNull ? dok.DataWystawienia.Date : ZWDokument.Data(w["data_transakcji"]);
 			dok.DataWprowadzenia = ZWDokument.Data(w["data_wprowadzenia"]);
-			dok.TerminPlatnosci = ZWDokument.Data(w["termin_platnosci"]);
+			dok.TerminPlatnosci = ZWDokument.Data(w["termin_platnosci"] is DBNull ? w["data_wystawienia"] : w["termin_platnosci"]);
 			dok.IdPowiazanego = Convert.ToInt32(w["id_powiazanego"]);
 			dok.NrKorygowanej = w["nr_korygowanej"].ToString();
 			dok.NrFaktDostawcy = w["nr_fakt_dostawcy"].ToString();

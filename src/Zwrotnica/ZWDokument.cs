@@ -353,7 +353,7 @@ namespace SelroTro.Zwrotnica
 			"IFNULL(st.stan_calkowity, 0) AS stan_calkowity, IFNULL(st.stan_rezerwacji, 0) AS stan_rezerwacji, IFNULL(st.stan_wz, 0) AS stan_wz, " +
 			"IFNULL(sp.numer, '') AS numer_sp, IFNULL(dm.numer, '') AS numer_dm, IFNULL(ko.numer, '') AS numer_fa, IFNULL(ko.data_wystawienia, sp.data_wystawienia) AS data_wystawienia_fa, " +
 			"IFNULL(sp.skonto, 0) AS skonto, p.rabat_procentowy, p.cena_zakupu, p.podstawowa_cena_zbytu, p.nr_waluty_zbytu, p.docelowo, p.sztywna_cena, p.nr_magazynu_poz, p.reg_id, " +
-			"p.tylko_faktura, p.uwagi, p.nr_dostawcy, p.nr_oryginalu, p.poz_id_korygowanej, p.poz_id_zrodla, p.uzyt_id, u.nazwisko_imie, p.data_modyfikacji, " +
+			"p.tylko_faktura, p.uwagi, p.nr_dostawcy, p.nr_oryginalu, p.poz_id_korygowanej, p.poz_id_zrodla, NULLIF(p.poz_id_nadrzednej, 0) AS id_powiazanej, p.uzyt_id, u.nazwisko_imie, p.data_modyfikacji, " +
 			"IFNULL(sp.kurs, dm.kurs) AS kurs_dsp, IFNULL(m.nazwa, '') AS nazwa_mag, " +
 			"CASE WHEN p.cena = 0 THEN NULL ELSE ROUND((p.cena - p.cena_zakupu) * 100.0 / p.cena, 2) END AS margin_without_discount, " +
 			"CASE WHEN p.cena = 0 THEN NULL ELSE ROUND((p.cena * (100 - IFNULL(sp.skonto, 0)) / 100.0 - p.cena_zakupu) * 100.0 / (p.cena * (100 - IFNULL(sp.skonto, 0)) / 100.0), 2) END AS margin_with_discount, " +

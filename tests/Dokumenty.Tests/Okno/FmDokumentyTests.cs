@@ -1,24 +1,24 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using SelroTro.FormatkiOgolne;
 using SelroTro.Komponenty.TreeList;
 using SelroTro.MotoDB;
 using SelroTro.ObiektyDanych;
+using SelroTro.Zwrotnica;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace SelroTro.Dokumenty.Tests
 {
 	public class FmDokumentyTests : IDisposable
 	{
 		private readonly string folder = CLConfig.Folder;
-		private readonly ITestOutputHelper wyjscie;
 
-		public FmDokumentyTests(ITestOutputHelper wyjscie)
+		public FmDokumentyTests()
 		{
-			this.wyjscie = wyjscie;
 			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
 			CLConfig.Folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
 			CLConfig.ZapiszKlucz("Uzytkownik", "ADMIN");
@@ -31,30 +31,242 @@ namespace SelroTro.Dokumenty.Tests
 			CLUzytkownik.Uzytkownik = null;
 		}
 
-		private static int Faktura()
+		/// <summary>
+		/// A sales document in preparation with one line, issued as the program issues it unless wystaw is false.
+		/// </summary>
+		private static int Dokument(string rodzaj, int uzyt = 1, bool wystaw = true)
 		{
-			int id = (int)BazaDanych.Wstaw("INSERT INTO dokumenty_sp (rodzaj, status, uzyt_id, data_wystawienia) VALUES ('F', 'Z', 1, '2024-05-10 10:00:00')");
-			int artId = (int)BazaDanych.Wstaw("INSERT INTO artykuly (prefiks, indeks, nazwa) VALUES ('AB', @indeks, 'Filtr')", new { indeks = id.ToString() });
+			int id = (int)BazaDanych.Wstaw("INSERT INTO dokumenty_sp (rodzaj, numer, status, uzyt_id, data_wystawienia, nr_sposobu_platnosci) VALUES (@rodzaj, 'PRZYGOTOWANIE', 'Z', @uzyt, @data, 1)",
+				new { rodzaj, uzyt, data = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") });
+			int artId = (int)BazaDanych.Wstaw("INSERT INTO artykuly (prefiks, indeks, nazwa) VALUES ('AB', @indeks, 'Filtr')", new { indeks = "D" + id });
 			BazaDanych.Wstaw("INSERT INTO pozycje (doksp_id, art_id, ilosc, cena) VALUES (@id, @artId, 2, 10)", new { id, artId });
-			CLDokumentSp.ZwrocDokumentSp(id).WystawDokumentSp(false, "", true, DateTime.MinValue, 1, false);
+			if (wystaw)
+				CLDokumentSp.ZwrocDokumentSp(id).WystawDokumentSp(false, "", true, DateTime.MinValue, 1, false);
 			return id;
+		}
+
+		private static int Magazynowy(string rodzaj)
+		{
+			return (int)BazaDanych.Wstaw("INSERT INTO dokumenty_mag (rodzaj, numer, status, uzyt_id, data_wystawienia) VALUES (@rodzaj, @numer, 'W', 1, @data)",
+				new { rodzaj, numer = rodzaj + "/1", data = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") });
+		}
+
+		private static int Rezerwacja(string indeks)
+		{
+			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
+			BazaDanych.Wykonaj("INSERT INTO artykuly (prefiks, indeks, nazwa, nr_stawki_vat) VALUES ('AB', @indeks, 'Filtr', 1)", new { indeks });
+			BazaDanych.Wykonaj("INSERT INTO stany (art_id, nr_magazynu, stan_calkowity) SELECT art_id, 1, 10 FROM artykuly WHERE indeks = @indeks", new { indeks });
+			int dokId = 0;
+			new ZWSprzedaz().ImportujArtykulDoKoszyka("AB", indeks, 2, "", 10m, 0, "F", 1, kontrId, kontrId, 1, 1, 1, 0, true, false, false, ref dokId, true, "");
+			return dokId;
 		}
 
 		private static ContainerListView Lista(FmDokumenty fm) => (ContainerListView)Okna.Kontrolka(fm, "tvDokumenty");
 
-		[Fact]
-		public void OtwarcieListujeDokumenty()
+		private static int[] Wiersze(FmDokumenty fm) => Lista(fm).Items.Cast<ContainerListViewItem>().Select(i => i.Id).ToArray();
+
+		private static void Zaznacz(FmDokumenty fm, string nazwa, bool stan = true)
 		{
-			int a = Faktura(), b = Faktura();
-			using (var fm = new FmDokumenty(null))
-			{
-				fm.Show();
+			var pole = (ButtonBase)Okna.Kontrolka(fm, nazwa);
+			if (pole is RadioButton)
+				((RadioButton)pole).Checked = stan;
+			else
+				((CheckBox)pole).Checked = stan;
+		}
+
+		private static void Zakladka(FmDokumenty fm, string nazwa)
+		{
+			var zakladki = (TabControl)Okna.Kontrolka(fm, "tcDokumenty");
+			zakladki.SelectedTab = (TabPage)Okna.Kontrolka(fm, nazwa);
+		}
+
+		private static FmDokumenty Otworz()
+		{
+			var fm = new FmDokumenty(null);
+			fm.Show();
+			// The pending reservations that the window starts loading in the background are in before the test goes on.
+			var watek = (BackgroundWorker)typeof(FmDokumenty).GetField("bwOczek", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fm);
+			while (watek.IsBusy)
 				Application.DoEvents();
-				var lista = Lista(fm);
-				foreach (ContainerListViewItem i in lista.Items)
-					wyjscie.WriteLine(i.Id + " " + i.Text);
-				Assert.Equal(new[] { a, b }, lista.Items.Cast<ContainerListViewItem>().Select(i => i.Id));
+			return fm;
+		}
+
+		/// <summary>
+		/// The window opens on its first tab, the reservations, and lists the stored reservations, each by its number.
+		/// </summary>
+		[Fact]
+		public void OtwarcieListujeDokumentyZakladki()
+		{
+			int a = Rezerwacja("1"), b = Rezerwacja("2");
+			Dokument("F");
+			using (var fm = Otworz())
+			{
+				Assert.Equal("pageRezerwacje", ((TabControl)Okna.Kontrolka(fm, "tcDokumenty")).SelectedTab.Name);
+				Assert.Equal(new[] { a, b }, Wiersze(fm).OrderBy(i => i));
+				Assert.All(Lista(fm).Items.Cast<ContainerListViewItem>(), w => Assert.Equal("PRZYGOTOWANIE", w.SubItems[0].Text));
 			}
+		}
+
+		/// <summary>
+		/// The invoices tab lists invoices or corrections by its kind options, and narrows them to those in preparation,
+		/// to a date range and to the current user's; the receipts, WZ and PZ tabs list their own kinds.
+		/// </summary>
+		[Fact]
+		public void ZakladkiIFiltryListujaSwojeDokumenty()
+		{
+			int fa = Dokument("F"), faInny = Dokument("F", 2), faPrzyg = Dokument("F", wystaw: false);
+			int faStara = (int)BazaDanych.Wstaw("INSERT INTO dokumenty_sp (rodzaj, numer, status, uzyt_id, data_wystawienia) VALUES ('F', 'FV/9/2020', 'W', 1, '2020-01-10 10:00:00')");
+			int kor = CLDokumentSp.UtworzKorekteWPrzygotowaniu(fa, 1, 1).DokId;
+			int pg = Dokument("G");
+			int pz = Magazynowy("P"), zwrot = Magazynowy("B"), wz = Magazynowy("W");
+			using (var fm = Otworz())
+			{
+				Zakladka(fm, "pageFaktury");
+				Assert.Equal(new[] { fa, faInny, faPrzyg, faStara }, Wiersze(fm));
+				Zaznacz(fm, "rbKorekty");
+				Assert.Equal(new[] { kor }, Wiersze(fm));
+				Zaznacz(fm, "rbFaktury");
+				Zaznacz(fm, "cbTylkoWPrzygotFA");
+				Assert.Equal(new[] { faPrzyg }, Wiersze(fm));
+				Zaznacz(fm, "cbTylkoWPrzygotFA", false);
+
+				Okna.PrzyOtwarciu<FmZakresDat>(okno => Okna.Kliknij(okno, "btOK"));
+				Kliknij(fm, "btData");
+				Assert.Equal(new[] { fa, faInny, faPrzyg }, Wiersze(fm));
+				Zaznacz(fm, "chbTylkoMojeFaktury");
+				Assert.Equal(new[] { fa, faPrzyg }, Wiersze(fm));
+
+				Zakladka(fm, "pageParagony");
+				Assert.Equal(new[] { pg }, Wiersze(fm));
+				Zakladka(fm, "pageWZ");
+				Assert.Equal(new[] { wz }, Wiersze(fm));
+				Zakladka(fm, "pagePZ");
+				Assert.Equal(new[] { pz, zwrot }, Wiersze(fm));
+				Zaznacz(fm, "rbZwroty");
+				Assert.Equal(new[] { zwrot }, Wiersze(fm));
+			}
+		}
+
+		private static void Klawisz(Control kontrolka, Keys klawisz)
+		{
+			typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(kontrolka, new object[] { new KeyEventArgs(klawisz) });
+		}
+
+		private static void Kliknij(FmDokumenty fm, string przycisk)
+		{
+			((ToolStripButton)typeof(FmDokumenty).GetField(przycisk, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fm)).PerformClick();
+		}
+
+		/// <summary>
+		/// A number typed on the list goes to the number field; Enter brings the list to that document and selects it.
+		/// </summary>
+		[Fact]
+		public void NumerWpisanyWPoluZnajdujeDokument()
+		{
+			int[] fa = Enumerable.Range(0, 5).Select(_ => Dokument("F")).ToArray();
+			using (var fm = Otworz())
+			{
+				Zakladka(fm, "pageFaktury");
+				typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Lista(fm), new object[] { new KeyPressEventArgs('4') });
+				var numer = (TextBox)Okna.Kontrolka(fm, "edNumer");
+				Assert.Equal("4", numer.Text);
+				Klawisz(numer, Keys.Enter);
+
+				Assert.Equal(fa[3], Lista(fm).SelectedItems[0].Id);
+				Assert.Equal("FV/4/" + DateTime.Now.Year, Lista(fm).SelectedItems[0].SubItems[0].Text);
+			}
+		}
+
+		/// <summary>
+		/// The list loads four pages of 40; moving down past the last loaded row loads the next page and drops the first,
+		/// moving up past the first loads the page before.
+		/// </summary>
+		[Fact]
+		public void ZejscieZaOstatniWierszLadujeNastepnaStrone()
+		{
+			int[] fa = null;
+			BazaDanych.WTransakcji(() => fa = Enumerable.Range(0, 170).Select(_ => Dokument("F")).ToArray());
+			using (var fm = Otworz())
+			{
+				Zakladka(fm, "pageFaktury");
+				var lista = Lista(fm);
+				Assert.Equal(fa.Take(160), Wiersze(fm));
+				lista.SetItemSelected(lista.LastVisibleItem, true, true, true);
+				Klawisz(lista, Keys.Down);
+
+				Assert.Equal(fa.Skip(10), Wiersze(fm));
+				Assert.Equal(fa[160], lista.SelectedItems[0].Id);
+				lista.SetItemSelected(lista.FirstVisibleItem, true, true, true);
+				Klawisz(lista, Keys.Up);
+				Assert.Equal(fa.Take(160), Wiersze(fm));
+				Assert.Equal(fa[9], lista.SelectedItems[0].Id);
+			}
+		}
+
+		/// <summary>
+		/// The details and the lines actions open their windows on the selected document.
+		/// </summary>
+		[Fact]
+		public void SzczegolyIPozycjeOtwierajaWybranyDokument()
+		{
+			Dokument("F");
+			int fa = Dokument("F");
+			using (var fm = Otworz())
+			{
+				Zakladka(fm, "pageFaktury");
+				var lista = Lista(fm);
+				lista.SetItemSelected(lista.Items.Cast<ContainerListViewItem>().Single(i => i.Id == fa), true, true, true);
+				string numer = null;
+				Okna.PrzyOtwarciu<FmDokSzczegoly>(okno => { numer = Okna.Kontrolka(okno, "lbNumerFA").Text; okno.Close(); });
+				Kliknij(fm, "btSzczegoly");
+				Assert.Equal("FV/2/" + DateTime.Now.Year, numer);
+
+				string[] pozycje = null;
+				Okna.PrzyOtwarciu<FmPozycje>(okno =>
+				{
+					pozycje = ((ContainerListView)Okna.Kontrolka(okno, "tvPozycje")).Items.Cast<ContainerListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<object>().Select(t => t.ToString()))).ToArray();
+					okno.Close();
+				});
+				Kliknij(fm, "btPozycje");
+				Assert.Single(pozycje);
+				Assert.Contains("D" + fa, pozycje[0]);
+			}
+		}
+
+		/// <summary>
+		/// The start makes the missing database from the schema (in the settings folder) and reads the current user
+		/// from the local setting.
+		/// </summary>
+		[Fact]
+		public void StartZakladaBazeICzytaUzytkownika()
+		{
+			BazaDanych.Sciezka = null;
+
+			Assert.True(Program.Przygotuj());
+			Assert.True(File.Exists(Path.Combine(CLConfig.Folder, "Dokumenty.db")));
+			Assert.Equal("ADMIN", CLUzytkownik.Uzytkownik.Login);
+		}
+
+		/// <summary>
+		/// With a login that the users table lacks, the start says so and opens no window.
+		/// </summary>
+		[Fact]
+		public void StartZNieznanymUzytkownikiemOdmawia()
+		{
+			CLConfig.ZapiszKlucz("Uzytkownik", "NIKT");
+			var przed = Application.OpenForms.Cast<Form>().ToList();
+			bool okno = false;
+			using (var komunikaty = new OknaKomunikatow())
+			using (var zegar = new Timer { Interval = 50 })
+			{
+				zegar.Tick += (s, e) => Application.OpenForms.OfType<FmDokumenty>().ToList().ForEach(f => { okno = true; f.Close(); });
+				zegar.Start();
+				Program.Main();
+
+				Assert.Contains("NIKT", Assert.Single(komunikaty.Teksty));
+			}
+			Assert.False(okno);
+			Assert.Empty(Application.OpenForms.Cast<Form>().Except(przed));
 		}
 	}
 }

@@ -41,6 +41,24 @@ namespace SelroTro.Dokumenty.Tests
 			return (T)okno.Controls.Find(nazwa, true).Single();
 		}
 
+		/// <summary>
+		/// Answers the next file dialog (Mono's own form) with the path, as if typed and confirmed.
+		/// </summary>
+		private static void PodajPlikWDialogu(string plik)
+		{
+			var zegar = new Timer { Interval = 50 };
+			zegar.Tick += (s, e) =>
+			{
+				Form okno = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.AcceptButton != null && f.Controls.OfType<ComboBox>().Any(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown));
+				if (okno == null)
+					return;
+				zegar.Dispose();
+				okno.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
+				okno.AcceptButton.PerformClick();
+			};
+			zegar.Start();
+		}
+
 		[Fact]
 		public void PokazujePozycjeFakturyISumy()
 		{
@@ -56,10 +74,11 @@ namespace SelroTro.Dokumenty.Tests
 		}
 
 		[Fact]
-		public void PozycjaDodanaDoRemanentuZapisanaWBazie()
+		public void PozycjaDodanaIUsunietaZRemanentuZmieniaBaze()
 		{
 			long rem = BazaDanych.Wstaw("INSERT INTO dokumenty_mag (rodzaj, numer, status, data_wystawienia) VALUES ('Y', 'REM/1/2024', 'Z', '2024-05-10')");
-			Artykul("NOWY");
+			BazaDanych.Wstaw("INSERT INTO pozycje (dokmag_id, art_id, ilosc, cena) VALUES (@rem, @art, 2, 10)", new { rem, art = Artykul("STARY") });
+			BazaDanych.Wstaw("INSERT INTO stany (art_id, nr_magazynu, cena_zakupu_fifo) VALUES (@art, 1, 10)", new { art = Artykul("NOWY") });
 
 			using (var okno = new FmPozycje(CLDokumentMag.ZwrocDokumentMag((int)rem), FmDokumenty.TrybDokumentow.EDYCJA, false, false))
 			{
@@ -74,12 +93,19 @@ namespace SelroTro.Dokumenty.Tests
 					Okna.Kliknij(o, "btOK");
 				});
 				okno.Show();
-				Kontrolka<ToolStrip>(okno, "toolStrip1").Items["btArtykul"].PerformClick();
+				var narzedzia = Kontrolka<ToolStrip>(okno, "toolStrip1");
+				narzedzia.Items["btArtykul"].PerformClick();
+				var lista = Kontrolka<ContainerListView>(okno, "tvPozycje");
+				Assert.Equal(2, lista.Items.Count);
 
-				Assert.Equal(1, Kontrolka<ContainerListView>(okno, "tvPozycje").Items.Count);
+				lista.SetItemSelected(lista.Items.Cast<ContainerListViewItem>().Single(p => p.SubItems[(int)FmPozycje.PozycjeColumnOrder.INDEKS].Text == "STARY"), true, true, true);
+				using (new OknaKomunikatow(DialogResult.Yes))
+					narzedzia.Items["btUsun"].PerformClick();
+				Assert.Equal(1, lista.Items.Count);
 			}
 
 			Assert.Equal(4m, Convert.ToDecimal(BazaDanych.Wartosc("SELECT ilosc FROM pozycje WHERE dokmag_id = @rem", new { rem })));
+			Assert.Equal(40m, CLDokumentMag.ZwrocDokumentMag((int)rem).Netto);
 		}
 
 		[Fact]
@@ -88,7 +114,7 @@ namespace SelroTro.Dokumenty.Tests
 			long fa = Faktura((2, 10), (1, 5.5m));
 
 			using (var okno = new FmPozycje(CLDokumentSp.ZwrocDokumentSp((int)fa), FmDokumenty.TrybDokumentow.EDYCJA, false, false))
-			using (var komunikaty = new OknaKomunikatow(DialogResult.Yes))
+			using (new OknaKomunikatow(DialogResult.Yes))
 			{
 				okno.Show();
 				var lista = Kontrolka<ContainerListView>(okno, "tvPozycje");
@@ -100,6 +126,74 @@ namespace SelroTro.Dokumenty.Tests
 
 			Assert.Equal(20m, CLDokumentSp.ZwrocDokumentSp((int)fa).Netto);
 			Assert.Equal("I1", BazaDanych.Wartosc("SELECT a.indeks FROM pozycje p JOIN artykuly a ON a.art_id = p.art_id WHERE p.doksp_id = @fa", new { fa }));
+		}
+
+		[Fact]
+		public void EksportCsvZapisujePozycjeZCenaPoSkoncie()
+		{
+			long fa = Faktura((2, 12.35m));
+			BazaDanych.Wykonaj("UPDATE dokumenty_sp SET skonto = 3 WHERE doksp_id = @fa", new { fa });
+			string plik = Path.Combine(folder, "pozycje.csv");
+
+			using (var okno = new FmPozycje(CLDokumentSp.ZwrocDokumentSp((int)fa), FmDokumenty.TrybDokumentow.EDYCJA, false, false))
+			using (var komunikaty = new OknaKomunikatow())
+			{
+				okno.Show();
+				PodajPlikWDialogu(plik);
+				((ToolStripDropDownButton)Kontrolka<ToolStrip>(okno, "toolStrip1").Items["btEksport"]).DropDownItems["cmiFormatPB"].PerformClick();
+				Assert.Equal(new[] { "#894" }, komunikaty.Teksty);
+			}
+
+			Assert.Equal(new[] { "PREFIKS;INDEKS;ILOŚĆ;CENA;NAZWA;NUMER", "\"AB\";\"I1\";\"2\";\"" + 11.98m + "\";\"Art I1\";\"\"" }, File.ReadAllLines(plik, System.Text.Encoding.Default));
+		}
+
+		[Fact]
+		public void SkanWzPrzesuwaZeskanowaneIlosci()
+		{
+			var wz = WzTestowa.Utworz(null, (1, 3, 0, 0), (2, 1, 0, 0));
+			BazaDanych.Wykonaj("INSERT INTO kody_kreskowe (kod, art_id) VALUES ('5901234123457', 1)");
+
+			using (var okno = new FmPozycje(CLDokumentMag.ZwrocDokumentMag(wz.DokId), FmDokumenty.TrybDokumentow.EDYCJA, false, false))
+			{
+				okno.Show();
+				Kontrolka<TextBox>(okno, "edKod").Text = "5901234123457";
+				Kontrolka<NumericUpDown>(okno, "edIloscSkan").Value = 2;
+				Kontrolka<Button>(okno, "btZatwierdzKod").PerformClick();
+
+				var lista = Kontrolka<ContainerListView>(okno, "tvPozycje");
+				Assert.Equal(new[] { 2m, 0m }, lista.Items.Cast<ContainerListViewItem>().Select(p => decimal.Parse(p.SubItems[(int)FmPozycje.PozycjeColumnOrder.ILOSC_ZESKANOWANA].Text)));
+				Assert.Equal("", Kontrolka<TextBox>(okno, "edKod").Text);
+			}
+
+			Assert.Equal(new[] { 2m, 0m }, WzTestowa.Zeskanowane(wz));
+			Assert.Equal((int)StatusWydania.Wydawanie, WzTestowa.Status(wz.DokId));
+		}
+
+		[Fact]
+		public void KodKreskowyDodajePozycjeRemanentu()
+		{
+			long rem = BazaDanych.Wstaw("INSERT INTO dokumenty_mag (rodzaj, numer, status, data_wystawienia) VALUES ('Y', 'REM/1/2024', 'Z', '2024-05-10')");
+			long art = Artykul("NOWY");
+			BazaDanych.Wykonaj("INSERT INTO kody_kreskowe (kod, art_id) VALUES ('5901234123457', @art)", new { art });
+
+			using (var okno = new FmPozycje(CLDokumentMag.ZwrocDokumentMag((int)rem), FmDokumenty.TrybDokumentow.EDYCJA, false, false, true))
+			{
+				Okna.PrzyOtwarciu<FmDialogSkanowaniaKodow>(d =>
+				{
+					Okna.PrzyOtwarciu<FmEdycjaPozRem>(e =>
+					{
+						Okna.PrzyOtwarciu<FmDialogSkanowaniaKodow>(d2 => d2.Close());
+						((NumericUpDown)Okna.Kontrolka(e, "edIlosc")).Value = 3;
+						Okna.Kliknij(e, "btZapisz");
+					});
+					Okna.Kontrolka(d, "kodKreskowyTextbox").Text = "5901234123457";
+					Okna.Kliknij(d, "ZatwierdzButton");
+				});
+				okno.Show();
+				Kontrolka<ToolStrip>(okno, "toolStrip1").Items["kodKreskowyButton"].PerformClick();
+			}
+
+			Assert.Equal(3m, Convert.ToDecimal(BazaDanych.Wartosc("SELECT ilosc FROM pozycje WHERE dokmag_id = @rem AND art_id = @art", new { rem, art })));
 		}
 	}
 }

@@ -1,5 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SelroTro.FormatkiOgolne;
 using SelroTro.Komponenty.TreeList;
 using SelroTro.MotoDB;
 using SelroTro.ObiektyDanych;
@@ -10,13 +14,15 @@ namespace SelroTro.Dokumenty.Tests
 	public class FmZbiorczeRynTests
 	{
 		/// <summary>
-		/// The window lists the customer's correction in preparation and shows its line before and after.
+		/// The ticked correction in preparation is issued into a new collective correction paid as chosen, and leaves the list;
+		/// the returned goods are shown with their locations.
 		/// </summary>
 		[Fact]
-		public void PokazujeKorektyWPrzygotowaniuIchPozycje()
+		public void ZaznaczonaKorektaWchodziDoNowejKorektyZbiorczej()
 		{
 			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
 			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
+			BazaDanych.Wykonaj("INSERT INTO ustawienia (klucz, wartosc) VALUES ('korekty_zbiorcze', 'T')");
 			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
 			int artId = (int)BazaDanych.Wstaw("INSERT INTO artykuly (prefiks, indeks, nazwa) VALUES ('AB', '1', 'Filtr')");
 			int fa = (int)BazaDanych.Wstaw("INSERT INTO dokumenty_sp (rodzaj, numer, status, kontr_id, data_wystawienia) VALUES ('F', 'FV/1/2024', 'W', @kontrId, '2024-05-06 10:00:00')", new { kontrId });
@@ -26,15 +32,35 @@ namespace SelroTro.Dokumenty.Tests
 				"VALUES (@id, @artId, @kontrId, 2, 10, @pozId, 5, 10)", new { id = korekta.DokId, artId, kontrId, pozId });
 
 			using (var fm = new FmZbiorczeRyn(kontrId))
+			using (var okna = new OknaKomunikatow(DialogResult.Yes))
 			{
 				var korekty = (ContainerListView)Okna.Kontrolka(fm, "tvFK");
-				var pozycje = (ContainerListView)Okna.Kontrolka(fm, "tvPoz");
-				Assert.Equal(korekta.DokId, korekty.Items[0].Id);
-				Assert.Equal("FV/1/2024", korekty.Items[0].SubItems[3].Text);
-				Assert.Equal(1, pozycje.Items.Count);
-				Assert.Equal("5", pozycje.Items[0].SubItems[3].Text.TrimEnd('0').TrimEnd('.', ','));
-				Assert.Equal("2", pozycje.Items[0].SubItems[4].Text.TrimEnd('0').TrimEnd('.', ','));
+				korekty.Items[0].CheckBoxState = CheckState.Checked;
+				Okna.PrzyOtwarciu<FmWyborSposobuPlatnosci>(f =>
+				{
+					((ComboBox)Okna.Kontrolka(f, "cbSposobPlatnosciFK")).SelectedValue = 1;
+					Okna.Kliknij(f, "btDalej");
+				});
+				string zwrot = null;
+				Okna.PrzyOtwarciu<FmListaLokalizacji>(f =>
+				{
+					var pozycja = ((ListView)Okna.Kontrolka(f, "lvZwroty")).Items[0];
+					zwrot = pozycja.SubItems[1].Text + ":" + pozycja.SubItems[3].Text;
+					Okna.Kliknij(f, "btOK");
+				});
+				typeof(FmZbiorczeRyn).GetMethod("btFKZ_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fm, new object[] { null, EventArgs.Empty });
+
+				Assert.Equal("#1995", okna.Teksty.Last());
+				Assert.Equal(0, korekty.Items.Count);
+				Assert.Equal("1:3", zwrot);
 			}
+			var zbiorcza = BazaDanych.Tabela("SELECT z.rodzaj, z.status, z.nr_sposobu_platnosci, z.netto, k.status AS status_korekty FROM dokumenty_sp k " +
+				"JOIN dokumenty_sp z ON z.doksp_id = k.zbiorcza_id WHERE k.doksp_id = @DokId", new { korekta.DokId }).Rows[0];
+			Assert.Equal("@", zbiorcza["rodzaj"]);
+			Assert.Equal("W", zbiorcza["status"]);
+			Assert.Equal("W", zbiorcza["status_korekty"]);
+			Assert.Equal(1, Convert.ToInt32(zbiorcza["nr_sposobu_platnosci"]));
+			Assert.Equal(-30m, Convert.ToDecimal(zbiorcza["netto"]));
 			CLUzytkownik.Uzytkownik = null;
 		}
 	}

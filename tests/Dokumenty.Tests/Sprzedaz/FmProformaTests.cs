@@ -1,0 +1,57 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using SelroTro.Artykuly;
+using SelroTro.MotoDB;
+using SelroTro.ObiektyDanych;
+using Xunit;
+
+namespace SelroTro.Dokumenty.Tests
+{
+	public class FmProformaTests
+	{
+		/// <summary>
+		/// A new proforma, as FmDokumenty opens it: the article picked and its line edited are stored on a new proforma, saved with its remarks.
+		/// </summary>
+		[Fact]
+		public void NowaProformaZapisujeDodanaPozycje()
+		{
+			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
+			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
+			int artId = (int)BazaDanych.Wstaw("INSERT INTO artykuly (prefiks, indeks, nazwa, nr_stawki_vat) VALUES ('AB', '1', 'Filtr', 1)");
+			BazaDanych.Wykonaj("INSERT INTO stany (art_id, nr_magazynu, stan_calkowity) VALUES (@artId, 1, 10)", new { artId });
+			BazaDanych.Wykonaj("INSERT INTO ceny (art_id, nr_waluty, cena_detaliczna) VALUES (@artId, 1, 12.5)", new { artId });
+
+			using (var fm = new FmProforma(CLKontrahent.ZaladujKontrahenta(kontrId), (CLDokumentSp)null))
+			{
+				fm.Shown += (s, e) =>
+				{
+					Okna.PrzyOtwarciu<FmArtykuly>(a =>
+					{
+						Okna.PrzyOtwarciu<FmEdycjaPozycji>(p =>
+						{
+							((NumericUpDown)Okna.Kontrolka(p, "edIlosc")).Value = 3;
+							Okna.Kliknij(p, "btZapisz");
+						});
+						Okna.Kliknij(a, "btOK");
+					});
+					((ToolStrip)Okna.Kontrolka(fm, "toolStrip1")).Items["btNowaPozycja"].PerformClick();
+					Okna.Kontrolka(fm, "edUwagi").Text = "Na zamówienie";
+					Okna.Kliknij(fm, "btZapisz");
+				};
+				Assert.Equal(DialogResult.OK, fm.ShowDialog());
+			}
+
+			DataRow proforma = BazaDanych.Tabela("SELECT d.kontr_id, d.uwagi, d.netto, p.art_id, p.ilosc, p.cena FROM dokumenty_sp d JOIN pozycje p ON p.doksp_id = d.doksp_id WHERE d.rodzaj = '6'").Rows[0];
+			Assert.Equal(kontrId, Convert.ToInt32(proforma["kontr_id"]));
+			Assert.Equal("Na zamówienie", proforma["uwagi"]);
+			Assert.Equal(artId, Convert.ToInt32(proforma["art_id"]));
+			Assert.Equal(3m, Convert.ToDecimal(proforma["ilosc"]));
+			Assert.Equal(12.5m, Convert.ToDecimal(proforma["cena"]));
+			Assert.Equal(37.5m, Convert.ToDecimal(proforma["netto"]));
+			CLUzytkownik.Uzytkownik = null;
+		}
+	}
+}

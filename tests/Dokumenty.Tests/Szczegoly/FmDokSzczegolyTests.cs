@@ -1,0 +1,145 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Windows.Forms;
+using SelroTro.MotoDB;
+using SelroTro.ObiektyDanych;
+using Xunit;
+
+namespace SelroTro.Dokumenty.Tests
+{
+	public class FmDokSzczegolyTests : IDisposable
+	{
+		private readonly string folder = CLConfig.Folder;
+
+		public FmDokSzczegolyTests()
+		{
+			CLConfig.Folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+			CLConfig.ZapiszKlucz("Uzytkownik", "ADMIN");
+			CLUzytkownik.Uzytkownik = null;
+		}
+
+		public void Dispose()
+		{
+			CLConfig.Folder = folder;
+		}
+
+		/// <summary>
+		/// An invoice from a WZ of one line (2 x 10.00 at 23%) of a contractor paying by transfer: issued at once, or
+		/// (wystawiona false) in preparation.
+		/// </summary>
+		private static CLDokumentSp Faktura(bool wystawiona)
+		{
+			long kontrId = BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, f_nazwa, nip, nr_sposobu_platnosci, termin_platnosci) VALUES ('MOTOR', 'Motor Sp. z o.o.', '5250001009', 1, 14)");
+			long artId = BazaDanych.Wstaw("INSERT INTO artykuly (prefiks, indeks, nazwa) VALUES ('BOS', 'F1', 'Filtr oleju')");
+			long wzId = BazaDanych.Wstaw("INSERT INTO dokumenty_mag (rodzaj, numer, status, kontr_id, uzyt_id, data_wystawienia) VALUES ('W', 'WZ/1/2024', 'W', @kontrId, 1, '2024-03-01 10:00:00')",
+				new { kontrId });
+			BazaDanych.Wstaw("INSERT INTO pozycje (dokmag_id, art_id, kontr_id, ilosc, cena, nr_stawki_vat, docelowo) VALUES (@wzId, @artId, @kontrId, 2, 10, 1, 'F')",
+				new { wzId, artId, kontrId });
+			if (wystawiona)
+				CLDokumentMag.ZwrocDokumentMag((int)wzId).WystawDokumentWZ(CLKontrahent.ZaladujKontrahenta((int)kontrId));
+			else
+				CLDokumentSp.WystawZWZ((int)kontrId, new[] { (int)wzId }, "F", 1);
+			return CLDokumentSp.ZwrocDokumentSp(Convert.ToInt32(BazaDanych.Wartosc("SELECT doksp_id FROM dokumenty_sp WHERE rodzaj = 'F'")));
+		}
+
+		/// <summary>
+		/// Shows the document's details as the documents module does and acts on the dialog once it shows; a dialog
+		/// the action left open is closed.
+		/// </summary>
+		private static DialogResult Pokaz(CLDokumentSp dokument, FmDokumenty.TrybDokumentow tryb, Action<Form> akcja)
+		{
+			Okna.PrzyOtwarciu<FmDokSzczegoly>(o =>
+			{
+				try
+				{
+					akcja(o);
+				}
+				finally
+				{
+					if (o.DialogResult == DialogResult.None)
+						o.Close();
+				}
+			});
+			return FmDokumenty.PokazSzczegolyDokumentu(dokument.DokId, dokument.Rodzaj, tryb, false);
+		}
+
+		private static string Tekst(Form okno, string nazwa)
+		{
+			return Okna.Kontrolka(okno, nazwa).Text;
+		}
+
+		[Fact]
+		public void SzczegolyFakturyPokazujaJejDaneAZmienionyTerminPlatnosciZapisuja()
+		{
+			CLDokumentSp faktura = Faktura(true);
+			DateTime termin = faktura.DataWystawienia.Date.AddDays(30);
+			string numer = null, kontrahent = null, dataWystawienia = null, dataTransakcji = null, sposob = null, waluta = null;
+			decimal kwota = 0;
+
+			DialogResult wynik = Pokaz(faktura, FmDokumenty.TrybDokumentow.EDYCJA, o =>
+			{
+				numer = Tekst(o, "lbNumerFA");
+				kontrahent = Tekst(o, "edKontrahentFA");
+				dataWystawienia = Tekst(o, "lbDataWystFA");
+				dataTransakcji = Tekst(o, "edDataTransFA");
+				sposob = Tekst(o, "cbSposobPlatnosciFA");
+				waluta = Tekst(o, "lbWalutaFA");
+				kwota = ((NumericUpDown)Okna.Kontrolka(o, "edSposobPlatnosciKwota")).Value;
+				((DateTimePicker)Okna.Kontrolka(o, "edTPDataFA")).Value = termin;
+				Okna.Kliknij(o, "btZapisz");
+			});
+
+			Assert.Equal(faktura.Numer, numer);
+			Assert.Contains("Motor Sp. z o.o.", kontrahent);
+			Assert.Contains("NIP: 5250001009", kontrahent);
+			Assert.Equal(faktura.DataWystawienia.ToShortDateString(), dataWystawienia);
+			Assert.Equal(faktura.DataTransakcji.ToShortDateString(), dataTransakcji);
+			Assert.Equal("Przelew", sposob);
+			Assert.Equal("PLN", waluta);
+			Assert.Equal(24.60m, kwota);
+			Assert.Equal(DialogResult.OK, wynik);
+			Assert.Equal(termin, DateTime.Parse((string)BazaDanych.Wartosc("SELECT termin_platnosci FROM dokumenty_sp WHERE doksp_id = @DokId", faktura), CultureInfo.InvariantCulture));
+			Assert.Equal(termin, DateTime.Parse((string)BazaDanych.Wartosc("SELECT termin_platnosci FROM wierzytelnosci WHERE doksp_id = @DokId", faktura), CultureInfo.InvariantCulture));
+		}
+
+		[Fact]
+		public void WPrzegladzieRabatuIAdnotacjiFakturyWPrzygotowaniuNieMoznaZmienic()
+		{
+			CLDokumentSp faktura = Faktura(false);
+			bool skonto = true, pobierzSkonto = true, dopiszAdnotacje = true;
+
+			Pokaz(faktura, FmDokumenty.TrybDokumentow.PRZEGLAD, o =>
+			{
+				skonto = Okna.Kontrolka(o, "edSkontoFA").Enabled;
+				pobierzSkonto = Okna.Kontrolka(o, "btPobierzSkontoFA").Enabled;
+				dopiszAdnotacje = Okna.Kontrolka(o, "btDopiszAdn").Enabled;
+			});
+
+			Assert.False(skonto);
+			Assert.False(pobierzSkonto);
+			Assert.False(dopiszAdnotacje);
+		}
+
+		[Fact]
+		public void UwagiZeZnakiemZastrzezonymNieSaZapisywane()
+		{
+			CLDokumentSp faktura = Faktura(true);
+			DialogResult wynik;
+
+			using (var komunikaty = new OknaKomunikatow())
+			{
+				wynik = Pokaz(faktura, FmDokumenty.TrybDokumentow.EDYCJA, o =>
+				{
+					Okna.Kontrolka(o, "edUwagiFA").Text = "Dostawa <pilna>";
+					Okna.Kliknij(o, "btZapisz");
+				});
+
+				Assert.Equal(new[] { "#1011" }, komunikaty.Teksty);
+			}
+			Assert.Equal(DialogResult.Cancel, wynik);
+			Assert.Equal("", BazaDanych.Wartosc("SELECT uwagi FROM dokumenty_sp WHERE doksp_id = @DokId", faktura));
+		}
+	}
+}
