@@ -5,4 +5,4 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build tests/Dokumenty.Tests/Dokumenty.Tests.csproj -c Release -nologo -v q
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-xvfb-run -a mono "$runner" tests/Dokumenty.Tests/bin/Release/net48/Dokumenty.Tests.dll -parallel none "$@"
+timeout 1800 xvfb-run -a mono "$runner" tests/Dokumenty.Tests/bin/Release/net48/Dokumenty.Tests.dll -parallel none "$@"
