@@ -290,6 +290,7 @@ CREATE TABLE artykuly (
 	il_sprzedazna NUMERIC NOT NULL DEFAULT 1,       -- the quantity it is sold in
 	regeneracja_id INTEGER NOT NULL DEFAULT 0,      -- its regeneration core article, 0 none
 	taryfa_celna TEXT NOT NULL DEFAULT '',
+	kod_kraju TEXT,                                -- country of origin (the customs export's KOD KRAJU), NULL unknown
 	waga NUMERIC NOT NULL DEFAULT 0,
 	id_dostawcy_wiodacego INTEGER NOT NULL DEFAULT 0,  -- the contractor it is mostly bought from, 0 none
 	UNIQUE (prefiks, indeks)
@@ -337,9 +338,10 @@ CREATE INDEX historia_rekord ON historia (tabela, rekord_id);
 -- Documents: sales/purchase headers (dokumenty_sp), warehouse headers (dokumenty_mag), their lines (pozycje),
 -- series numbering, receivables, additional payment methods, annotations and download states.
 -- Kinds (rodzaj) of sales documents (CLDokumentSp): F invoice, G receipt, K invoice correction, T receipt
--- correction, @ collective invoice, D/Q delivery (purchase invoice), { delivery correction, 6 proforma, Z ZD.
+-- correction, @ collective invoice, D/Q delivery (purchase invoice), { delivery correction, 6 proforma, Z ZD,
+-- M MM (its PZ/WZ are warehouse documents of it), R/5 RW, N stock-taking plus.
 -- Kinds of warehouse documents (CLDokumentMag): W WZ, 3 complaint WZ, X reservation, P PZ, B return, A shift,
--- 4 complaint PZ, M MM, R/5 RW, J cancelled, ? ZT, V WZD, C shortages, * PwM, U stock-taking (remanent).
+-- 4 complaint PZ, J cancelled, ? ZT, V WZD, C shortages, * PwM, U/Y stock-taking (remanent).
 -- Status: Z in preparation, W issued, S cancelled, I settled, N (MM) not accepted, P (delivery) in preparation.
 CREATE TABLE dokumenty_sp (
 	doksp_id INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -352,6 +354,7 @@ CREATE TABLE dokumenty_sp (
 	filia_id INTEGER NOT NULL DEFAULT 1,
 	uzyt_id INTEGER NOT NULL DEFAULT 0,
 	nr_magazynu INTEGER NOT NULL DEFAULT 1,
+	nr_magazynu_docelowego INTEGER NOT NULL DEFAULT 0,  -- MM: the target warehouse
 	data_wystawienia TEXT NOT NULL,                -- yyyy-MM-dd HH:mm:ss
 	data_transakcji TEXT,
 	data_wprowadzenia TEXT,
@@ -376,7 +379,7 @@ CREATE TABLE dokumenty_sp (
 	zafiskalizowany TEXT NOT NULL DEFAULT 'N',
 	nr_fakt_dostawcy TEXT NOT NULL DEFAULT '',
 	wartosc_fakt_dost NUMERIC NOT NULL DEFAULT 0,
-	nr_sposobu_platnosci INTEGER NOT NULL DEFAULT 0,
+	nr_sposobu_platnosci INTEGER NOT NULL DEFAULT 1,   -- transfer, as a contractor's
 	pochodzenie_korekty TEXT NOT NULL DEFAULT '',
 	tytul_korekty_id INTEGER NOT NULL DEFAULT 0,
 	korekta_zbiorcza INTEGER NOT NULL DEFAULT 0,    -- 1: a collective correction (its lines correct several invoices)
@@ -404,7 +407,6 @@ CREATE TABLE dokumenty_mag (
 	filia_id INTEGER NOT NULL DEFAULT 1,
 	uzyt_id INTEGER NOT NULL DEFAULT 0,
 	nr_magazynu INTEGER NOT NULL DEFAULT 1,
-	nr_magazynu_docelowego INTEGER NOT NULL DEFAULT 0,
 	data_wystawienia TEXT NOT NULL,
 	data_odbioru TEXT,
 	netto NUMERIC NOT NULL DEFAULT 0,
@@ -418,8 +420,8 @@ CREATE TABLE dokumenty_mag (
 	stan_wydrukowania TEXT NOT NULL DEFAULT 'N',
 	znacznik INTEGER NOT NULL DEFAULT 0,           -- 0x4 shortages, 0x10, 0x20 cancelled, 0x40 realised, 0x100 has a return, 0x200
 	edycja_id INTEGER NOT NULL DEFAULT 0,
-	doksp_id INTEGER NOT NULL DEFAULT 0,           -- the sales/purchase document it belongs to
-	id_powiazanego INTEGER NOT NULL DEFAULT 0,     -- a linked warehouse document (MM's PZ/WZ, shortages' WZ, PZK's PZ)
+	doksp_id INTEGER NOT NULL DEFAULT 0,           -- the sales/purchase document (or MM) it belongs to
+	id_powiazanego INTEGER NOT NULL DEFAULT 0,     -- a linked warehouse document (shortages' WZ, PZK's PZ)
 	nr_dok_powiazanego TEXT NOT NULL DEFAULT '',
 	docelowo TEXT NOT NULL DEFAULT '',             -- WZ: F for invoice, G for receipt, M mixed, N undetermined
 	dok_sprzedazy TEXT NOT NULL DEFAULT 'N',       -- R invoiced, A cancelled, T/N

@@ -238,7 +238,7 @@ namespace SelroTro.ObiektyDanych
 		/// </summary>
 		internal static bool JestMagazynowy(string rodzaj)
 		{
-			return !string.IsNullOrEmpty(rodzaj) && ("W3XPBA4MR5J?VC*U".IndexOf(rodzaj[0]) != -1 || rodzaj.IndexOfAny(new[] { 'Y', 'N' }) != -1);
+			return !string.IsNullOrEmpty(rodzaj) && ("W3XPBA4J?VC*U".IndexOf(rodzaj[0]) != -1 || rodzaj.IndexOf('Y') != -1);
 		}
 
 		/// <summary>

@@ -8,7 +8,7 @@ using SelroTro.Zwrotnica;
 namespace SelroTro.ObiektyDanych
 {
 	/// <summary>
-	/// A warehouse document: WZ, reservation, PZ, return, MM, RW, ZT, WZD, shortages, stock-taking.
+	/// A warehouse document: WZ, reservation, PZ, return, ZT, WZD, shortages, stock-taking.
 	/// </summary>
 	public class CLDokumentMag : CLDokumentBase
 	{
@@ -111,8 +111,8 @@ namespace SelroTro.ObiektyDanych
 		/// </summary>
 		public static void ZwrocDokumentyPzMWz_DlaMM(int dokId, out CLDokumentMag dokPZ, out CLDokumentMag dokWZ)
 		{
-			dokPZ = ZwrocPierwszy("SELECT dokmag_id FROM dokumenty_mag WHERE id_powiazanego = @dokId AND rodzaj = 'P' ORDER BY dokmag_id LIMIT 1", new { dokId });
-			dokWZ = ZwrocPierwszy("SELECT dokmag_id FROM dokumenty_mag WHERE id_powiazanego = @dokId AND rodzaj = 'W' ORDER BY dokmag_id LIMIT 1", new { dokId });
+			dokPZ = ZwrocPierwszy("SELECT dokmag_id FROM dokumenty_mag WHERE doksp_id = @dokId AND rodzaj = 'P' ORDER BY dokmag_id LIMIT 1", new { dokId });
+			dokWZ = ZwrocPierwszy("SELECT dokmag_id FROM dokumenty_mag WHERE doksp_id = @dokId AND rodzaj = 'W' ORDER BY dokmag_id LIMIT 1", new { dokId });
 		}
 
 		public Dictionary<string, string> ZwrocSlownikPoleWartosc()
@@ -174,45 +174,19 @@ namespace SelroTro.ObiektyDanych
 		}
 
 		/// <summary>
-		/// Issues the sales documents of a WZ's lines not yet invoiced: one for the lines to invoice (F) and one
-		/// for those to receipt (G), after the target of each line. Returns their numbers joined by ", ",
-		/// "BRAK" when there was nothing to invoice.
+		/// Issues the reservation as a WZ: the document becomes a WZ with the next number of its series, issued, its
+		/// release to be printed. Returns "WZ number|reservation number", "BRAK" when the reservation has no lines.
 		/// </summary>
 		public string WystawDokumentWZ(CLKontrahent kontrahent)
 		{
-			var numery = new List<string>();
-			foreach (string rodzaj in new[] { "F", "G" })
-			{
-				DataTable linie = BazaDanych.Tabela(
-					"SELECT poz_id FROM pozycje WHERE dokmag_id = @DokId AND doksp_id = 0 AND status <> 'S' AND (docelowo = @rodzaj OR (@rodzaj = 'F' AND docelowo NOT IN ('F', 'G')))",
-					new { DokId, rodzaj });
-				if (linie.Rows.Count == 0)
-					continue;
-				long dokspId = 0;
-				BazaDanych.WTransakcji(() =>
-				{
-					dokspId = BazaDanych.Wstaw(
-						"INSERT INTO dokumenty_sp (rodzaj, numer, status, kontr_id, filia_id, uzyt_id, nr_magazynu, data_wystawienia, data_wprowadzenia, kurs, nr_waluty, " +
-						"id_tabeli_kursu, skonto, nr_dok_powiazanego, nr_sposobu_platnosci) " +
-						"SELECT @rodzaj, '', 'Z', kontr_id, filia_id, @uzytId, nr_magazynu, @teraz, @teraz, kurs, nr_waluty, id_tabeli_kursu, @skonto, numer, @sposob " +
-						"FROM dokumenty_mag WHERE dokmag_id = @DokId",
-						new { rodzaj, uzytId = CLUzytkownik.Uzytkownik.Uzyt_id, teraz = ZWDokument.DataBazy(DateTime.Now), skonto = kontrahent?.Skonto ?? 0m,
-							sposob = kontrahent?.Nr_sposobu_platnosci ?? 0, DokId });
-					BazaDanych.Wykonaj(
-						"UPDATE pozycje SET doksp_id = @dokspId WHERE dokmag_id = @DokId AND doksp_id = 0 AND status <> 'S' " +
-						"AND (docelowo = @rodzaj OR (@rodzaj = 'F' AND docelowo NOT IN ('F', 'G')))",
-						new { dokspId, DokId, rodzaj });
-				});
-				CLDokumentSp dokument = CLDokumentSp.ZwrocDokumentSp((int)dokspId);
-				if (dokument.WystawDokumentSp(false, "", true, DateTime.MinValue, FiliaId, false) != 0)
-					numery.Add(dokument.Numer);
-			}
-			if (numery.Count == 0)
+			if (Convert.ToInt32(BazaDanych.Wartosc("SELECT COUNT(*) FROM pozycje WHERE dokmag_id = @DokId AND status <> 'S'", new { DokId })) == 0)
 				return "BRAK";
-			BazaDanych.Wykonaj("UPDATE dokumenty_mag SET dok_sprzedazy = 'R', nr_dok_powiazanego = @numery WHERE dokmag_id = @DokId",
-				new { numery = string.Join(", ", numery), DokId });
-			DokSprzedazy = "R";
-			return string.Join(", ", numery);
+			string numer = NastepnyNumer("W", FiliaId, DateTime.Now);
+			BazaDanych.Wykonaj("UPDATE dokumenty_mag SET rodzaj = 'W', numer = @numer, status = 'W', data_wystawienia = @teraz, status_magazynowy = 0, " +
+				"nr_dok_powiazanego = numer WHERE dokmag_id = @DokId", new { numer, teraz = ZWDokument.DataBazy(DateTime.Now), DokId });
+			Rodzaj = "W";
+			Status = "W";
+			return numer + "|" + Numer;
 		}
 	}
 }

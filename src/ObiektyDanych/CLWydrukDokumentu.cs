@@ -25,7 +25,7 @@ namespace SelroTro.ObiektyDanych
 				if (string.IsNullOrEmpty(katalog))
 					katalog = Path.Combine(CLConfig.Folder, "pdf");
 				Directory.CreateDirectory(katalog);
-				return ClSerwerWydruku.DrukujDoPdf(dok.DokId, dok.Rodzaj, tytul, linie, Path.Combine(katalog, dok.Numer.Replace('/', '_') + ".pdf"));
+				return ClSerwerWydruku.DrukujDoPdf(dok.DokId, dok.Rodzaj, tytul, linie, Path.Combine(katalog, Numer(dok).Replace('/', '_') + ".pdf"));
 			}
 			return ClSerwerWydruku.Drukuj(dok.DokId, dok.Rodzaj, tytul, linie, "", 1);
 		}
@@ -40,16 +40,25 @@ namespace SelroTro.ObiektyDanych
 			serwis.SavePDFDocument(dok.DokId.ToString(), serwis.ConvertHtmlToPDF(html.ToString()));
 		}
 
+		/// <summary>
+		/// The number the document is stored under: a reservation issued as a WZ keeps its old number in the object
+		/// that its list row holds.
+		/// </summary>
+		private static string Numer(CLDokumentBase dok)
+		{
+			return Convert.ToString(BazaDanych.Wartosc("SELECT numer FROM " + dok.NazwaTabeli + " WHERE " + (dok.MagSp ? "dokmag_id" : "doksp_id") + " = @DokId", new { dok.DokId }));
+		}
+
 		private static string Tytul(CLDokumentBase dok)
 		{
-			return Convert.ToString(BazaDanych.Wartosc("SELECT prefiks FROM numeracja_prefiksy WHERE rodzaj = @Rodzaj", new { dok.Rodzaj }) ?? dok.Rodzaj) + " " + dok.Numer;
+			return Convert.ToString(BazaDanych.Wartosc("SELECT prefiks FROM numeracja_prefiksy WHERE rodzaj = @Rodzaj", new { dok.Rodzaj }) ?? dok.Rodzaj) + " " + Numer(dok);
 		}
 
 		private static string[] Linie(CLDokumentBase dok, bool oryginal)
 		{
 			var linie = new List<string>
 			{
-				dok.Numer + " " + dok.DataWystawienia.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + (oryginal ? "" : " KOPIA"),
+				Numer(dok) + " " + dok.DataWystawienia.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + (oryginal ? "" : " KOPIA"),
 				dok.KontrSkrot
 			};
 			foreach (DataRow w in new ZWDokument().ZaladujPozycjeDokumentu(dok.DokId, dok.Rodzaj, "N").Rows)

@@ -112,12 +112,12 @@ namespace SelroTro.Ogolne
 				.ToDictionary(w => Convert.ToInt32(w["nr_magazynu"]), w => w["obsluga_terminali"].ToString() == "T");
 
 		/// <summary>
-		/// Whether documents of the kind are warehouse documents (CLDokumentMag; the stock-taking kinds hold Y or N),
+		/// Whether documents of the kind are warehouse documents (CLDokumentMag; the stock-taking kinds hold Y),
 		/// else sales documents (CLDokumentSp).
 		/// </summary>
 		public static bool SprawdzMagSp(string rodzaj)
 		{
-			return rodzaj.ContainsAny("W|3|X|P|B|A|4|M|R|5|J|?|V|C|*|U|Y|N");
+			return rodzaj.ContainsAny("W|3|X|P|B|A|4|J|?|V|C|*|U|Y");
 		}
 
 		/// <summary>

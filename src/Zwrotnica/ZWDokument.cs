@@ -347,9 +347,10 @@ namespace SelroTro.Zwrotnica
 		/// </summary>
 		internal const string SelectPozycji =
 			"SELECT p.poz_id, NULLIF(p.doksp_id, 0) AS doksp_id, NULLIF(p.dokmag_id, 0) AS dokmag_id, p.art_id, p.kontr_id, a.prefiks, a.indeks, a.nazwa, " +
-			"NULLIF(p.zmieniona_nazwa, '') AS zmieniona_nazwa, a.rodzaj AS rodzaj_art, a.taryfa_celna, IFNULL(sv.wartosc, 0) AS procent_vat, p.nr_stawki_vat, " +
+			"NULLIF(p.zmieniona_nazwa, '') AS zmieniona_nazwa, a.rodzaj AS rodzaj_art, a.taryfa_celna, a.kod_kraju, IFNULL(sv.wartosc, 0) AS procent_vat, p.nr_stawki_vat, " +
 			"p.ilosc, p.cena, p.cena_przed_korekta, p.ilosc_przed_korekta, CASE WHEN IFNULL(sp.rodzaj, '') IN ('G', 'T') THEN 'B' ELSE 'N' END AS oznaczenie, " +
 			"p.status, IFNULL(sp.status, '') AS status_sp, IFNULL(dm.znacznik, 0) AS znacznik, p.jednostka_miary AS jm, IFNULL(st.stan_calkowity, 0) AS ilosc_na_stanie, " +
+			"(SELECT j.nr_jednostki_miary FROM jednostki_miary j WHERE j.nazwa = RTRIM(p.jednostka_miary, '.')) AS nr_jednostki_miary, " +
 			"IFNULL(st.stan_calkowity, 0) AS stan_calkowity, IFNULL(st.stan_rezerwacji, 0) AS stan_rezerwacji, IFNULL(st.stan_wz, 0) AS stan_wz, " +
 			"IFNULL(sp.numer, '') AS numer_sp, IFNULL(dm.numer, '') AS numer_dm, IFNULL(ko.numer, '') AS numer_fa, IFNULL(ko.data_wystawienia, sp.data_wystawienia) AS data_wystawienia_fa, " +
 			"IFNULL(sp.skonto, 0) AS skonto, p.rabat_procentowy, p.cena_zakupu, p.podstawowa_cena_zbytu, p.nr_waluty_zbytu, p.docelowo, p.sztywna_cena, p.nr_magazynu_poz, p.reg_id, " +
@@ -840,13 +841,13 @@ namespace SelroTro.Zwrotnica
 					return;
 				DateTime teraz = DateTime.Now;
 				long mmId = BazaDanych.Wstaw(
-					"INSERT INTO dokumenty_mag (rodzaj, numer, status, kontr_id, filia_id, uzyt_id, nr_magazynu, nr_magazynu_docelowego, data_wystawienia, kurs, nr_waluty, " +
+					"INSERT INTO dokumenty_sp (rodzaj, numer, status, kontr_id, filia_id, uzyt_id, nr_magazynu, nr_magazynu_docelowego, data_wystawienia, kurs, nr_waluty, " +
 					"uwagi, id_powiazanego, nr_dok_powiazanego) SELECT 'M', @numer, 'N', 0, @filiaId, @uzytId, nr_magazynu, @nrMagazynuDocelowego, @teraz, kurs, nr_waluty, uwagi, " +
 					"dokmag_id, numer FROM dokumenty_mag WHERE dokmag_id = @dokmagId",
 					new { numer = CLDokumentBase.NastepnyNumer("M", filiaId, teraz), filiaId, uzytId, nrMagazynuDocelowego, teraz = DataBazy(teraz), dokmagId });
-				BazaDanych.Wykonaj("UPDATE pozycje SET dokmag_id = @mmId, kontr_id = 0, uzyt_id = @uzytId WHERE dokmag_id = @dokmagId AND doksp_id = 0 AND status <> 'S'",
+				BazaDanych.Wykonaj("UPDATE pozycje SET doksp_id = @mmId, dokmag_id = 0, kontr_id = 0, uzyt_id = @uzytId WHERE dokmag_id = @dokmagId AND doksp_id = 0 AND status <> 'S'",
 					new { mmId, uzytId, dokmagId });
-				PrzeliczSumyDokumentuMag((int)mmId);
+				PrzeliczSumyDokumentuSp((int)mmId);
 				if (Convert.ToInt64(BazaDanych.Wartosc("SELECT COUNT(*) FROM pozycje WHERE dokmag_id = @dokmagId AND status <> 'S'", new { dokmagId })) == 0)
 				{
 					BazaDanych.Wykonaj("DELETE FROM pozycje WHERE dokmag_id = @dokmagId", new { dokmagId });

@@ -647,11 +647,11 @@ namespace SelroTro.Zwrotnica
 		}
 
 		/// <summary>
-		/// Whether the document id is a proforma's (dokumenty_sp) rather than a stock-taking plus document's (dokumenty_mag).
+		/// Whether the document id is a proforma's or a stock-taking plus document's (dokumenty_sp) rather than a warehouse document's.
 		/// </summary>
 		private static bool JestProforma(int dokId)
 		{
-			return BazaDanych.Wartosc("SELECT 1 FROM dokumenty_sp WHERE doksp_id=@dokId AND rodzaj='6'", new { dokId }) != null;
+			return BazaDanych.Wartosc("SELECT 1 FROM dokumenty_sp WHERE doksp_id=@dokId AND rodzaj IN ('6', 'N')", new { dokId }) != null;
 		}
 
 		private static void Przelicz(int dokId, bool sp)

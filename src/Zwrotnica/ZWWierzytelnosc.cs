@@ -54,7 +54,7 @@ namespace SelroTro.Zwrotnica
 			string data = w["data_splaty"].ToString();
 			return string.Join("|", ZWDokument.Data(w["termin_platnosci"]).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture),
 				data == "" ? "" : ZWDokument.Data(data).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), w["status"],
-				ZWDokument.Dec(w["kwota"]).ToString("0.00", CultureInfo.InvariantCulture), ZWDokument.Dec(w["splacone"]).ToString("0.00", CultureInfo.InvariantCulture));
+				ZWDokument.Dec(w["kwota"]).ToString("0.00", CultureInfo.CurrentCulture), ZWDokument.Dec(w["splacone"]).ToString("0.00", CultureInfo.CurrentCulture));
 		}
 	}
 }

@@ -149,5 +149,18 @@ namespace SelroTro.Dokumenty.Tests
 			Assert.Equal(Math.Round(196m * 0.23m * 4, 2) + Math.Round(10m * 0.08m * 4, 2), obliczenia.WartoscVatSumaPLN);
 			Assert.Equal(3m, obliczenia.SumaIlosci);
 		}
+
+		[Fact]
+		public void PozycjeRWDajaEksportowiNumerJednostkiIKodKraju()
+		{
+			long rwId = BazaDanych.Wstaw("INSERT INTO dokumenty_sp (rodzaj, data_wystawienia) VALUES ('R', '2024-05-10')");
+			long artId = BazaDanych.Wstaw("INSERT INTO artykuly (indeks, nazwa, kod_kraju) VALUES ('F1', 'Art', 'DE')");
+			BazaDanych.Wstaw("INSERT INTO pozycje (doksp_id, art_id, ilosc, cena, jednostka_miary) VALUES (@rwId, @artId, 1, 10, 'kpl.')", new { rwId, artId });
+
+			var wiersz = new ZWDokument().ZaladujPozycjeDokumentu((int)rwId, "R", "").Rows[0];
+
+			Assert.Equal("kpl", JednostkiMiary.ZwrocJednMiar()[Convert.ToInt32(wiersz["nr_jednostki_miary"])]);
+			Assert.Equal("DE", wiersz["kod_kraju"]);
+		}
 	}
 }

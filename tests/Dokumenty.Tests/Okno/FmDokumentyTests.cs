@@ -158,6 +158,26 @@ namespace SelroTro.Dokumenty.Tests
 		}
 
 		/// <summary>
+		/// Printing a reservation on its tab issues it as a WZ with the next number of the series: it leaves the list
+		/// of reservations, and the print server holds the WZ under its new number (WZ copies printed).
+		/// </summary>
+		[Fact]
+		public void WydrukRezerwacjiWystawiaWz()
+		{
+			int rz = Rezerwacja("1");
+			BazaDanych.Wykonaj("INSERT INTO ustawienia (klucz, wartosc) VALUES ('drukuj_kopie_wz', 'T')");
+			using (var fm = Otworz())
+			{
+				Kliknij(fm, "btWydruk");
+				Assert.Empty(Wiersze(fm));
+			}
+			string numer = "WZ/1/" + DateTime.Now.Year;
+			Assert.Equal(new object[] { "W", numer, "W" }, BazaDanych.Tabela("SELECT rodzaj, numer, status FROM dokumenty_mag WHERE dokmag_id = @rz", new { rz }).Rows[0].ItemArray);
+			string wydruk = Directory.GetFiles(CLConfig.Folder, rz + ".txt", SearchOption.AllDirectories).Single();
+			Assert.StartsWith(numer, File.ReadAllLines(wydruk)[1]);
+		}
+
+		/// <summary>
 		/// A number typed on the list goes to the number field; Enter brings the list to that document and selects it.
 		/// </summary>
 		[Fact]

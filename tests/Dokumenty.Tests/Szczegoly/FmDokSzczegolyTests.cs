@@ -37,11 +37,11 @@ namespace SelroTro.Dokumenty.Tests
 				new { kontrId });
 			BazaDanych.Wstaw("INSERT INTO pozycje (dokmag_id, art_id, kontr_id, ilosc, cena, nr_stawki_vat, docelowo) VALUES (@wzId, @artId, @kontrId, 2, 10, 1, 'F')",
 				new { wzId, artId, kontrId });
+			CLDokumentSp.WystawZWZ((int)kontrId, new[] { (int)wzId }, "F", 1);
+			CLDokumentSp faktura = CLDokumentSp.ZwrocDokumentSp(Convert.ToInt32(BazaDanych.Wartosc("SELECT doksp_id FROM dokumenty_sp WHERE rodzaj = 'F'")));
 			if (wystawiona)
-				CLDokumentMag.ZwrocDokumentMag((int)wzId).WystawDokumentWZ(CLKontrahent.ZaladujKontrahenta((int)kontrId));
-			else
-				CLDokumentSp.WystawZWZ((int)kontrId, new[] { (int)wzId }, "F", 1);
-			return CLDokumentSp.ZwrocDokumentSp(Convert.ToInt32(BazaDanych.Wartosc("SELECT doksp_id FROM dokumenty_sp WHERE rodzaj = 'F'")));
+				faktura.WystawDokumentSp(false, "", true, DateTime.MinValue, 1, false);
+			return CLDokumentSp.ZwrocDokumentSp(faktura.DokId);
 		}
 
 		/// <summary>
@@ -140,6 +140,39 @@ namespace SelroTro.Dokumenty.Tests
 			}
 			Assert.Equal(DialogResult.Cancel, wynik);
 			Assert.Equal("", BazaDanych.Wartosc("SELECT uwagi FROM dokumenty_sp WHERE doksp_id = @DokId", faktura));
+		}
+
+		[Fact]
+		public void UwagiMMZWZZapisujaSie()
+		{
+			BazaDanych.Wstaw("INSERT INTO magazyny (nr_magazynu, nazwa, filia_id) VALUES (2, 'Magazyn 2', 1)");
+			long wzId = BazaDanych.Wstaw("INSERT INTO dokumenty_mag (rodzaj, numer, status, uzyt_id, data_wystawienia) VALUES ('W', 'WZ/1/2024', 'Z', 1, '2024-03-01 10:00:00')");
+			long artId = BazaDanych.Wstaw("INSERT INTO artykuly (prefiks, indeks, nazwa) VALUES ('BOS', 'F1', 'Filtr oleju')");
+			BazaDanych.Wstaw("INSERT INTO pozycje (dokmag_id, art_id, ilosc, cena, nr_stawki_vat) VALUES (@wzId, @artId, 2, 10, 1)", new { wzId, artId });
+			new Zwrotnica.ZWDokument().WystawMM_Z_WZ((int)wzId, 1, 2, 1, 1);
+			CLDokumentSp mm = CLDokumentSp.ZwrocDokumentSp(Convert.ToInt32(BazaDanych.Wartosc("SELECT doksp_id FROM dokumenty_sp WHERE rodzaj = 'M'")));
+
+			DialogResult wynik = Pokaz(mm, FmDokumenty.TrybDokumentow.EDYCJA, o =>
+			{
+				Okna.Kontrolka(o, "edUwagiM").Text = "Na magazyn 2";
+				Okna.Kliknij(o, "btZapisz");
+			});
+
+			Assert.Equal(DialogResult.OK, wynik);
+			Assert.Equal("Na magazyn 2", BazaDanych.Wartosc("SELECT uwagi FROM dokumenty_sp WHERE doksp_id = @DokId", mm));
+		}
+
+		[Fact]
+		public void ZamowienieDostawcyZapisaneBezSposobuPlatnosciMaPrzelew()
+		{
+			long kontrId = BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, f_nazwa) VALUES ('HURT', 'Hurtownia')");
+			long zdId = BazaDanych.Wstaw("INSERT INTO dokumenty_sp (rodzaj, numer, status, kontr_id, uzyt_id, data_wystawienia) VALUES ('Z', 'ZD/1/2024', 'Z', @kontrId, 1, '2024-03-01 10:00:00')",
+				new { kontrId });
+			string sposob = null;
+
+			Pokaz(CLDokumentSp.ZwrocDokumentSp((int)zdId), FmDokumenty.TrybDokumentow.PRZEGLAD, o => sposob = Tekst(o, "cbSposobPlatnosciZD"));
+
+			Assert.Equal("Przelew", sposob);
 		}
 	}
 }
