@@ -255,8 +255,12 @@ namespace SelroTro.Dokumenty
         {
             bool wybrany = tvDokumenty.SelectedItems.Count > 0 && tvDokumenty.SelectedItems[0] != null;
             bool dokument = wybrany && tvDokumenty.SelectedItems[0].Tag is CLDokumentBase;
-            anSzczegoly.Enabled = dokument;
+            // The details dialog has no page for reservations and proformas: their lines window serves them.
+            anSzczegoly.Enabled = dokument && tcDokumenty.SelectedTab != pageRezerwacje && tcDokumenty.SelectedTab != pageProforma;
             anPozycje.Enabled = wybrany;
+            anNowaKorekta.Enabled = dokument;
+            anFiskalizujButton.Enabled = dokument;
+            anZamknijInternet.Enabled = dokument;
             anKontekst.Enabled = dokument || KontrId > 0;
             anWydruk.Enabled = dokument;
             anWydrukPdf.Enabled = dokument;
@@ -277,12 +281,14 @@ namespace SelroTro.Dokumenty
             anKorektyDlaDostawy.Visible = zakladka == pageDostawy;
             anNowaKorektaDostawy.Visible = zakladka == pageDostawy;
             anFakturowanie.Visible = zakladka == pageWZ;
-            anWartoscWz.Visible = zakladka == pageWZ;
+            anWartoscWz.Visible = zakladka == pageWZ && kontrahent != null;
             anZarzadzanieWZ.Visible = zakladka == pageWZ;
             anZamknijInternet.Visible = zakladka == pageRezerwacje;
             anRezerwacje.Visible = zakladka == pageRezerwacje;
             anZdDlaPz.Visible = zakladka == pagePZ;
             anPobierzDokumenty.Visible = zakladka == pagePZ || zakladka == pageDostawy;
+            anAnuluj.Visible = anZwrotCalosci.Visible = cmiNowaKorekta.Visible = anNowaKorekta.Visible;
+            anPrzeliczCenyWZ.Visible = zakladka == pageWZ;
         }
 
         private void btData_Click(object sender, EventArgs e)

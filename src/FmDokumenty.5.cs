@@ -864,6 +864,7 @@ namespace SelroTro.Dokumenty
 				        // Deleting a WZ may free stock locations, and those are passed to the
 				        // location list.
 				        FmListaLokalizacji.WypelnijLokalizacjeZwroty(wybranaTablica);
+				        usuniety = true;
 				    }
 
 					if (d.Rodzaj.IndexOfAny(new[] { '6' }) != -1)
@@ -879,6 +880,7 @@ namespace SelroTro.Dokumenty
 							Teksty.Blad(623);
 							return;
 						}
+						usuniety = true;
 					}
 
                     if (d.Rodzaj == "F" || d.Rodzaj == "G" || d.Rodzaj == "M" || d.Rodzaj == "R" || d.Rodzaj == "5")

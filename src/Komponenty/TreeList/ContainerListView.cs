@@ -605,7 +605,7 @@ namespace SelroTro.Komponenty.TreeList
 			pasek.Visible = widoczny;
 			if (!widoczny)
 				return;
-			pasek.Maximum = Math.Max(0, tresc - 1);
+			pasek.Maximum = Math.Max(wartosc, tresc - 1);
 			pasek.LargeChange = Math.Max(1, okno);
 			pasek.SmallChange = krok;
 			if (pasek.Value != wartosc)
