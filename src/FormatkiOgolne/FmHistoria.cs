@@ -22,9 +22,17 @@ namespace SelroTro.FormatkiOgolne
 			InitializeComponent();
 			foreach (KeyValuePair<string, string> pole in poleWartosc)
 				lvWartosci.Items.Add(pole.Key).SubItems.Add(pole.Value);
-			foreach (DataRow zmiana in new ZWHistoria().ZaladujHistorie(tabela, id).Rows)
+			PokazZmiany(lvZmiany, new ZWHistoria().ZaladujHistorie(tabela, id));
+		}
+
+		/// <summary>
+		/// Lists the recorded changes: when, who, which field, before and after.
+		/// </summary>
+		internal static void PokazZmiany(ListView lista, DataTable zmiany)
+		{
+			foreach (DataRow zmiana in zmiany.Rows)
 			{
-				ListViewItem lvi = lvZmiany.Items.Add(zmiana["data"].ToString());
+				ListViewItem lvi = lista.Items.Add(zmiana["data"].ToString());
 				lvi.SubItems.Add(zmiana["uzytkownik"].ToString());
 				lvi.SubItems.Add(zmiana["pole"].ToString());
 				lvi.SubItems.Add(zmiana["wartosc_przed"].ToString());

@@ -1,4 +1,3 @@
-using System.Data;
 using System.Windows.Forms;
 using SelroTro.Zwrotnica;
 
@@ -16,14 +15,7 @@ namespace SelroTro.FormatkiOgolne
 		public FmHistoriaPozycji(int poz_id, bool zTerminala)
 		{
 			InitializeComponent();
-			foreach (DataRow zmiana in new ZWHistoria().ZaladujHistoriePozycji(poz_id, zTerminala).Rows)
-			{
-				ListViewItem lvi = lvZmiany.Items.Add(zmiana["data"].ToString());
-				lvi.SubItems.Add(zmiana["uzytkownik"].ToString());
-				lvi.SubItems.Add(zmiana["pole"].ToString());
-				lvi.SubItems.Add(zmiana["wartosc_przed"].ToString());
-				lvi.SubItems.Add(zmiana["wartosc_po"].ToString());
-			}
+			FmHistoria.PokazZmiany(lvZmiany, new ZWHistoria().ZaladujHistoriePozycji(poz_id, zTerminala));
 		}
 
 		private void InitializeComponent()
