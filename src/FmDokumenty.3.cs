@@ -513,6 +513,7 @@ namespace SelroTro.Dokumenty
                     objekt.NrDokPowiazanego = zwrotnicaDane[14];
                     objekt.Splacone = zwrotnicaDane[40];
                     objekt.Rownumber = int.Parse(zwrotnicaDane[41]);
+                    objekt.UzytId = Convert.ToInt32(zwrotnicaDane[34]);
 
                     if (KontrId == 0)
                     {

@@ -6,7 +6,8 @@ using SelroTro.ObiektyDanych;
 namespace SelroTro.Dokumenty
 {
     /// <summary>
-    /// The start of the documents module program: the database and the current user, then the module window.
+    /// The start of the documents module program: the database and the current user, then the module window in
+    /// the main window.
     /// </summary>
     public static class Program
     {
@@ -17,7 +18,18 @@ namespace SelroTro.Dokumenty
             Application.SetCompatibleTextRenderingDefault(false);
             if (!Przygotuj())
                 return;
-            Application.Run(new FmDokumenty(null));
+            Application.Run(OknoGlowne());
+        }
+
+        /// <summary>
+        /// The stand-in of the system's main window: a plain MDI container that shows the documents module window
+        /// as its MDI child, where the module expects to stand.
+        /// </summary>
+        public static Form OknoGlowne()
+        {
+            var okno = new Form { Text = "SelroTro", IsMdiContainer = true, WindowState = FormWindowState.Maximized, Size = Screen.PrimaryScreen.WorkingArea.Size };
+            new FmDokumenty(null) { MdiParent = okno }.Show();
+            return okno;
         }
 
         /// <summary>

@@ -80,10 +80,10 @@ namespace SelroTro.Dokumenty.Tests
 			zakladki.SelectedTab = (TabPage)Okna.Kontrolka(fm, nazwa);
 		}
 
-		private static FmDokumenty Otworz()
+		private static FmDokumenty Otworz(Form glowne = null)
 		{
-			var fm = new FmDokumenty(null);
-			fm.Show();
+			var fm = glowne == null ? new FmDokumenty(null) : (FmDokumenty)glowne.MdiChildren.Single();
+			(glowne ?? fm).Show();
 			// The pending reservations that the window starts loading in the background are in before the test goes on.
 			var watek = (BackgroundWorker)typeof(FmDokumenty).GetField("bwOczek", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fm);
 			while (watek.IsBusy)
@@ -154,7 +154,7 @@ namespace SelroTro.Dokumenty.Tests
 
 		private static void Kliknij(FmDokumenty fm, string przycisk)
 		{
-			((ToolStripButton)typeof(FmDokumenty).GetField(przycisk, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fm)).PerformClick();
+			((ToolStripItem)typeof(FmDokumenty).GetField(przycisk, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fm)).PerformClick();
 		}
 
 		/// <summary>
@@ -250,6 +250,36 @@ namespace SelroTro.Dokumenty.Tests
 				Kliknij(fm, "btPozycje");
 				Assert.Single(pozycje);
 				Assert.Contains("D" + fa, pozycje[0]);
+			}
+		}
+
+		/// <summary>
+		/// In the main window of the start, cancelling an issued invoice shows who issued it, marks it cancelled and
+		/// refreshes the list (open windows of the main window are told of it).
+		/// </summary>
+		[Fact]
+		public void AnulowanieFakturyWOknieGlownymOdswiezaListe()
+		{
+			BazaDanych.Wykonaj("INSERT INTO uzytkownicy (uzyt_id, login, nazwisko_imie) VALUES (2, 'JAN', 'Jan Nowak')");
+			int fa = Dokument("F", 2);
+			using (var glowne = Program.OknoGlowne())
+			{
+				var fm = Otworz(glowne);
+				Zakladka(fm, "pageFaktury");
+				Lista(fm).SetItemSelected(Lista(fm).Items[0], true, true, true);
+				string opis = null;
+				Okna.PrzyOtwarciu<FmAnulowanie>(okno =>
+				{
+					opis = Okna.Kontrolka(okno, "lbDokument").Text;
+					Okna.Kontrolka(okno, "edUwagi").Text = "Pomyłka";
+					Okna.PrzyOtwarciu<FmListaLokalizacji>(zwroty => Okna.Kliknij(zwroty, "btOK"));
+					Okna.Kliknij(okno, "btOK");
+				});
+				Kliknij(fm, "cmiAnuluj");
+
+				Assert.EndsWith("Jan Nowak", opis);
+				Assert.Equal("S", BazaDanych.Wartosc("SELECT status FROM dokumenty_sp WHERE doksp_id = @fa", new { fa }));
+				Assert.Equal("S", Lista(fm).Items.Cast<ContainerListViewItem>().Single(i => i.Id == fa).SubItems[15].Text);
 			}
 		}
 

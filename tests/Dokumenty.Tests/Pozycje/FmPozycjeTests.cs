@@ -169,6 +169,31 @@ namespace SelroTro.Dokumenty.Tests
 			Assert.Equal((int)StatusWydania.Wydawanie, WzTestowa.Status(wz.DokId));
 		}
 
+		/// <summary>
+		/// A scanned quantity typed with a dot in the lines window of a WZ is stored as typed under the comma-decimal
+		/// culture that the program runs in.
+		/// </summary>
+		[Fact]
+		public void EdycjaIlosciZeskanowanejZKropkaZapisujeUlamek()
+		{
+			var wz = WzTestowa.Utworz(null, (1, 3, 0, 0));
+
+			using (var okno = new FmPozycje(CLDokumentMag.ZwrocDokumentMag(wz.DokId), FmDokumenty.TrybDokumentow.EDYCJA, false, false))
+			{
+				okno.Show();
+				var lista = Kontrolka<ContainerListView>(okno, "tvPozycje");
+				lista.SetItemSelected(lista.Items[0], true, true, true);
+				Okna.PrzyOtwarciu<FmEdytujKomorke>(e =>
+				{
+					Okna.Kontrolka(e, "txtWartoscPozycji").Text = "2.5";
+					Okna.Kliknij(e, "btnZapisz");
+				});
+				((ToolStripItem)typeof(FmPozycje).GetField("cmiEdytujSkanowanaIlosc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(okno)).PerformClick();
+			}
+
+			Assert.Equal(new[] { 2.5m }, WzTestowa.Zeskanowane(wz));
+		}
+
 		[Fact]
 		public void KodKreskowyDodajePozycjeRemanentu()
 		{
