@@ -195,6 +195,7 @@ namespace SelroTro.ObiektyDanych
 				int? reg = null;
 				if (RegId != 0 && nowaIlosc.HasValue)
 					reg = WstawKorekte(RegId, korektaId, nowaIlosc, null, autoSkonto);
+				ZWDokument.PrzeliczSumyDokumentuSp(korektaId);
 				wynik = new CorrectedEntry(id, reg);
 			});
 			return wynik;

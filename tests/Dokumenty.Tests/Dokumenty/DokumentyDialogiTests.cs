@@ -45,6 +45,28 @@ namespace SelroTro.Dokumenty.Tests
 		}
 
 		[Fact]
+		public void EdycjaPozycjiKorektyPrzeliczaSumyKorekty()
+		{
+			long fa = BazaDanych.Wstaw("INSERT INTO dokumenty_sp (rodzaj, numer, status, data_wystawienia) VALUES ('F', 'FV/1/2024', 'W', '2024-05-10')");
+			long poz1 = Pozycja("doksp_id", fa, 10, 10);
+			long poz2 = Pozycja("doksp_id", fa, 4, 12.5m);
+			CLDokumentSp korekta = CLDokumentSp.UtworzKorekteWPrzygotowaniu((int)fa, 1, 1);
+
+			foreach (var (poz, ilosc) in new[] { (poz1, 7m), (poz2, 3m) })
+				using (var okno = new FmEdycjaPozKor((int)poz, korekta, 0))
+				{
+					Okna.PrzyOtwarciu<FmEdycjaPozKor>(o =>
+					{
+						((NumericUpDown)Okna.Kontrolka(o, "edIlosc")).Value = ilosc;
+						Okna.Kliknij(o, "btZapisz");
+					});
+					Assert.Equal(DialogResult.OK, okno.ShowDialog());
+				}
+
+			Assert.Equal(-42.50m, Convert.ToDecimal(BazaDanych.Wartosc("SELECT netto FROM dokumenty_sp WHERE doksp_id = @id", new { id = korekta.DokId })));
+		}
+
+		[Fact]
 		public void ZrodloZwrotuPokazujeCeneZrodlaIPozycjeBezZrodla()
 		{
 			long pz = BazaDanych.Wstaw("INSERT INTO dokumenty_mag (rodzaj, numer, data_wystawienia) VALUES ('P', 'PZ/7/2024', '2024-05-10')");
