@@ -566,7 +566,7 @@ namespace SelroTro.Zwrotnica
 			bool wystawiona = false;
 			try
 			{
-				BazaDanych.WTransakcji(() => wystawiona = KorektaNaCalosc(dokspId, nrSposobuPlatnosci, terminPlatnosci, uwagi, pochodzenieKorekty, uzytId));
+				BazaDanych.WTransakcji(() => wystawiona = KorektaNaCalosc(dokspId, nrFaktora, nrSposobuPlatnosci, terminPlatnosci, tytulKorekty, uwagi, pochodzenieKorekty, uzytId));
 			}
 			catch (InvalidOperationException)
 			{
@@ -578,12 +578,12 @@ namespace SelroTro.Zwrotnica
 		/// <summary>
 		/// The correction of the whole, issued; throws when it cannot be, so that the transaction leaves nothing.
 		/// </summary>
-		private static bool KorektaNaCalosc(int dokspId, int nrSposobuPlatnosci, DateTime terminPlatnosci, string uwagi, string pochodzenieKorekty, int uzytId)
+		private static bool KorektaNaCalosc(int dokspId, int nrFaktora, int nrSposobuPlatnosci, DateTime terminPlatnosci, string tytulKorekty, string uwagi, string pochodzenieKorekty, int uzytId)
 		{
 			CLDokumentSp korekta = CLDokumentSp.UtworzKorekteWPrzygotowaniu(dokspId, 1, uzytId);
 			BazaDanych.Wykonaj(
-				"UPDATE dokumenty_sp SET nr_sposobu_platnosci=@nrSposobuPlatnosci, termin_platnosci=@termin, uwagi=@uwagi, pochodzenie_korekty=@pochodzenie WHERE doksp_id=@id",
-				new { nrSposobuPlatnosci, termin = ZWDokument.DataBazy(terminPlatnosci.Date), uwagi = uwagi ?? "", pochodzenie = pochodzenieKorekty ?? "", id = korekta.DokId });
+				"UPDATE dokumenty_sp SET nr_sposobu_platnosci=@nrSposobuPlatnosci, termin_platnosci=@termin, uwagi=@uwagi, pochodzenie_korekty=@pochodzenie, tytul_korekty=@tytulKorekty, nr_faktora=@nrFaktora WHERE doksp_id=@id",
+				new { nrSposobuPlatnosci, termin = ZWDokument.DataBazy(terminPlatnosci.Date), uwagi = uwagi ?? "", pochodzenie = pochodzenieKorekty ?? "", tytulKorekty = tytulKorekty ?? "", nrFaktora, id = korekta.DokId });
 			var zPozycje = new ZWPozycje();
 			foreach (DataRow r in BazaDanych.Tabela("SELECT poz_id FROM pozycje WHERE doksp_id=@dokspId AND status<>'S' AND poz_id_korygowanej=0 ORDER BY poz_id", new { dokspId }).Rows)
 			{

@@ -284,6 +284,34 @@ namespace SelroTro.Dokumenty.Tests
 		}
 
 		/// <summary>
+		/// The whole return of the selected invoice stores the title and the factor typed in its details.
+		/// </summary>
+		[Fact]
+		public void ZwrotCalosciZapisujeTytulIFaktorKorekty()
+		{
+			int fa = Dokument("F");
+			BazaDanych.Wstaw("INSERT INTO faktorzy (nr_faktora, nazwa) VALUES (3, 'Faktor')");
+			using (var fm = Otworz())
+			{
+				Zakladka(fm, "pageFaktury");
+				var lista = Lista(fm);
+				lista.SetItemSelected(lista.Items.Cast<ContainerListViewItem>().Single(i => i.Id == fa), true, true, true);
+				Okna.PrzyOtwarciu<FmDokSzczegoly>(okno =>
+				{
+					Okna.Kontrolka(okno, "edTytulKorekty").Text = "Zwrot całości";
+					((ComboBox)Okna.Kontrolka(okno, "cbFaktorFK")).SelectedValue = 3;
+					Okna.Kliknij(okno, "btZapisz");
+				});
+				Kliknij(fm, "cmiZwrotCalosci");
+			}
+
+			var korekta = BazaDanych.Tabela("SELECT status, tytul_korekty, nr_faktora FROM dokumenty_sp WHERE id_powiazanego = @fa", new { fa }).Rows.Cast<System.Data.DataRow>().Single();
+			Assert.Equal("W", korekta["status"]);
+			Assert.Equal("Zwrot całości", korekta["tytul_korekty"]);
+			Assert.Equal(3, Convert.ToInt32(korekta["nr_faktora"]));
+		}
+
+		/// <summary>
 		/// The start makes the missing database from the schema (in the settings folder) and reads the current user
 		/// from the local setting.
 		/// </summary>
