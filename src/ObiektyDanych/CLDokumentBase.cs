@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Globalization;
 using SelroTro.MotoDB;
+using SelroTro.Ogolne;
 
 namespace SelroTro.ObiektyDanych
 {
@@ -84,21 +85,21 @@ namespace SelroTro.ObiektyDanych
 		}
 
 		/// <summary>
-		/// The gross value in the document's currency.
+		/// The value in the document's currency: net when CLOgolne.NettoBrutto is set, else gross.
 		/// </summary>
 		public string ZwrocWartoscTekst()
 		{
-			return (Netto + Vat).ToString("# ### ### ##0.00", CultureInfo.CurrentCulture).Trim();
+			return (Netto + (CLOgolne.NettoBrutto ? 0 : Vat)).ToString("# ### ### ##0.00", CultureInfo.CurrentCulture).Trim();
 		}
 
 		/// <summary>
-		/// The gross value in PLN.
+		/// The value in PLN: net when CLOgolne.NettoBrutto is set, else gross.
 		/// </summary>
 		public string ZwrocWartoscTekstPLN()
 		{
 			decimal netto = NettoPLN != 0 || VatPLN != 0 ? NettoPLN : Math.Round(Netto * Kurs, 2, MidpointRounding.AwayFromZero);
 			decimal vat = NettoPLN != 0 || VatPLN != 0 ? VatPLN : Math.Round(Vat * Kurs, 2, MidpointRounding.AwayFromZero);
-			return (netto + vat).ToString("# ### ### ##0.00", CultureInfo.CurrentCulture).Trim();
+			return (netto + (CLOgolne.NettoBrutto ? 0 : vat)).ToString("# ### ### ##0.00", CultureInfo.CurrentCulture).Trim();
 		}
 
 		/// <summary>

@@ -198,6 +198,24 @@ namespace SelroTro.Dokumenty.Tests
 		}
 
 		/// <summary>
+		/// Ctrl+B shows the list's values net, a second Ctrl+B gross again.
+		/// </summary>
+		[Fact]
+		public void CtrlBPrzelaczaWartosciNettoBrutto()
+		{
+			Dokument("F");
+			using (var fm = Otworz())
+			{
+				Zakladka(fm, "pageFaktury");
+				Klawisz(fm, Keys.Control | Keys.B);
+				var wiersz = Lista(fm).Items[0];
+				Assert.Equal(new[] { "20,00", "20,00" }, new[] { wiersz.SubItems[9].Text, wiersz.SubItems[22].Text });
+				Klawisz(fm, Keys.Control | Keys.B);
+				Assert.Equal("24,60", Lista(fm).Items[0].SubItems[9].Text);
+			}
+		}
+
+		/// <summary>
 		/// The list loads four pages of 40; moving down past the last loaded row loads the next page and drops the first,
 		/// moving up past the first loads the page before.
 		/// </summary>
