@@ -229,12 +229,16 @@ namespace SelroTro.Komponenty.TreeList
 			blokada++;
 		}
 
+		/// <summary>
+		/// Ends an update: the rows, those added during it too, stand in the order of the sort columns.
+		/// </summary>
 		public void EndUpdate()
 		{
 			if (blokada > 0)
 				blokada--;
 			if (blokada == 0)
 			{
+				Sort(true);
 				UstawPaski();
 				Invalidate();
 			}

@@ -198,6 +198,24 @@ namespace SelroTro.Dokumenty.Tests
 		}
 
 		/// <summary>
+		/// A click on the number column's header reloads the list with the rows by number, descending.
+		/// </summary>
+		[Fact]
+		public void KlikniecieNaglowkaNumeruSortujeMalejaco()
+		{
+			int[] fa = Enumerable.Range(0, 3).Select(_ => Dokument("F")).ToArray();
+			using (var fm = Otworz())
+			{
+				Zakladka(fm, "pageFaktury");
+				var mysz = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+				foreach (string zdarzenie in new[] { "OnMouseDown", "OnMouseUp" })
+					typeof(Control).GetMethod(zdarzenie, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Lista(fm), new object[] { mysz });
+
+				Assert.Equal(Enumerable.Reverse(fa), Wiersze(fm));
+			}
+		}
+
+		/// <summary>
 		/// Ctrl+B shows the list's values net, a second Ctrl+B gross again.
 		/// </summary>
 		[Fact]
