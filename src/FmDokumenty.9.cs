@@ -161,6 +161,7 @@ namespace SelroTro.Dokumenty {
         }
 
         private void WylaczWidokZdDlaPz() {
+	        anZdDlaPz.Checked = false;
 	        // Restoring assumes UstawWidokZdDlaPz ran first; lista_zakladek already includes
 	        // pageZD, so it is removed here to avoid adding it twice.
 	        tcDokumenty.TabPages.Remove(pageZD);
@@ -168,7 +169,6 @@ namespace SelroTro.Dokumenty {
 		        tcDokumenty.TabPages.Add(zakladka);
 	        }
 	        UstawNazweZakladkiDokSp();
-	        anZdDlaPz.Checked = false;
 	        tvDokumenty.Stronicowanie = true;
 	        tcDokumenty.SelectedTab = pagePZ;
         }

@@ -348,6 +348,29 @@ namespace SelroTro.Dokumenty.Tests
 		}
 
 		/// <summary>
+		/// The ZD action on a PZ lists that PZ's returns; a second click leaves that view for the PZ tab and its list.
+		/// </summary>
+		[Fact]
+		public void WyjscieZWidokuZdDlaPzWracaDoListyPz()
+		{
+			int pz = Magazynowy("P"), zd = Dokument("Z");
+			int pozPz = (int)BazaDanych.Wstaw("INSERT INTO pozycje (dokmag_id, art_id, ilosc) SELECT @pz, art_id, 2 FROM pozycje WHERE doksp_id = @zd", new { pz, zd });
+			BazaDanych.Wykonaj("UPDATE pozycje SET poz_id_zrodla = @pozPz WHERE doksp_id = @zd", new { pozPz, zd });
+			using (var komunikaty = new OknaKomunikatow())
+			using (var fm = Otworz())
+			{
+				Zakladka(fm, "pagePZ");
+				Kliknij(fm, "btZddoPz");
+				Assert.Equal(new[] { zd }, Wiersze(fm));
+				Kliknij(fm, "btZddoPz");
+
+				Assert.Empty(komunikaty.Teksty);
+				Assert.Equal("pagePZ", ((TabControl)Okna.Kontrolka(fm, "tcDokumenty")).SelectedTab.Name);
+				Assert.Equal(new[] { pz }, Wiersze(fm));
+			}
+		}
+
+		/// <summary>
 		/// The start makes the missing database from the schema (in the settings folder) and reads the current user
 		/// from the local setting.
 		/// </summary>
