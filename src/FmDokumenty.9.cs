@@ -363,6 +363,7 @@ namespace SelroTro.Dokumenty {
             var mojTekst3 = string.Empty;
             CLUslugaEmail mail = new CLUslugaEmail();
             mail.WyslijMailaKonfiguracjaUstawienia(adresOdbiorcy, temat, mojTekst1, mojTekst2, mojTekst3, sciezkaPliku, string.Empty);
+            bwUsunPdfMail.RunWorkerAsync(sciezkaPliku);
             Teksty.Informacja(2150);
         }
 
