@@ -64,7 +64,7 @@ namespace SelroTro.ObiektyDanych
 			foreach (DataRow w in new ZWDokument().ZaladujPozycjeDokumentu(dok.DokId, dok.Rodzaj, "N").Rows)
 				linie.Add(string.Join("\t", w["prefiks"], w["indeks"], w["zmieniona_nazwa"] is DBNull ? w["nazwa"] : w["zmieniona_nazwa"],
 					ZWDokument.Dec(w["ilosc"]).ToString("0.##", CultureInfo.CurrentCulture), ZWDokument.Dec(w["cena"]).ToString("0.00", CultureInfo.CurrentCulture)));
-			linie.Add(dok.Netto.ToString("0.00", CultureInfo.CurrentCulture) + "\t" + dok.Vat.ToString("0.00", CultureInfo.CurrentCulture) + "\t" + dok.ZwrocWartoscTekst());
+			linie.Add(dok.Netto.ToString("0.00", CultureInfo.CurrentCulture) + "\t" + dok.Vat.ToString("0.00", CultureInfo.CurrentCulture) + "\t" + (dok.Netto + dok.Vat).ToString("0.00", CultureInfo.CurrentCulture));
 			if (dok.DrukowanieUwag == "T" && dok.Uwagi != "")
 				linie.Add(dok.Uwagi);
 			return linie.ToArray();

@@ -62,7 +62,7 @@ namespace SelroTro.Zwrotnica
 					.Append(Math.Round(cena * ilosc, 2, MidpointRounding.AwayFromZero).ToString("0.00", CultureInfo.CurrentCulture)).Append("</td></tr>");
 			}
 			html.Append("</table><p>Netto ").Append(dok.Netto.ToString("0.00", CultureInfo.CurrentCulture)).Append(", VAT ").Append(dok.Vat.ToString("0.00", CultureInfo.CurrentCulture))
-				.Append(", Brutto ").Append(dok.ZwrocWartoscTekst()).Append("</p>");
+				.Append(", Brutto ").Append((dok.Netto + dok.Vat).ToString("0.00", CultureInfo.CurrentCulture)).Append("</p>");
 			if (dok.DrukowanieUwag == "T" && dok.Uwagi != "")
 				html.Append("<p>").Append(WebUtility.HtmlEncode(dok.Uwagi)).Append("</p>");
 			return html.Append("</body></html>").ToString();
