@@ -84,7 +84,20 @@ namespace SelroTro.MotoDB
 			{
 				var tabela = new DataTable();
 				using (var adapter = new SqliteDataAdapter(polecenie))
+				{
+					// Columns typed as the statement declares them, named as the adapter names them: a computed column (no
+					// declared type) keeps each row's own value, where the type of its first row's would cut the fractions
+					// of the later rows.
+					using (var czytnik = polecenie.ExecuteReader(CommandBehavior.SchemaOnly))
+						for (int i = 0; i < czytnik.FieldCount; i++)
+						{
+							string nazwa = czytnik.GetName(i);
+							for (int n = 1; tabela.Columns.Contains(nazwa); n++)
+								nazwa = czytnik.GetName(i) + n;
+							tabela.Columns.Add(nazwa, czytnik.GetFieldType(i));
+						}
 					adapter.Fill(tabela);
+				}
 				return tabela;
 			});
 		}

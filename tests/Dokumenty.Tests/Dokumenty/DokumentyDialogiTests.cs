@@ -23,6 +23,20 @@ namespace SelroTro.Dokumenty.Tests
 				new { dokId, artId, ilosc, cena, zrodlo });
 		}
 
+		/// <summary>
+		/// The WZ still to be paid for add up to their gross values, fractions of every row kept.
+		/// </summary>
+		[Fact]
+		public void WzDoZaplatySumujeBruttoZUlamkami()
+		{
+			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
+			BazaDanych.Wykonaj("INSERT INTO dokumenty_mag (rodzaj, numer, status, kontr_id, data_wystawienia, netto, vat) VALUES " +
+				"('W', 'WZ/1/2024', 'W', @kontrId, '2024-05-10', 100, 23), ('W', 'WZ/2/2024', 'W', @kontrId, '2024-05-10', 20, 1.6)", new { kontrId });
+
+			using (var okno = new FmWzDoZaplaty(CLKontrahent.ZaladujKontrahenta(kontrId)))
+				Assert.Equal("Razem brutto: " + 144.60m.ToString("N2"), Okna.Kontrolka(okno, "lbSuma").Text);
+		}
+
 		[Fact]
 		public void EdycjaPozycjiKorektyZapisujeNowaIlosc()
 		{
