@@ -65,9 +65,9 @@ namespace SelroTro.ObiektyDanych
 		public bool Korekta => Rodzaj == "K" || Rodzaj == "T" || Rodzaj == "{" || Rodzaj == "@";
 
 		/// <summary>
-		/// 'B': receipts are computed from gross prices; 'N': from net prices.
+		/// 'B': receipts, and the invoice made for a receipt (0x2), are computed from gross prices; 'N': from net prices.
 		/// </summary>
-		public char SposobPrzeliczania => Rodzaj == "G" || Rodzaj == "T" ? 'B' : 'N';
+		public char SposobPrzeliczania => Rodzaj == "G" || Rodzaj == "T" || Rodzaj == "F" && SprawdzZnacznik(0x0002) ? 'B' : 'N';
 
 		public string WalutaTekst => Convert.ToString(BazaDanych.Wartosc("SELECT nazwa FROM waluty WHERE nr_waluty = @NrWaluty", new { NrWaluty })) ?? "";
 		public string KursTekst => Kurs.ToString("0.0000", CultureInfo.CurrentCulture);

@@ -5,7 +5,8 @@ namespace SelroTro.Obliczenia
 {
 	/// <summary>
 	/// The sums of a document's lines. VAT is computed from the sums of each rate: from the net sum, or for
-	/// documents computed from gross prices ('B') as the gross sum less its net part. Deleted lines are left out.
+	/// documents computed from gross prices ('B') as the gross sum of the lines less its net part. Deleted lines
+	/// are left out.
 	/// </summary>
 	public class CLObliczenia
 	{
@@ -43,11 +44,10 @@ namespace SelroTro.Obliczenia
 			WartoscVatSumaPLN = 0;
 			foreach (var stawka in liczone.GroupBy(p => p.ProcentVat))
 			{
-				decimal netto = stawka.Sum(p => p.WartoscNettoSkonto);
-				decimal nettoPln = stawka.Sum(p => p.WartoscNettoSkontoPLN);
-				decimal vat = sposobPrzeliczania == 'B'
-					? CLPozycjaObl.Zaokraglij(netto * (100 + stawka.Key) / 100) - netto
-					: CLPozycjaObl.Zaokraglij(netto * stawka.Key / 100);
+				decimal brutto = stawka.Sum(p => p.WartoscBruttoSkonto);
+				decimal netto = sposobPrzeliczania == 'B' ? CLPozycjaObl.Zaokraglij(brutto * 100 / (100 + stawka.Key)) : stawka.Sum(p => p.WartoscNettoSkonto);
+				decimal nettoPln = sposobPrzeliczania == 'B' && !cenaWPln ? CLPozycjaObl.Zaokraglij(netto * kurs) : stawka.Sum(p => p.WartoscNettoSkontoPLN);
+				decimal vat = sposobPrzeliczania == 'B' ? brutto - netto : CLPozycjaObl.Zaokraglij(netto * stawka.Key / 100);
 				WartoscNettoSuma += netto;
 				WartoscVatSuma += vat;
 				WartoscNettoSumaPLN += nettoPln;

@@ -12,6 +12,7 @@ namespace SelroTro.Obliczenia
 	{
 		private readonly decimal procentVat;
 		private readonly bool cenaBrutto;
+		private readonly decimal cenaBruttoPrzedKorektaSkonto;
 
 		/// <param name="oznaczenie">"B": the price is gross (receipts), otherwise net</param>
 		/// <param name="skasowana">a deleted line: shown, but left out of the sums</param>
@@ -28,6 +29,7 @@ namespace SelroTro.Obliczenia
 			CenaNettoSkonto = Netto(cena.ApplySkonto(procentSkonta));
 			CenaNettoPrzedKorektaSkonto = Netto(cenaPrzedKorekta.ApplySkonto(procentSkonta));
 			CenaBruttoSkonto = cenaBrutto ? cena.ApplySkonto(procentSkonta) : Zaokraglij(CenaNettoSkonto * (100 + procentVat) / 100);
+			cenaBruttoPrzedKorektaSkonto = cenaBrutto ? cenaPrzedKorekta.ApplySkonto(procentSkonta) : Zaokraglij(CenaNettoPrzedKorektaSkonto * (100 + procentVat) / 100);
 		}
 
 		public decimal Ilosc { get; }
@@ -38,6 +40,7 @@ namespace SelroTro.Obliczenia
 		public decimal CenaNettoPrzedKorektaSkonto { get; }
 		public decimal CenaBruttoSkonto { get; }
 
+		public decimal WartoscBruttoSkonto { get; private set; }
 		public decimal WartoscNettoSkonto { get; private set; }
 		public decimal WartoscVatSkonto { get; private set; }
 		public decimal WartoscNettoSkontoPLN { get; private set; }
@@ -60,6 +63,7 @@ namespace SelroTro.Obliczenia
 		/// </summary>
 		internal void Oblicz(decimal kurs, bool korekta, bool cenaWPln)
 		{
+			WartoscBruttoSkonto = Zaokraglij(Ilosc * CenaBruttoSkonto) - (korekta ? Zaokraglij(IloscPrzedKorekta * cenaBruttoPrzedKorektaSkonto) : 0);
 			WartoscNettoSkonto = Zaokraglij(Ilosc * CenaNettoSkonto) - (korekta ? Zaokraglij(IloscPrzedKorekta * CenaNettoPrzedKorektaSkonto) : 0);
 			WartoscVatSkonto = Zaokraglij(WartoscNettoSkonto * procentVat / 100);
 			if (cenaWPln)

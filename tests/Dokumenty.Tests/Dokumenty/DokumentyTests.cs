@@ -150,6 +150,22 @@ namespace SelroTro.Dokumenty.Tests
 			Assert.Equal(3m, obliczenia.SumaIlosci);
 		}
 
+		/// <summary>
+		/// A receipt issued is worth its gross prices; its net and VAT are derived from that gross value.
+		/// </summary>
+		[Fact]
+		public void ParagonWartyCenBrutto()
+		{
+			long pa = DokSp("G", "Z");
+			Pozycja(pa, 2, 10m);
+			Pozycja(pa, 3, 5.5m);
+
+			CLDokumentSp.ZwrocDokumentSp((int)pa).WystawDokumentSp(false, "", true, DateTime.MinValue, 1, false);
+
+			var paragon = CLDokumentSp.ZwrocDokumentSp((int)pa);
+			Assert.Equal(new[] { 29.67m, 6.83m }, new[] { paragon.Netto, paragon.Vat });
+		}
+
 		[Fact]
 		public void PozycjeRWDajaEksportowiNumerJednostkiIKodKraju()
 		{

@@ -320,6 +320,32 @@ namespace SelroTro.Dokumenty.Tests
 		}
 
 		/// <summary>
+		/// The invoice made for a receipt on its tab has the receipt's values, both computed from its gross prices.
+		/// </summary>
+		[Fact]
+		public void FakturaDoParagonuMaWartosciParagonu()
+		{
+			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
+			int pa = (int)BazaDanych.Wstaw("INSERT INTO dokumenty_sp (rodzaj, numer, status, kontr_id, data_wystawienia) VALUES ('G', 'PRZYGOTOWANIE', 'Z', @kontrId, @data)",
+				new { kontrId, data = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") });
+			int artId = (int)BazaDanych.Wstaw("INSERT INTO artykuly (prefiks, indeks, nazwa) VALUES ('AB', 'P1', 'Filtr')");
+			BazaDanych.Wykonaj("INSERT INTO pozycje (doksp_id, art_id, ilosc, cena, nr_stawki_vat) VALUES (@pa, @artId, 1, 24.6, 1), (@pa, @artId, 1, 32.4, 2)", new { pa, artId });
+			CLDokumentSp.ZwrocDokumentSp(pa).WystawDokumentSp(false, "", true, DateTime.MinValue, 1, false);
+			using (var komunikaty = new OknaKomunikatow(DialogResult.No))
+			using (var fm = Otworz())
+			{
+				Zakladka(fm, "pageParagony");
+				Lista(fm).SetItemSelected(Lista(fm).Items[0], true, true, true);
+				Kliknij(fm, "btFakturaParagonowa");
+			}
+
+			var wartosci = "SELECT netto, vat FROM dokumenty_sp WHERE doksp_id = @id";
+			Assert.Equal(new object[] { 50m, 7m }, BazaDanych.Tabela(wartosci, new { id = pa }).Rows[0].ItemArray);
+			int fa = Convert.ToInt32(BazaDanych.Wartosc("SELECT doksp_id FROM dokumenty_sp WHERE rodzaj = 'F' AND id_powiazanego = @pa", new { pa }));
+			Assert.Equal(new object[] { 50m, 7m }, BazaDanych.Tabela(wartosci, new { id = fa }).Rows[0].ItemArray);
+		}
+
+		/// <summary>
 		/// The whole return of the selected invoice stores the title and the factor typed in its details.
 		/// </summary>
 		[Fact]
