@@ -44,10 +44,17 @@ namespace SelroTro.Obliczenia
 			WartoscVatSumaPLN = 0;
 			foreach (var stawka in liczone.GroupBy(p => p.ProcentVat))
 			{
-				decimal brutto = stawka.Sum(p => p.WartoscBruttoSkonto);
-				decimal netto = sposobPrzeliczania == 'B' ? CLPozycjaObl.Zaokraglij(brutto * 100 / (100 + stawka.Key)) : stawka.Sum(p => p.WartoscNettoSkonto);
-				decimal nettoPln = sposobPrzeliczania == 'B' && !cenaWPln ? CLPozycjaObl.Zaokraglij(netto * kurs) : stawka.Sum(p => p.WartoscNettoSkontoPLN);
-				decimal vat = sposobPrzeliczania == 'B' ? brutto - netto : CLPozycjaObl.Zaokraglij(netto * stawka.Key / 100);
+				decimal netto = stawka.Sum(p => p.WartoscNettoSkonto);
+				decimal nettoPln = stawka.Sum(p => p.WartoscNettoSkontoPLN);
+				decimal vat = CLPozycjaObl.Zaokraglij(netto * stawka.Key / 100);
+				if (sposobPrzeliczania == 'B')
+				{
+					decimal brutto = stawka.Sum(p => p.WartoscBruttoSkonto);
+					netto = CLPozycjaObl.Zaokraglij(brutto * 100 / (100 + stawka.Key));
+					if (!cenaWPln)
+						nettoPln = CLPozycjaObl.Zaokraglij(netto * kurs);
+					vat = brutto - netto;
+				}
 				WartoscNettoSuma += netto;
 				WartoscVatSuma += vat;
 				WartoscNettoSumaPLN += nettoPln;
