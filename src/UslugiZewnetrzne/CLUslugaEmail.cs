@@ -47,6 +47,7 @@ namespace SelroTro.UslugiZewnetrzne
 					klient.PickupDirectoryLocation = katalog;
 				}
 				klient.Send(wiadomosc);
+				wiadomosc.Attachments.Dispose();
 			}
 		}
 	}

@@ -374,6 +374,33 @@ namespace SelroTro.Dokumenty.Tests
 		}
 
 		/// <summary>
+		/// An issued invoice, printed and then mailed as a PDF: the mail holds the PDF, and the PDF written beside the
+		/// program is removed once the mail is sent.
+		/// </summary>
+		[Fact]
+		public void MailZPdfFakturyUsuwaPlikPoWyslaniu()
+		{
+			int fa = Dokument("F");
+			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa, email_1) VALUES ('K1', 'Klient', 'klient@example.com')");
+			BazaDanych.Wykonaj("UPDATE dokumenty_sp SET kontr_id = @kontrId WHERE doksp_id = @fa", new { kontrId, fa });
+			string pdf = Path.Combine(Application.StartupPath, "FV_1_" + DateTime.Now.Year + ".pdf");
+			using (var komunikaty = new OknaKomunikatow(DialogResult.Yes))
+			using (var fm = Otworz())
+			{
+				Zakladka(fm, "pageFaktury");
+				Lista(fm).SetItemSelected(Lista(fm).Items[0], true, true, true);
+				Kliknij(fm, "btWydruk");
+				Kliknij(fm, "btWyslijMailZPdf");
+				for (var koniec = DateTime.Now.AddSeconds(5); File.Exists(pdf) && DateTime.Now < koniec; )
+					Application.DoEvents();
+			}
+
+			Assert.False(File.Exists(pdf));
+			string eml = File.ReadAllText(Directory.GetFiles(Path.Combine(CLConfig.Folder, "uslugi", "poczta"), "*.eml").Single());
+			Assert.Contains(Path.GetFileName(pdf), eml);
+		}
+
+		/// <summary>
 		/// The ZD action on a PZ lists that PZ's returns; a second click leaves that view for the PZ tab and its list.
 		/// </summary>
 		[Fact]
