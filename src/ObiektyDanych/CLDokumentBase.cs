@@ -65,9 +65,10 @@ namespace SelroTro.ObiektyDanych
 		public bool Korekta => Rodzaj == "K" || Rodzaj == "T" || Rodzaj == "{" || Rodzaj == "@";
 
 		/// <summary>
-		/// 'B': receipts, and the invoice made for a receipt (0x2), are computed from gross prices; 'N': from net prices.
+		/// 'B': receipts, the invoice made for a receipt (0x2) and its corrections are computed from gross prices; 'N': from net prices.
 		/// </summary>
-		public char SposobPrzeliczania => Rodzaj == "G" || Rodzaj == "T" || Rodzaj == "F" && SprawdzZnacznik(0x0002) ? 'B' : 'N';
+		public char SposobPrzeliczania => Rodzaj == "G" || Rodzaj == "T" || Rodzaj == "F" && SprawdzZnacznik(0x0002)
+			|| Rodzaj == "K" && Convert.ToInt32(BazaDanych.Wartosc("SELECT f.znacznik & 2 FROM dokumenty_sp k JOIN dokumenty_sp f ON f.doksp_id = k.id_powiazanego WHERE k.doksp_id = @DokId", new { DokId })) != 0 ? 'B' : 'N';
 
 		public string WalutaTekst => Convert.ToString(BazaDanych.Wartosc("SELECT nazwa FROM waluty WHERE nr_waluty = @NrWaluty", new { NrWaluty })) ?? "";
 		public string KursTekst => Kurs.ToString("0.0000", CultureInfo.CurrentCulture);

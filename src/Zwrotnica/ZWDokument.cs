@@ -348,7 +348,7 @@ namespace SelroTro.Zwrotnica
 		internal const string SelectPozycji =
 			"SELECT p.poz_id, NULLIF(p.doksp_id, 0) AS doksp_id, NULLIF(p.dokmag_id, 0) AS dokmag_id, p.art_id, p.kontr_id, a.prefiks, a.indeks, a.nazwa, " +
 			"NULLIF(p.zmieniona_nazwa, '') AS zmieniona_nazwa, a.rodzaj AS rodzaj_art, a.taryfa_celna, a.kod_kraju, IFNULL(sv.wartosc, 0) AS procent_vat, p.nr_stawki_vat, " +
-			"p.ilosc, p.cena, p.cena_przed_korekta, p.ilosc_przed_korekta, CASE WHEN IFNULL(sp.rodzaj, '') IN ('G', 'T') OR (sp.rodzaj = 'F' AND sp.znacznik & 2) THEN 'B' ELSE 'N' END AS oznaczenie, " +
+			"p.ilosc, p.cena, p.cena_przed_korekta, p.ilosc_przed_korekta, CASE WHEN IFNULL(sp.rodzaj, '') IN ('G', 'T') OR (sp.rodzaj = 'F' AND sp.znacznik & 2) OR (sp.rodzaj = 'K' AND (SELECT f.znacznik & 2 FROM dokumenty_sp f WHERE f.doksp_id = sp.id_powiazanego)) THEN 'B' ELSE 'N' END AS oznaczenie, " +
 			"p.status, IFNULL(sp.status, '') AS status_sp, IFNULL(dm.znacznik, 0) AS znacznik, p.jednostka_miary AS jm, IFNULL(st.stan_calkowity, 0) AS ilosc_na_stanie, " +
 			"(SELECT j.nr_jednostki_miary FROM jednostki_miary j WHERE j.nazwa = RTRIM(p.jednostka_miary, '.')) AS nr_jednostki_miary, " +
 			"IFNULL(st.stan_calkowity, 0) AS stan_calkowity, IFNULL(st.stan_rezerwacji, 0) AS stan_rezerwacji, IFNULL(st.stan_wz, 0) AS stan_wz, " +

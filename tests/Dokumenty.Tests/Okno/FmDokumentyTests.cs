@@ -320,29 +320,54 @@ namespace SelroTro.Dokumenty.Tests
 		}
 
 		/// <summary>
-		/// The invoice made for a receipt on its tab has the receipt's values, both computed from its gross prices.
+		/// The invoice made for a receipt on its tab has the receipt's values, both computed from its gross prices, and
+		/// so are its corrections: of one line in the correction window, and the whole return.
 		/// </summary>
 		[Fact]
-		public void FakturaDoParagonuMaWartosciParagonu()
+		public void FakturaDoParagonuIJejKorektyLiczaSieZCenBrutto()
 		{
 			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
 			int pa = (int)BazaDanych.Wstaw("INSERT INTO dokumenty_sp (rodzaj, numer, status, kontr_id, data_wystawienia) VALUES ('G', 'PRZYGOTOWANIE', 'Z', @kontrId, @data)",
 				new { kontrId, data = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") });
 			int artId = (int)BazaDanych.Wstaw("INSERT INTO artykuly (prefiks, indeks, nazwa) VALUES ('AB', 'P1', 'Filtr')");
-			BazaDanych.Wykonaj("INSERT INTO pozycje (doksp_id, art_id, ilosc, cena, nr_stawki_vat) VALUES (@pa, @artId, 1, 24.6, 1), (@pa, @artId, 1, 32.4, 2)", new { pa, artId });
+			BazaDanych.Wykonaj("INSERT INTO pozycje (doksp_id, art_id, ilosc, cena, nr_stawki_vat) VALUES (@pa, @artId, 2, 12.3, 1), (@pa, @artId, 3, 10.8, 2)", new { pa, artId });
 			CLDokumentSp.ZwrocDokumentSp(pa).WystawDokumentSp(false, "", true, DateTime.MinValue, 1, false);
+			var wartosci = "SELECT netto, vat FROM dokumenty_sp WHERE doksp_id = @id";
+			int fa = 0;
 			using (var komunikaty = new OknaKomunikatow(DialogResult.No))
 			using (var fm = Otworz())
 			{
 				Zakladka(fm, "pageParagony");
 				Lista(fm).SetItemSelected(Lista(fm).Items[0], true, true, true);
 				Kliknij(fm, "btFakturaParagonowa");
-			}
 
-			var wartosci = "SELECT netto, vat FROM dokumenty_sp WHERE doksp_id = @id";
-			Assert.Equal(new object[] { 50m, 7m }, BazaDanych.Tabela(wartosci, new { id = pa }).Rows[0].ItemArray);
-			int fa = Convert.ToInt32(BazaDanych.Wartosc("SELECT doksp_id FROM dokumenty_sp WHERE rodzaj = 'F' AND id_powiazanego = @pa", new { pa }));
-			Assert.Equal(new object[] { 50m, 7m }, BazaDanych.Tabela(wartosci, new { id = fa }).Rows[0].ItemArray);
+				Assert.Equal(new object[] { 50m, 7m }, BazaDanych.Tabela(wartosci, new { id = pa }).Rows[0].ItemArray);
+				fa = Convert.ToInt32(BazaDanych.Wartosc("SELECT doksp_id FROM dokumenty_sp WHERE rodzaj = 'F' AND id_powiazanego = @pa", new { pa }));
+				Assert.Equal(new object[] { 50m, 7m }, BazaDanych.Tabela(wartosci, new { id = fa }).Rows[0].ItemArray);
+
+				Zakladka(fm, "pageFaktury");
+				Lista(fm).SetItemSelected(Lista(fm).Items.Cast<ContainerListViewItem>().Single(i => i.Id == fa), true, true, true);
+				Okna.PrzyOtwarciu<FmKorekta>(okno =>
+				{
+					Okna.PrzyOtwarciu<FmEdycjaPozKor>(o =>
+					{
+						((NumericUpDown)Okna.Kontrolka(o, "edIlosc")).Value = 1;
+						Okna.Kliknij(o, "btZapisz");
+					});
+					Okna.Kliknij(okno, "btKoryguj");
+					Okna.Kliknij(okno, "btZamknij");
+				});
+				Kliknij(fm, "btNowaKorekta");
+				int korekta = Convert.ToInt32(BazaDanych.Wartosc("SELECT doksp_id FROM dokumenty_sp WHERE rodzaj = 'K' AND status = 'Z'"));
+				Assert.Equal(new object[] { -10m, -2.3m }, BazaDanych.Tabela(wartosci, new { id = korekta }).Rows[0].ItemArray);
+
+				Kliknij(fm, "btKorektyDlaFA");
+				Lista(fm).SetItemSelected(Lista(fm).Items.Cast<ContainerListViewItem>().Single(i => i.Id == fa), true, true, true);
+				Okna.PrzyOtwarciu<FmDokSzczegoly>(okno => Okna.Kliknij(okno, "btZapisz"));
+				Kliknij(fm, "cmiZwrotCalosci");
+			}
+			int zwrot = Convert.ToInt32(BazaDanych.Wartosc("SELECT doksp_id FROM dokumenty_sp WHERE rodzaj = 'K' AND status = 'W'"));
+			Assert.Equal(new object[] { -50m, -7m }, BazaDanych.Tabela(wartosci, new { id = zwrot }).Rows[0].ItemArray);
 		}
 
 		/// <summary>
