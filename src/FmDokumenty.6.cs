@@ -628,7 +628,7 @@ namespace SelroTro.Dokumenty
                     // its settings are used for the checks below.
                     CLKontrahent stary_kontrahent = CLKontrahent.ZaladujKontrahenta(kontr_id);
 
-                    if (CantChangeContractor(stary_kontrahent.Dokument_sprzedazy, klw.Id))
+                    if (CantChangeContractor(stary_kontrahent?.Dokument_sprzedazy, klw.Id))
                         return;
 
                     if (poz_oczek?.Docelowo == "G" && CLOgolne.BlokadaPgNip)
@@ -640,7 +640,7 @@ namespace SelroTro.Dokumenty
                         }
                     }
 
-                    decimal wartosc = new ZWKontrahent().ZmienKontrahentaOczek(poz_oczek.PozId, kontr_id, nowyKontr.Nr_waluty,
+                    decimal wartosc = new ZWKontrahent().ZmienKontrahentaOczek(poz_oczek.PozId, kontr_id, nowyKontr?.Nr_waluty ?? CLOgolne.WalutaDomyslna,
                                                                                CLUzytkownik.Uzytkownik.Uzyt_id, zapytajOTransport);
                     if (wartosc == -1)
                     {
@@ -673,7 +673,7 @@ namespace SelroTro.Dokumenty
 
 
                     CLKontrahent nowyKontrahent = CLKontrahent.ZaladujKontrahenta(kontr_id);
-                    if (CantChangeContractor(nowyKontrahent.Dokument_sprzedazy, klw_sel.Id))
+                    if (CantChangeContractor(nowyKontrahent?.Dokument_sprzedazy, klw_sel.Id))
                         return;
 
                     if ((doc as CLDokumentMag)?.Docelowo == "G" || (doc as CLDokumentSp)?.Rodzaj == "G")
@@ -770,7 +770,7 @@ namespace SelroTro.Dokumenty
                             || ContainsAny(doc.Rodzaj, "W"))
                         {
                             CLDokumentMag wz = (CLDokumentMag)doc;
-                            wz.UstawTrase(kontr_id, wz.DokId, nowyKontr.OdbiorOsobisty);
+                            wz.UstawTrase(kontr_id, wz.DokId, nowyKontr != null && nowyKontr.OdbiorOsobisty);
                         }
                     }
                     else

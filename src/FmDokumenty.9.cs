@@ -103,7 +103,7 @@ namespace SelroTro.Dokumenty {
 	        int kontr_id = this.KontrId;
 	        // Prefers the customer the module was opened for; otherwise uses the selected
 	        // document's customer.
-	        if (this.KontrId == 0)
+	        if (this.KontrId == 0 && dok != null)
 		        kontr_id = dok.KontrId;
 	        if (kontr_id == 0)
 				return;
@@ -257,7 +257,7 @@ namespace SelroTro.Dokumenty {
 		        dok = (CLDokumentBase)tvDokumenty.SelectedItems[0].Tag;
 	        }
 	        int kontr_id = this.KontrId;
-	        if (this.KontrId == 0)
+	        if (this.KontrId == 0 && dok != null)
 		        kontr_id = dok.KontrId;
 	        if (kontr_id == 0)
 				return;
