@@ -45,9 +45,11 @@ namespace SelroTro.Dokumenty
             // edits the position in place instead of opening a document.
             if (tcDokumenty.SelectedTab == pageRezerwacje && rbRezOczekujace.Checked)
             {
+                if (tvDokumenty.SelectedItems.Count == 0)
+                    return;
 
                 // Automatic refresh is paused while the dialog is open so the row being edited is
-                // not rebuilt underneath it; it is turned back on only when the edit is accepted.
+                // not rebuilt underneath it; it is turned back on when the dialog closes.
                 odswiezac = false;
                 ContainerListViewItem lvi = tvDokumenty.SelectedItems[0];
                 CLPozycja pozOrg = (CLPozycja)lvi.Tag;
@@ -64,6 +66,7 @@ namespace SelroTro.Dokumenty
                 frm = new FmEdycjaPozycji(pozycja, kon, true, false, artykul, 0, false, "O", 0);
                 if (frm.ShowDialog() != DialogResult.OK)
                 {
+                    odswiezac = true;
                     return;
                 }
                 // A quantity of zero means the reservation was removed, so the row is dropped and
@@ -134,6 +137,7 @@ namespace SelroTro.Dokumenty
                                 frm = CLModuly.ListaModulow["Koszyk"].CreateInstance(new object());
                                 if (frm == null)
                                 {
+                                    obj.OdblokujDokument();
                                     new CLKomunikaty().Blad("Brak modułu, który obsługuje daną funkcję");
                                     return;
                                 }
@@ -152,6 +156,10 @@ namespace SelroTro.Dokumenty
                                 frm.Show();
                                 frm.ParametrModulu = obj.DokId;
 
+                            }
+                            else
+                            {
+                                obj.OdblokujDokument();
                             }
                         }
                         else
