@@ -48,12 +48,11 @@ namespace SelroTro.Dokumenty
             }
             if (tvDokumenty.CheckedListView && e.KeyCode == Keys.Insert)
             {
-                if (tvDokumenty.Items.Count == 0)
+                if (tvDokumenty.SelectedItems.Count == 0)
                 {
                     return;
                 }
                 // In checked-list mode, Insert moves the selection to the next visible row.
-                // SelectedItems[0] assumes a selection exists whenever the list has items.
                 if (tvDokumenty.SelectedItems[0].NextVisibleItem != null)
                 {
                     tvDokumenty.SetItemSelected(tvDokumenty.SelectedItems[0].NextVisibleItem, true, true, true);
@@ -932,9 +931,10 @@ namespace SelroTro.Dokumenty
 
             // A reservation with status "I" is closed first through the same handler as the
             // button. That handler works on the checked rows, or on the selected row when none are
-            // checked, and then refreshes the list.
+            // checked, so the checks are cleared first; it then refreshes the list.
             if (dok.Status == "I")
             {
+                tvDokumenty.ClearCheckedItems();
                 btZamknijInternet_Click(null, null);
             }
 
@@ -950,12 +950,12 @@ namespace SelroTro.Dokumenty
             ZWSprzedaz zwrotnica = new ZWSprzedaz();
             DataTable dt = new ZWDokument().ZaladujPozycjeDokumentu(dok.DokId, "X", "");
 
+            // Plik CSV
+            String sciezka = dok.Numer.Replace("/", "_") + " " + dok.KontrSkrot + ".csv";
+
             try
             {
-                // Plik CSV
-                String sciezka = dok.Numer.Replace("/", "_") + " " + dok.KontrSkrot + ".csv";
-
-                StreamWriter sw = new StreamWriter(sciezka, false, System.Text.Encoding.Default);
+                using StreamWriter sw = new StreamWriter(sciezka, false, System.Text.Encoding.Default);
 
                 sw.WriteLine("Prefiks;Indeks;Nazwa towaru;Ilość;Cena netto;Wartość netto");
 
@@ -991,15 +991,14 @@ namespace SelroTro.Dokumenty
                 String temat = "Potwierdzenie rezerwacji nr " + dok.Numer + " " + dok.KontrSkrot;
                 String tresc = "Potwierdzenie rezerwacji nr " + dok.Numer + " " + dok.KontrSkrot;
 
-                System.Net.Mail.MailMessage mail = new System.Net.Mail.MailMessage();
-                System.Net.Mail.Attachment attachment = new System.Net.Mail.Attachment(sciezka);
+                using System.Net.Mail.MailMessage mail = new System.Net.Mail.MailMessage();
+                using System.Net.Mail.Attachment attachment = new System.Net.Mail.Attachment(sciezka);
 
                 mail.From = new System.Net.Mail.MailAddress(mail_od, "System Zamowien SelroTro");
 
-                // Email_1 may hold several addresses separated by ";". Each part becomes its own
-                // recipient, so an empty part between two separators reaches MailAddress
-                // unchanged.
-                foreach (String adres in k.Email_1.Split(';'))
+                // Email_1 may hold several addresses separated by ";". Each non-empty part becomes
+                // its own recipient.
+                foreach (String adres in k.Email_1.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     mail.To.Add(new System.Net.Mail.MailAddress(adres));
                 }
@@ -1008,9 +1007,10 @@ namespace SelroTro.Dokumenty
                 mail.Body = tresc;
                 mail.Attachments.Add(attachment);
 
-                System.Net.Mail.SmtpClient smtpServer = new System.Net.Mail.SmtpClient();
+                using System.Net.Mail.SmtpClient smtpServer = new System.Net.Mail.SmtpClient();
                 smtpServer.Credentials = new System.Net.NetworkCredential(mail_od, haslo);
                 smtpServer.Host = mail_host;
+                smtpServer.EnableSsl = true;
                 smtpServer.Send(mail);
 
                 // The attachment is removed and disposed before the delete so that the file handle
@@ -1034,6 +1034,7 @@ namespace SelroTro.Dokumenty
             }
             finally
             {
+                File.Delete(sciezka);
                 dok.OdblokujDokument();
                 prog.Zamknij();
             }

@@ -71,7 +71,7 @@ namespace SelroTro.Dokumenty
 
             // Encoding.Default writes in the system ANSI code page, not UTF-8, so Polish letters
             // depend on the machine's regional settings.
-            var sw = new System.IO.StreamWriter(plik, false, Encoding.Default);
+            using var sw = new System.IO.StreamWriter(plik, false, Encoding.Default);
 
             if (pb_mb)
             {
@@ -588,7 +588,7 @@ namespace SelroTro.Dokumenty
                 FmProgressMaly wpokaz = new FmProgressMaly();
                 wpokaz.Pokaz();
 
-                if (obj.Status == "I") { btZamknijInternet_Click(null, null); }
+                if (obj.Status == "I") { tvDokumenty.ClearCheckedItems(); btZamknijInternet_Click(null, null); }
                 KursNBP k = new KursNBP(DateTime.Now);
                 decimal kurswaluty = k.SlownikKursyNBP[kontrprof.Nr_waluty];
                 if (!zwsprzedaz.UtworzProformeZRezerwacji(new int[] {obj.DokId}, kontrprof.Kontr_id, kontrprof.Nr_waluty, kurswaluty, k.TabelaId, obj.Numer, CLUzytkownik.Uzytkownik.Uzyt_id))
