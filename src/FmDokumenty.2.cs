@@ -224,7 +224,7 @@ namespace SelroTro.Dokumenty
                 string rodzaj = "'X'|4";
                 WypelnijListeDokumenty(strona, filtr, rodzaj, "", "", podtyp);
             }
-            if (tcDokumenty.SelectedTab == pageRezerwacje && cbTylkoReklamowe.Checked)
+            if (tcDokumenty.SelectedTab == pageRezerwacje && cbTylkoReklamowe.Checked && !rbRezZalozone.Checked && !rbRezSpecjalne.Checked)
             {
                 string rodzaj = "'X'|5";
                 WypelnijListeDokumenty(strona, filtr, rodzaj, "", "", podtyp);

@@ -100,6 +100,9 @@ namespace SelroTro.Dokumenty
                         }
                     }
 
+                    // A refilled row loses the colours of its earlier record first.
+                    lvi.BackColor = lvi.ForeColor = lvi.SubItems[0].ForeColor = lvi.SubItems[14].ForeColor = Color.Empty;
+
                     // Taken before any colouring, so the P/D foreign-country rule further down
                     // applies only when no earlier rule recoloured the number cell.
                     var defaultForeColor = lvi.SubItems[0].ForeColor;

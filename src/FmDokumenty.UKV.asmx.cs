@@ -101,9 +101,8 @@ namespace SelroTro.Dokumenty
             szczegolyRezerwacjiContainerListView.Columns[12].SortDataType = SortDataType.Date;
             szczegolyRezerwacjiContainerListView.Columns[13].SortDataType = SortDataType.String;
 
-            // Prices and values need both the PRS and PRC rights. Missing either one hides columns
-            // 5 to 11.
-            if (!CLAkcja.SprawdzPrawo("PRS") || !CLAkcja.SprawdzPrawo("PRC"))
+            // Prices and values need the PRS right. Missing it hides columns 5 to 11.
+            if (!CLAkcja.SprawdzPrawo("PRS"))
             {
                 //kolumny z cenami i wartościami nie są dostępne
                 szczegolyRezerwacjiContainerListView.Columns[5].Visible = false;
@@ -216,9 +215,9 @@ namespace SelroTro.Dokumenty
                 {
                     panPodsumowanie.Visible = false;
                     // Restores the list height by the panel height plus the 3-pixel gap taken when
-                    // it was shown. Only runs on the visible-to-hidden transition, so repeated
-                    // calls do not grow the list.
-                    pnlTabControl.Height = panPodsumowanie.Top + panPodsumowanie.Height - pnlTabControl.Top + 3;
+                    // it was shown, so the list ends at the panel's bottom. Only runs on the
+                    // visible-to-hidden transition, so repeated calls do not grow the list.
+                    pnlTabControl.Height = panPodsumowanie.Top + panPodsumowanie.Height - pnlTabControl.Top;
                 }
             }
         }
