@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using SelroTro.FormatkiOgolne;
 using SelroTro.Komponenty.TreeList;
+using SelroTro.Kontrahenci;
 using SelroTro.MotoDB;
 using SelroTro.ObiektyDanych;
 using SelroTro.Zwrotnica;
@@ -446,6 +447,84 @@ namespace SelroTro.Dokumenty.Tests
 				Assert.Equal("pagePZ", ((TabControl)Okna.Kontrolka(fm, "tcDokumenty")).SelectedTab.Name);
 				Assert.Equal(new[] { pz }, Wiersze(fm));
 			}
+		}
+
+		/// <summary>
+		/// With no customer and no row selected, the reservations and the WZ management actions and a double click on
+		/// the empty pending reservations do nothing.
+		/// </summary>
+		[Fact]
+		public void AkcjeBezWybranegoWierszaNicNieRobia()
+		{
+			using (var fm = Otworz())
+			{
+				Kliknij(fm, "btRezerwacje");
+				Zaznacz(fm, "rbRezOczekujace");
+				typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Lista(fm), new object[] { EventArgs.Empty });
+				Zakladka(fm, "pageWZ");
+				Kliknij(fm, "btWZ");
+
+				Assert.Empty(Wiersze(fm));
+			}
+		}
+
+		/// <summary>
+		/// "No contractor" in the change of a WZ's contractor clears its contractor and its route.
+		/// </summary>
+		[Fact]
+		public void BezKontrahentaCzysciKontrahentaWz()
+		{
+			int wz = Magazynowy("W");
+			BazaDanych.Wykonaj("INSERT INTO kontrahenci (kontr_id, skrot, nazwa, f_miejscowosc) VALUES (5, 'K5', 'Klient', 'Opole')");
+			BazaDanych.Wykonaj("UPDATE dokumenty_mag SET kontr_id = 5, trasa = 'Opole' WHERE dokmag_id = @wz", new { wz });
+			using (var fm = Otworz())
+			{
+				Zakladka(fm, "pageWZ");
+				Lista(fm).SetItemSelected(Lista(fm).Items[0], true, true, true);
+				Okna.PrzyOtwarciu<FmWyborKontr>(okno => Okna.Kliknij(okno, "btBezKontrahenta"));
+				Kliknij(fm, "cmiZmienKontrahenta");
+			}
+			Assert.Equal(new object[] { 0L, "" }, BazaDanych.Tabela("SELECT kontr_id, trasa FROM dokumenty_mag WHERE dokmag_id = @wz", new { wz }).Rows[0].ItemArray);
+		}
+
+		/// <summary>
+		/// Without the discount right the reservation's details hide the discount column alone, the prices stay.
+		/// </summary>
+		[Fact]
+		public void SzczegolyRezerwacjiBezPrawaRabatuPokazujaCeny()
+		{
+			BazaDanych.Wykonaj("DELETE FROM prawa WHERE kod = 'PRC'");
+			using (var fm = Otworz())
+			{
+				var kolumny = ((ContainerListView)Okna.Kontrolka(fm, "szczegolyRezerwacjiContainerListView")).Columns;
+				Assert.True(kolumny[5].Visible);
+				Assert.False(kolumny[11].Visible);
+			}
+		}
+
+		/// <summary>
+		/// Mailing a reservation with status I closes that reservation, not the rows checked in the list, and takes the
+		/// customer's addresses with a trailing separator; the send itself fails, as no mail server answers here.
+		/// </summary>
+		[Fact]
+		public void MailRezerwacjiZamykaWysylanaRezerwacje()
+		{
+			int a = Rezerwacja("1"), b = Rezerwacja("2");
+			BazaDanych.Wykonaj("UPDATE dokumenty_mag SET status = 'I' WHERE dokmag_id = @a", new { a });
+			BazaDanych.Wykonaj("UPDATE kontrahenci SET email_1 = 'klient@example.com;'");
+			var status = "SELECT status FROM dokumenty_mag WHERE dokmag_id = @id";
+			object statusB = BazaDanych.Wartosc(status, new { id = b });
+			Exception blad;
+			using (var komunikaty = new OknaKomunikatow(DialogResult.Yes))
+			using (var fm = Otworz())
+			{
+				Lista(fm).Items.Cast<ContainerListViewItem>().Single(i => i.Id == b).CheckBoxState = CheckState.Checked;
+				Lista(fm).SetItemSelected(Lista(fm).Items.Cast<ContainerListViewItem>().Single(i => i.Id == a), true, true, true);
+				blad = Record.Exception(() => typeof(FmDokumenty).GetMethod("btMail_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fm, new object[] { null, null }));
+			}
+			Assert.IsType<System.Net.Mail.SmtpException>(blad.InnerException);
+			Assert.Equal("W", BazaDanych.Wartosc(status, new { id = a }));
+			Assert.Equal(statusB, BazaDanych.Wartosc(status, new { id = b }));
 		}
 
 		/// <summary>
