@@ -1034,9 +1034,9 @@ namespace SelroTro.Dokumenty
             }
             finally
             {
-                File.Delete(sciezka);
                 dok.OdblokujDokument();
                 prog.Zamknij();
+                File.Delete(sciezka);
             }
         }
     }
