@@ -88,13 +88,13 @@ namespace SelroTro.Dokumenty
             columnHeader.SortDataType = SelroTro.Komponenty.TreeList.SortDataType.String;
 
             columnHeader = this.tvFK.Columns.Add(this.Teksty.ZwrocTekst(136) /* data wystawienia */, 100, ContentAlignment.MiddleCenter);
-            columnHeader.SortDataType = SelroTro.Komponenty.TreeList.SortDataType.Numeric;
+            columnHeader.SortDataType = SelroTro.Komponenty.TreeList.SortDataType.Date;
 
             columnHeader = this.tvFK.Columns.Add(this.Teksty.ZwrocTekst(1333) /* numer FA korygowanej */, 150, ContentAlignment.MiddleCenter);
-            columnHeader.SortDataType = SelroTro.Komponenty.TreeList.SortDataType.Date;
+            columnHeader.SortDataType = SelroTro.Komponenty.TreeList.SortDataType.String;
 
             columnHeader = this.tvFK.Columns.Add(this.Teksty.ZwrocTekst(311) /* kwota */, 150, ContentAlignment.MiddleLeft);
-            columnHeader.SortDataType = SelroTro.Komponenty.TreeList.SortDataType.Date;
+            columnHeader.SortDataType = SelroTro.Komponenty.TreeList.SortDataType.Numeric;
 
             // *** pozycje ***
             columnHeader = this.tvPoz.Columns.Add(this.Teksty.ZwrocTekst(140) /* prefiks */, 80, ContentAlignment.MiddleCenter);
@@ -125,9 +125,9 @@ namespace SelroTro.Dokumenty
         private enum FKColumnOrder
         {
             NUMER,
-            KWOTA,
             DATA_WYSTAWIENIA,
-            FA_KOR
+            FA_KOR,
+            KWOTA
         }
 
         /// <summary>

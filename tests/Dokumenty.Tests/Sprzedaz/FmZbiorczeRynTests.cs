@@ -63,5 +63,26 @@ namespace SelroTro.Dokumenty.Tests
 			Assert.Equal(-30m, Convert.ToDecimal(zbiorcza["netto"]));
 			CLUzytkownik.Uzytkownik = null;
 		}
+
+		/// <summary>
+		/// Each correction in preparation shows its number, issue date, corrected invoice and amount under their headers,
+		/// and the amount column sorts by value.
+		/// </summary>
+		[Fact]
+		public void KorektyPokazujaKwotePodKwotaISortujaJaJakLiczby()
+		{
+			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
+			BazaDanych.Wykonaj("INSERT INTO dokumenty_sp (rodzaj, numer, status, kontr_id, data_wystawienia, nr_korygowanej, netto) VALUES " +
+				"('K', 'KOR/1', 'Z', @kontrId, '2024-05-06 10:00:00', 'FV/1/2024', 100), ('K', 'KOR/2', 'Z', @kontrId, '2024-05-07 10:00:00', 'FV/2/2024', 20)", new { kontrId });
+
+			using (var fm = new FmZbiorczeRyn(kontrId))
+			{
+				var korekty = (ContainerListView)Okna.Kontrolka(fm, "tvFK");
+				Assert.Equal(new[] { "KOR/1", "2024-05-06 10:00:00", "FV/1/2024", "100" }, korekty.Items[0].SubItems.Select(s => s.Text));
+				korekty.Sort(3, true, false);
+				Assert.Equal("KOR/2", korekty.Items[0].SubItems[0].Text);
+			}
+		}
 	}
 }
