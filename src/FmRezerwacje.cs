@@ -354,6 +354,7 @@ namespace SelroTro.Dokumenty {
             // reservation.
             int rez_id_docel = 0;
             CLDokumentMag docel = null;
+            bool zablokowany = false;
             try {
                 if (item != null) {                   
                     rez_id_docel = item.Id;
@@ -368,18 +369,19 @@ namespace SelroTro.Dokumenty {
                     if (!docel.ZablokujDokument(false,true)) {
                         return;
                     }
+                    zablokowany = true;
                 }
-                if (e.Data.GetData(typeof(string)).ToString() == "tvRZ") {
+                if (e.Data.GetData(typeof(string)) as string == "tvRZ") {
                     PrzeniesRZ(rez_id_docel);
                 }
-                if (e.Data.GetData(typeof(string)).ToString() == "tvPoz") {
+                if (e.Data.GetData(typeof(string)) as string == "tvPoz") {
                     PrzeniesPoz(rez_id_docel);
                 }
-                // Only an existing target was locked, so only an existing target is unlocked.
-                if (rez_id_docel > 0) {
+            } finally {
+                // Only a target that was locked is unlocked, also when the transfer fails.
+                if (zablokowany) {
                     docel.OdblokujDokument();
                 }
-            } finally {
                 // Both lists are reloaded after every drop, including aborted ones, because the
                 // source and target documents may have changed.
                 WypelnijListyRZ();

@@ -1,7 +1,9 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using SelroTro.Komponenty.TreeList;
 using SelroTro.MotoDB;
 using SelroTro.ObiektyDanych;
@@ -40,6 +42,33 @@ namespace SelroTro.Dokumenty.Tests
 
 			Assert.Equal(2, z.ZaladujPozycjeRZ(kontrId, false, rz1).Rows.Count);
 			Assert.Equal(0, z.ZaladujPozycjeRZ(kontrId, false, rz2).Rows.Count);
+			CLUzytkownik.Uzytkownik = null;
+		}
+
+		/// <summary>
+		/// Files dropped from outside onto a reservation move nothing, and the reservation is left unlocked.
+		/// </summary>
+		[Fact]
+		public void UpuszczonePlikiNieBlokujaRezerwacji()
+		{
+			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
+			BazaDanych.Wykonaj("INSERT INTO artykuly (prefiks, indeks, nazwa, nr_stawki_vat) VALUES ('AB', '1', 'Filtr', 1)");
+			BazaDanych.Wykonaj("INSERT INTO stany (art_id, nr_magazynu, stan_calkowity) SELECT art_id, 1, 10 FROM artykuly");
+			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
+			int rz = 0;
+			new ZWSprzedaz().ImportujArtykulDoKoszyka("AB", "1", 2, "", 10m, 0, "F", 1, kontrId, kontrId, 1, 1, 1, 0, true, false, false, ref rz, true, "");
+
+			using (var fm = new FmRezerwacje(kontrId, 1, "K1"))
+			{
+				var prawo = (ContainerListView)Okna.Kontrolka(fm, "tvRZPrawo");
+				var punkt = prawo.PointToScreen(new Point(5, prawo.HeaderHeight + 2));
+				var pliki = new DataObject(DataFormats.FileDrop, new[] { Path.Combine(Path.GetTempPath(), "zamowienie.pdf") });
+				typeof(FmRezerwacje).GetMethod("tvRZPrawo_DragDrop", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(fm, new object[] { prawo, new DragEventArgs(pliki, 0, punkt.X, punkt.Y, DragDropEffects.Copy, DragDropEffects.Copy) });
+			}
+
+			Assert.Equal(0L, BazaDanych.Wartosc("SELECT edycja_id FROM dokumenty_mag WHERE dokmag_id = @rz", new { rz }));
 			CLUzytkownik.Uzytkownik = null;
 		}
 	}
