@@ -71,8 +71,8 @@ namespace SelroTro.Dokumenty.Wz
 
             // Point sizes are also scaled by the transform above, so they hold their proportion to
             // the label.
-            Font fontKontr = new Font("Arial", 46, FontStyle.Regular);
-            Font fontAdres = new Font("Arial", 44, FontStyle.Regular);
+            using Font fontKontr = new Font("Arial", 46, FontStyle.Regular);
+            using Font fontAdres = new Font("Arial", 44, FontStyle.Regular);
 
             if (_currentPageData.Logo != null)
             {
@@ -119,7 +119,8 @@ namespace SelroTro.Dokumenty.Wz
 
         private void DrawLogo(Graphics graphics, Rectangle recLogo)
         {
-            graphics.DrawImage(FitSize(_currentPageData.Logo, recLogo.Width, recLogo.Height), recLogo);
+            using Image logo = FitSize(_currentPageData.Logo, recLogo.Width, recLogo.Height);
+            graphics.DrawImage(logo, recLogo);
         }
 
         private Image FitSize(Image logo, int width, int height)
