@@ -177,22 +177,26 @@ namespace SelroTro.Dokumenty.Wz
 
         private void DrawContractorShortName(Graphics graphics, Rectangle recKontrSkrot, Font fontKontr)
         {
-            graphics.DrawString(_currentPageData.SkrotKontrahenta.ToUpper(), fontKontr, Brushes.Black, recKontrSkrot, new StringFormat { Trimming = StringTrimming.None });
+            using StringFormat format = new StringFormat { Trimming = StringTrimming.None };
+            graphics.DrawString(_currentPageData.SkrotKontrahenta.ToUpper(), fontKontr, Brushes.Black, recKontrSkrot, format);
         }
 
         private void DrawContractorFullName(Graphics graphics, Rectangle recKontr, Font fontKontr)
         {
-            graphics.DrawString(_currentPageData.NazwaKontrahenta.ToUpper(), fontKontr, Brushes.Black, recKontr, new StringFormat { Trimming = StringTrimming.None });
+            using StringFormat format = new StringFormat { Trimming = StringTrimming.None };
+            graphics.DrawString(_currentPageData.NazwaKontrahenta.ToUpper(), fontKontr, Brushes.Black, recKontr, format);
         }
 
         private void DrawAddress(Graphics graphics, string calyAdres, Rectangle recAdres, Font fontAdres)
         {
-            graphics.DrawString(calyAdres.ToUpper(), fontAdres, Brushes.Black, recAdres, new StringFormat { Trimming = StringTrimming.None });
+            using StringFormat format = new StringFormat { Trimming = StringTrimming.None };
+            graphics.DrawString(calyAdres.ToUpper(), fontAdres, Brushes.Black, recAdres, format);
         }
 
         private void DrawRoute(Graphics graphics, Rectangle recTrasa, Font fontAdres)
         {
-            graphics.DrawString(_currentPageData.Trasa.ToUpper(), fontAdres, Brushes.Black, recTrasa, new StringFormat { Trimming = StringTrimming.None });
+            using StringFormat format = new StringFormat { Trimming = StringTrimming.None };
+            graphics.DrawString(_currentPageData.Trasa.ToUpper(), fontAdres, Brushes.Black, recTrasa, format);
         }
     }
 }
