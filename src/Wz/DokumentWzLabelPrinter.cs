@@ -71,8 +71,8 @@ namespace SelroTro.Dokumenty.Wz
 
             // Point sizes are also scaled by the transform above, so they hold their proportion to
             // the label.
-            Font fontKontr = new Font("Arial", 46, FontStyle.Regular);
-            Font fontAdres = new Font("Arial", 44, FontStyle.Regular);
+            using Font fontKontr = new Font("Arial", 46, FontStyle.Regular);
+            using Font fontAdres = new Font("Arial", 44, FontStyle.Regular);
 
             if (_currentPageData.Logo != null)
             {
@@ -119,7 +119,8 @@ namespace SelroTro.Dokumenty.Wz
 
         private void DrawLogo(Graphics graphics, Rectangle recLogo)
         {
-            graphics.DrawImage(FitSize(_currentPageData.Logo, recLogo.Width, recLogo.Height), recLogo);
+            using Image logo = FitSize(_currentPageData.Logo, recLogo.Width, recLogo.Height);
+            graphics.DrawImage(logo, recLogo);
         }
 
         private Image FitSize(Image logo, int width, int height)
@@ -176,22 +177,26 @@ namespace SelroTro.Dokumenty.Wz
 
         private void DrawContractorShortName(Graphics graphics, Rectangle recKontrSkrot, Font fontKontr)
         {
-            graphics.DrawString(_currentPageData.SkrotKontrahenta.ToUpper(), fontKontr, Brushes.Black, recKontrSkrot, new StringFormat { Trimming = StringTrimming.None });
+            using StringFormat format = new StringFormat { Trimming = StringTrimming.None };
+            graphics.DrawString(_currentPageData.SkrotKontrahenta.ToUpper(), fontKontr, Brushes.Black, recKontrSkrot, format);
         }
 
         private void DrawContractorFullName(Graphics graphics, Rectangle recKontr, Font fontKontr)
         {
-            graphics.DrawString(_currentPageData.NazwaKontrahenta.ToUpper(), fontKontr, Brushes.Black, recKontr, new StringFormat { Trimming = StringTrimming.None });
+            using StringFormat format = new StringFormat { Trimming = StringTrimming.None };
+            graphics.DrawString(_currentPageData.NazwaKontrahenta.ToUpper(), fontKontr, Brushes.Black, recKontr, format);
         }
 
         private void DrawAddress(Graphics graphics, string calyAdres, Rectangle recAdres, Font fontAdres)
         {
-            graphics.DrawString(calyAdres.ToUpper(), fontAdres, Brushes.Black, recAdres, new StringFormat { Trimming = StringTrimming.None });
+            using StringFormat format = new StringFormat { Trimming = StringTrimming.None };
+            graphics.DrawString(calyAdres.ToUpper(), fontAdres, Brushes.Black, recAdres, format);
         }
 
         private void DrawRoute(Graphics graphics, Rectangle recTrasa, Font fontAdres)
         {
-            graphics.DrawString(_currentPageData.Trasa.ToUpper(), fontAdres, Brushes.Black, recTrasa, new StringFormat { Trimming = StringTrimming.None });
+            using StringFormat format = new StringFormat { Trimming = StringTrimming.None };
+            graphics.DrawString(_currentPageData.Trasa.ToUpper(), fontAdres, Brushes.Black, recTrasa, format);
         }
     }
 }
