@@ -421,8 +421,8 @@ namespace SelroTro.Dokumenty
 
     /// <summary>
     /// Records a payment and a cash receipt for the main method and amount, then again for the
-    /// second method. All four steps run even if one fails, so a false result may leave part of
-    /// them stored.
+    /// second method while it is ticked. All the steps run even if one fails, so a false result
+    /// may leave part of them stored.
     /// </summary>
     private bool UtworzSplatyCzesciowe()
     {
@@ -430,6 +430,8 @@ namespace SelroTro.Dokumenty
       decimal kwota = edSposobPlatnosciKwota.Value;
       bool czyZbiorcza = new CLSplata(kwota, 'N', DateTime.Now).ZapiszSplate(wierz_id, kurs, true, sposobPlatnosciId);
       bool czyDokKP = ((CLDokumentSp)this.obj).WystawDokumentKp(this.obj.FiliaId, kwota, sposobPlatnosciId);
+      if (!cbInnaPlatnosc.Checked)
+        return czyZbiorcza && czyDokKP;
       sposobPlatnosciId = ((KeyValuePair<int, string>)cbSposobPlatnosciInny.SelectedItem).Key;
       kwota = edInnaPlatnoscKwota.Value;
       bool czyZbiorczaDodatkowy = new CLSplata(kwota, 'N', DateTime.Now).ZapiszSplate(wierz_id, kurs, true, sposobPlatnosciId);

@@ -105,6 +105,25 @@ namespace SelroTro.Dokumenty.Tests
 		}
 
 		[Fact]
+		public void OdznaczonaDrugaFormaPlatnosciWystawionejFakturyNieDajeSplaty()
+		{
+			CLDokumentSp faktura = Faktura(true);
+			BazaDanych.Wykonaj("UPDATE dokumenty_sp SET nr_sposobu_platnosci = 2 WHERE doksp_id = @DokId", faktura);
+			BazaDanych.Wstaw("INSERT INTO dokumenty_sp_platnosci (doksp_id, nr_sposobu_platnosci, wartosc) VALUES (@DokId, 3, 10)", faktura);
+			DialogResult wynik;
+
+			using (new OknaKomunikatow())
+				wynik = Pokaz(CLDokumentSp.ZwrocDokumentSp(faktura.DokId), FmDokumenty.TrybDokumentow.EDYCJA, o =>
+				{
+					((CheckBox)Okna.Kontrolka(o, "cbInnaPlatnosc")).Checked = false;
+					Okna.Kliknij(o, "btZapisz");
+				});
+
+			Assert.Equal(DialogResult.OK, wynik);
+			Assert.Equal(0L, BazaDanych.Wartosc("SELECT COUNT(*) FROM splaty WHERE nr_sposobu_platnosci = 3"));
+		}
+
+		[Fact]
 		public void WPrzegladzieRabatuIAdnotacjiFakturyWPrzygotowaniuNieMoznaZmienic()
 		{
 			CLDokumentSp faktura = Faktura(false);
