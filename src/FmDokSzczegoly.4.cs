@@ -209,8 +209,9 @@ namespace SelroTro.Dokumenty
 				if(obj == null)
 				{
 					// For a new document, a contractor unlocked for cash starts with cash instead
-					// of their own default method.
-					cbSposobPlatnosciFA.SelectedValue = kontrahent.OdblokowanyGotowka ? SposobPlatnosci.GotowkaID : kontrahent.Nr_sposobu_platnosci;
+					// of their own default method; with no contractor the list keeps its own selection.
+					if (kontrahent != null)
+						cbSposobPlatnosciFA.SelectedValue = kontrahent.OdblokowanyGotowka ? SposobPlatnosci.GotowkaID : kontrahent.Nr_sposobu_platnosci;
 				}
 				else
 				{

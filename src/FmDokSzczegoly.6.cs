@@ -244,8 +244,10 @@ namespace SelroTro.Dokumenty
 
         private void cbParagonNIP_CheckedChanged(object sender, EventArgs e)
         {
-            // With no contractor the marker is empty, so nothing is added or removed in the notes.
-            var upperCaseNipNumber = kontrahent != null ? "NIP: " + kontrahent.Nip : "";
+            // With no contractor there is no marker, so nothing is added or removed in the notes.
+            if (kontrahent == null)
+                return;
+            var upperCaseNipNumber = "NIP: " + kontrahent.Nip;
 
             // The tax ID line is put first in the notes and added only once.
             if (cbParagonNIP.Checked)

@@ -567,6 +567,7 @@ namespace SelroTro.Dokumenty
         private void cbSposobPlatnosciZD_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!termin_plat_selchange) return;
+            if (cbSposobPlatnosciZD.SelectedValue is null) return;
             int comboBoxIndex = (int)cbSposobPlatnosciZD.SelectedValue;
             CLSposobPlatnosci sposob = SposobPlatnosci.ZwrocSposobPlatnosci()[comboBoxIndex];
 
@@ -577,7 +578,7 @@ namespace SelroTro.Dokumenty
             }
             else
             {
-                if (!zmiana_terminu_platnosci)
+                if (!zmiana_terminu_platnosci && kontrahent != null)
                     edTPDataZD.Value = WyznaczDatePlatnosci(DateTime.Now, kontrahent.Rodzaj_terminu_platnosci[0], (int)kontrahent.Miesiac_platnosci, (int)kontrahent.Dzien_platnosci, kontrahent.Termin_platnosci);
                 else
                 {

@@ -124,6 +124,25 @@ namespace SelroTro.Dokumenty.Tests
 		}
 
 		[Fact]
+		public void DokumentyBezKontrahentaOtwierajaSie()
+		{
+			long paragonId = BazaDanych.Wstaw("INSERT INTO dokumenty_sp (rodzaj, numer, status, uzyt_id, data_wystawienia, uwagi, nr_sposobu_platnosci) VALUES ('G', 'PA/1/2024', 'W', 1, '2024-03-01 10:00:00', @uwagi, 2)",
+				new { uwagi = "Linia 1\nLinia 2" });
+			long zdId = BazaDanych.Wstaw("INSERT INTO dokumenty_sp (rodzaj, numer, status, uzyt_id, data_wystawienia, termin_platnosci) VALUES ('Z', 'ZD/1/2024', 'Z', 1, '2024-03-01 10:00:00', '2024-03-15 00:00:00')");
+			string uwagi = null, sposob = null;
+			DateTime termin = DateTime.MinValue;
+
+			Pokaz(CLDokumentSp.ZwrocDokumentSp((int)paragonId), FmDokumenty.TrybDokumentow.PRZEGLAD, o => uwagi = Tekst(o, "edUwagiFA"));
+			Pokaz(CLDokumentSp.ZwrocDokumentSp((int)zdId), FmDokumenty.TrybDokumentow.PRZEGLAD, o => termin = ((DateTimePicker)Okna.Kontrolka(o, "edTPDataZD")).Value);
+			using (var faktura = new FmDokSzczegoly("FR", 0, "", 0, "", true, -1))
+				sposob = Tekst(faktura, "cbSposobPlatnosciFA");
+
+			Assert.Equal("Linia 1\r\nLinia 2", uwagi);
+			Assert.Equal(new DateTime(2024, 3, 15), termin);
+			Assert.Equal("Przelew", sposob);
+		}
+
+		[Fact]
 		public void WPrzegladzieRabatuIAdnotacjiFakturyWPrzygotowaniuNieMoznaZmienic()
 		{
 			CLDokumentSp faktura = Faktura(false);
