@@ -443,7 +443,7 @@ namespace SelroTro.Dokumenty
     {
       return (edUwagiDost.Text + edUwagiFA.Text +
       edUwagiK.Text + edUwagiM.Text + edUwagiPZ.Text + edUwagiRem.Text +
-      edUwagiRW.Text + edUwagiWZ.Text + edUwagiZD.Text + edUwagiZwrot.Text).IndexOfAny(new char[] { '|', '<', '>', '&' }) == -1;
+      edUwagiRW.Text + edUwagiWZ.Text + edUwagiZD.Text + edUwagiZwrot.Text + edUwagiDK.Text).IndexOfAny(new char[] { '|', '<', '>', '&' }) == -1;
     }
 
     private void btPobierzSkontoFA_Click(object sender, EventArgs e)

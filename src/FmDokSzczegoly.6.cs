@@ -305,26 +305,24 @@ namespace SelroTro.Dokumenty
                 components.Dispose();
             }
 
-            base.Dispose(disposing);
-
             // The binding sources assigned to the payment method lists are disposed here as well,
-            // after the base cleanup.
-            if (cbSposobPlatnosciFA.DataSource is BindingSource sourcePostaci)
+            // before the base cleanup disposes the lists.
+            if (disposing && cbSposobPlatnosciFA.DataSource is BindingSource sourcePostaci)
             {
                 sourcePostaci.Dispose();
             }
 
-            if (cbSposobPlatnosciFK.DataSource is BindingSource bsFk)
+            if (disposing && cbSposobPlatnosciFK.DataSource is BindingSource bsFk)
             {
                 bsFk.Dispose();
             }
 
-            if (cbSposobPlatnosciPZ.DataSource is BindingSource bsPz)
+            if (disposing && cbSposobPlatnosciPZ.DataSource is BindingSource bsPz)
             {
                 bsPz.Dispose();
             }
 
-            if (cbSposobPlatnosciZD.DataSource is BindingSource bsZd)
+            if (disposing && cbSposobPlatnosciZD.DataSource is BindingSource bsZd)
             {
                 bsZd.Dispose();
             }
