@@ -67,6 +67,7 @@ namespace SelroTro.Dokumenty
 			  			// amount is 73.
 			  			wartoscDoRozliczenie -= docForCalculating.DodatkowySposobPlatnosc.Wartosc;
 					}
+					edSposobPlatnosciKwota.Maximum = (decimal)wartoscOrginalna;
 					edSposobPlatnosciKwota.Value = wartoscDoRozliczenie;
 			  }
 			  else

@@ -105,6 +105,21 @@ namespace SelroTro.Dokumenty.Tests
 		}
 
 		[Fact]
+		public void NowaWartoscFakturyPrzechodziNaKwotePlatnosci()
+		{
+			CLDokumentSp faktura = Faktura(true);
+
+			using (var o = new FmDokSzczegoly(faktura, FmDokumenty.TrybDokumentow.EDYCJA, false))
+			{
+				faktura.Netto = 200;
+				faktura.Vat = 46;
+				o.UstawWartoscDokumentuSp(246);
+
+				Assert.Equal(246m, ((NumericUpDown)Okna.Kontrolka(o, "edSposobPlatnosciKwota")).Value);
+			}
+		}
+
+		[Fact]
 		public void OdznaczonaDrugaFormaPlatnosciWystawionejFakturyNieDajeSplaty()
 		{
 			CLDokumentSp faktura = Faktura(true);
