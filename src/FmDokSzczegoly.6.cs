@@ -244,8 +244,10 @@ namespace SelroTro.Dokumenty
 
         private void cbParagonNIP_CheckedChanged(object sender, EventArgs e)
         {
-            // With no contractor the marker is empty, so nothing is added or removed in the notes.
-            var upperCaseNipNumber = kontrahent != null ? "NIP: " + kontrahent.Nip : "";
+            // With no contractor there is no marker, so nothing is added or removed in the notes.
+            if (kontrahent == null)
+                return;
+            var upperCaseNipNumber = "NIP: " + kontrahent.Nip;
 
             // The tax ID line is put first in the notes and added only once.
             if (cbParagonNIP.Checked)
@@ -303,26 +305,24 @@ namespace SelroTro.Dokumenty
                 components.Dispose();
             }
 
-            base.Dispose(disposing);
-
             // The binding sources assigned to the payment method lists are disposed here as well,
-            // after the base cleanup.
-            if (cbSposobPlatnosciFA.DataSource is BindingSource sourcePostaci)
+            // before the base cleanup disposes the lists.
+            if (disposing && cbSposobPlatnosciFA.DataSource is BindingSource sourcePostaci)
             {
                 sourcePostaci.Dispose();
             }
 
-            if (cbSposobPlatnosciFK.DataSource is BindingSource bsFk)
+            if (disposing && cbSposobPlatnosciFK.DataSource is BindingSource bsFk)
             {
                 bsFk.Dispose();
             }
 
-            if (cbSposobPlatnosciPZ.DataSource is BindingSource bsPz)
+            if (disposing && cbSposobPlatnosciPZ.DataSource is BindingSource bsPz)
             {
                 bsPz.Dispose();
             }
 
-            if (cbSposobPlatnosciZD.DataSource is BindingSource bsZd)
+            if (disposing && cbSposobPlatnosciZD.DataSource is BindingSource bsZd)
             {
                 bsZd.Dispose();
             }
