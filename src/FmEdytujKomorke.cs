@@ -1,4 +1,5 @@
 using SelroTro.Komponenty.TreeList;
+using SelroTro.Ogolne;
 using SelroTro.Ogolne.Abstractions.Uzytkownik;
 using SelroTro.ObiektyDanych;
 using SelroTro.Zwrotnica;
@@ -34,8 +35,14 @@ namespace SelroTro.Dokumenty
 			if (_pozycja == FmPozycje.PozycjeColumnOrder.ILOSC_ZESKANOWANA)
 			{
 				// Dots become commas so both separators parse under a comma-decimal culture. Empty
-				// or non-numeric text makes decimal.Parse throw before Close is reached.
-				ZapiszIloscZeskanowana(decimal.Parse(txtWartoscPozycji.Text.Replace('.', ',')));
+				// or non-numeric text is reported and the dialog stays open.
+				decimal wartosc;
+				if (!decimal.TryParse(txtWartoscPozycji.Text.Replace('.', ','), out wartosc))
+				{
+					new CLKomunikaty().Blad(553);
+					return;
+				}
+				ZapiszIloscZeskanowana(wartosc);
 			}
 			Close();
 		}

@@ -1987,12 +1987,12 @@ namespace SelroTro.Dokumenty
         private void ScannedQuantityCheckAndUpdateAfterEdition(CLPozycja obj)
         {
             var idMag = CLListaFilii.AkutalnaFilia.ZwrocMagazynGlowny().NrMagazynu;
-            // Needs a contractor. kontrahent is loaded only when the document has one.
-            var article = CLArtykul.ZwrocArtykul(obj.ArtId, kontrahent.Kontr_id, CLOgolne.WalutaDomyslna, true, idMag);
+            // kontrahent is loaded only when the document has one; without it the contractor id is 0.
+            var article = CLArtykul.ZwrocArtykul(obj.ArtId, kontrahent?.Kontr_id ?? 0, CLOgolne.WalutaDomyslna, true, idMag);
             var artMsgName = "[" + article.Prefiks + " " + article.Indeks + "]";
             if (article.Regeneracja_id > 0)
             {
-                var regArticle = CLArtykul.ZwrocArtykul(article.Regeneracja_id, kontrahent.Kontr_id, CLOgolne.WalutaDomyslna, true, idMag);
+                var regArticle = CLArtykul.ZwrocArtykul(article.Regeneracja_id, kontrahent?.Kontr_id ?? 0, CLOgolne.WalutaDomyslna, true, idMag);
                 artMsgName += " oraz wkładu regeneracyjnego [" + regArticle.Prefiks + " " + regArticle.Indeks + "]";
             }
             
@@ -2226,8 +2226,8 @@ namespace SelroTro.Dokumenty
 			foreach (ContainerListViewItem lvi in tvPozycje.Items) 
 			{
 				var poz = ((CLPozycja) (lvi.Tag));
-				var art = CLArtykul.ZwrocArtykul(poz.ArtId, kontrahent.Kontr_id, CLOgolne.WalutaDomyslna, false, 1);
-				sw.WriteLine("\"" + poz.Prefiks + "\";\"" + poz.Indeks + "\";\"" + art.TaryfaCelna.ToString() + "\";\"" + poz.Nazwa.ToString() + "\";\"" + poz.Ilosc.ToString() + "\";\"" + poz.Cena.ToString() + "\";\"" + (poz.Cena*poz.Ilosc).ToString() + "\";\"" + art.Waga.ToString() + "\"");
+				var art = CLArtykul.ZwrocArtykul(poz.ArtId, kontrahent?.Kontr_id ?? 0, CLOgolne.WalutaDomyslna, false, 1);
+				sw.WriteLine("\"" + poz.Prefiks + "\";\"" + poz.Indeks + "\";\"" + poz.Nazwa.ToString() + "\";\"" + art.TaryfaCelna.ToString() + "\";\"" + poz.Ilosc.ToString() + "\";\"" + poz.Cena.ToString() + "\";\"" + (poz.Cena*poz.Ilosc).ToString() + "\";\"" + art.Waga.ToString() + "\"");
 			}
 			sw.Close();
 

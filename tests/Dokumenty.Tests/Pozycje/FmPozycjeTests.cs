@@ -147,6 +147,61 @@ namespace SelroTro.Dokumenty.Tests
 			Assert.Equal(new[] { "PREFIKS;INDEKS;ILOŚĆ;CENA;NAZWA;NUMER", "\"AB\";\"I1\";\"2\";\"" + 11.98m + "\";\"Art I1\";\"\"" }, File.ReadAllLines(plik, System.Text.Encoding.Default));
 		}
 
+		/// <summary>
+		/// The export with the customs tariff, on a document without a contractor: each row's columns follow the header.
+		/// </summary>
+		[Fact]
+		public void EksportTaryfBezKontrahentaZapisujeKolumnyJakNaglowek()
+		{
+			long fa = Faktura((2, 10));
+			BazaDanych.Wykonaj("UPDATE dokumenty_sp SET numer = 'FV1' WHERE doksp_id = @fa", new { fa });
+			BazaDanych.Wykonaj("UPDATE artykuly SET taryfa_celna = '8421'");
+			Directory.CreateDirectory(folder);
+			string katalog = Environment.CurrentDirectory;
+
+			using (var okno = new FmPozycje(CLDokumentSp.ZwrocDokumentSp((int)fa), FmDokumenty.TrybDokumentow.EDYCJA, false, false))
+			using (new OknaKomunikatow())
+			{
+				Environment.CurrentDirectory = folder;
+				try
+				{
+					typeof(FmPozycje).GetMethod("toolStripButton1_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(okno, new object[] { null, EventArgs.Empty });
+				}
+				finally
+				{
+					Environment.CurrentDirectory = katalog;
+				}
+			}
+
+			string[] linie = File.ReadAllLines(Path.Combine(folder, "FV1.csv"), System.Text.Encoding.Default);
+			Assert.Equal(new[] { "NAZWA TOWARU", "TARYFA CELNA" }, linie[0].Split(';').Skip(2).Take(2));
+			Assert.Equal(new[] { "\"Art I1\"", "\"8421\"" }, linie[1].Split(';').Skip(2).Take(2));
+		}
+
+		/// <summary>
+		/// An edited line of a WZ without a contractor, with scanning on, is stored and its scans checked.
+		/// </summary>
+		[Fact]
+		public void EdycjaPozycjiWzBezKontrahentaZapisujeIlosc()
+		{
+			var wz = WzTestowa.Utworz(null, (1, 3, 0, 0));
+
+			using (var okno = new FmPozycje(CLDokumentMag.ZwrocDokumentMag(wz.DokId), FmDokumenty.TrybDokumentow.EDYCJA, false, false))
+			{
+				okno.Show();
+				var lista = Kontrolka<ContainerListView>(okno, "tvPozycje");
+				lista.SetItemSelected(lista.Items[0], true, true, true);
+				Okna.PrzyOtwarciu<SelroTro.Artykuly.FmEdycjaPozycji>(e =>
+				{
+					((NumericUpDown)Okna.Kontrolka(e, "edIlosc")).Value = 2;
+					Okna.Kliknij(e, "btZapisz");
+				});
+				Kontrolka<ToolStrip>(okno, "toolStrip1").Items["btEdycjaPozycji"].PerformClick();
+			}
+
+			Assert.Equal(2m, Convert.ToDecimal(BazaDanych.Wartosc("SELECT ilosc FROM pozycje WHERE dokmag_id = @DokId", new { wz.DokId })));
+		}
+
 		[Fact]
 		public void SkanWzPrzesuwaZeskanowaneIlosci()
 		{
@@ -192,6 +247,37 @@ namespace SelroTro.Dokumenty.Tests
 			}
 
 			Assert.Equal(new[] { 2.5m }, WzTestowa.Zeskanowane(wz));
+		}
+
+		/// <summary>
+		/// A scanned quantity that is no number is reported and the dialog stays open; nothing is stored.
+		/// </summary>
+		[Fact]
+		public void EdycjaIlosciZeskanowanejBezLiczbyZglaszaBlad()
+		{
+			var wz = WzTestowa.Utworz(null, (1, 3, 1, 0));
+
+			using (var okno = new FmPozycje(CLDokumentMag.ZwrocDokumentMag(wz.DokId), FmDokumenty.TrybDokumentow.EDYCJA, false, false))
+			using (var komunikaty = new OknaKomunikatow())
+			{
+				okno.Show();
+				var lista = Kontrolka<ContainerListView>(okno, "tvPozycje");
+				lista.SetItemSelected(lista.Items[0], true, true, true);
+				bool otwarte = false;
+				Okna.PrzyOtwarciu<FmEdytujKomorke>(e =>
+				{
+					Okna.Kontrolka(e, "txtWartoscPozycji").Text = "abc";
+					Okna.Kliknij(e, "btnZapisz");
+					otwarte = e.Visible;
+					e.Close();
+				});
+				((ToolStripItem)typeof(FmPozycje).GetField("cmiEdytujSkanowanaIlosc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(okno)).PerformClick();
+
+				Assert.True(otwarte);
+				Assert.Equal(new[] { "#553" }, komunikaty.Teksty);
+			}
+
+			Assert.Equal(new[] { 1m }, WzTestowa.Zeskanowane(wz));
 		}
 
 		[Fact]
