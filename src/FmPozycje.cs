@@ -1687,6 +1687,7 @@ namespace SelroTro.Dokumenty
             var obj = new List<int>();
 			var regenerationPositionsQuantity = new Dictionary<int, decimal>();
 			var usunposwz = new List<int>();
+			var usunposrem = new List<CLPozycja>();
 			var zwsp = new ZWSprzedaz();
 			var zwdos = new ZWDostawa();
 
@@ -1705,21 +1706,7 @@ namespace SelroTro.Dokumenty
                     usunposwz.Add(pozObj.DokspId);
                 }
                 
-                // For "Y" documents, the link is removed item by item during collection, before
-                // the confirmation question. The first failure stops the whole deletion.
-                if (rodzaj.IndexOfAny(new char[] { 'Y' }) != -1) 
-				{
-					// Usun powiazanie WZ-ta, jęsli nie to powiadom o bledzie
-					if (!zwsp.UsunPozycjeZMinusR(pozObj.ArtId
-                                                , pozObj.PozId
-                                                , pozObj.NrMagazynuPoz
-                                                , pozObj.Ilosc
-                                                , CLUzytkownik.Uzytkownik.Uzyt_id, dok_id)) 
-					{
-						Teksty.Blad(644);
-						return;
-					}
-				}
+                usunposrem.Add(pozObj);
 			}
 
 			if (obj.Count == 0) 
@@ -1736,19 +1723,7 @@ namespace SelroTro.Dokumenty
 						usunposwz.Add(pozObj.DokspId);
 					}
                     
-					if (rodzaj.IndexOfAny(new char[] { 'Y' }) != -1) 
-					{
-						// Usun powiazanie WZ-ta, jęsli nie to powiadom o bledzie
-						if (!zwsp.UsunPozycjeZMinusR(pozObj.ArtId
-							, pozObj.PozId
-							, pozObj.NrMagazynuPoz
-							, pozObj.Ilosc
-							, CLUzytkownik.Uzytkownik.Uzyt_id, dok_id)) 
-						{
-							Teksty.Blad(644);
-							return;
-						}
-					}
+					usunposrem.Add(pozObj);
 				}
 			}
 
@@ -1760,6 +1735,25 @@ namespace SelroTro.Dokumenty
 			if (Teksty.Pytanie(661) != DialogResult.Yes) 
 			{
 				return;
+			}
+
+			// For "Y" documents, the link is removed item by item once the deletion is confirmed.
+			// The first failure stops the whole deletion.
+			if (rodzaj.IndexOfAny(new char[] { 'Y' }) != -1) 
+			{
+				foreach (var pozObj in usunposrem) 
+				{
+					// Usun powiazanie WZ-ta, jęsli nie to powiadom o bledzie
+					if (!zwsp.UsunPozycjeZMinusR(pozObj.ArtId
+                                                , pozObj.PozId
+                                                , pozObj.NrMagazynuPoz
+                                                , pozObj.Ilosc
+                                                , CLUzytkownik.Uzytkownik.Uzyt_id, dok_id)) 
+					{
+						Teksty.Blad(644);
+						return;
+					}
+				}
 			}
 
 			// The delete call depends on the letters in the kind. A kind matching several groups

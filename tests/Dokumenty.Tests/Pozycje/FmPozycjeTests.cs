@@ -109,6 +109,26 @@ namespace SelroTro.Dokumenty.Tests
 		}
 
 		[Fact]
+		public void ZaznaczonePozycjeRemanentuZostajaPoOdmowieUsuniecia()
+		{
+			long rem = BazaDanych.Wstaw("INSERT INTO dokumenty_mag (rodzaj, numer, status, data_wystawienia) VALUES ('Y', 'REM/1/2024', 'Z', '2024-05-10')");
+			foreach (string indeks in new[] { "A1", "A2" })
+				BazaDanych.Wstaw("INSERT INTO pozycje (dokmag_id, art_id, ilosc, cena) VALUES (@rem, @art, 2, 10)", new { rem, art = Artykul(indeks) });
+
+			using (var okno = new FmPozycje(CLDokumentMag.ZwrocDokumentMag((int)rem), FmDokumenty.TrybDokumentow.EDYCJA, false, false))
+			using (var komunikaty = new OknaKomunikatow(DialogResult.No))
+			{
+				okno.Show();
+				foreach (ContainerListViewItem pozycja in Kontrolka<ContainerListView>(okno, "tvPozycje").Items)
+					pozycja.CheckBoxState = CheckState.Checked;
+				Kontrolka<ToolStrip>(okno, "toolStrip1").Items["btUsun"].PerformClick();
+				Assert.Equal(new[] { "#661" }, komunikaty.Teksty);
+			}
+
+			Assert.Equal(2L, Convert.ToInt64(BazaDanych.Wartosc("SELECT COUNT(*) FROM pozycje WHERE dokmag_id = @rem", new { rem })));
+		}
+
+		[Fact]
 		public void PozycjaUsunietaZFakturyZmniejszaDokument()
 		{
 			long fa = Faktura((2, 10), (1, 5.5m));
