@@ -127,9 +127,9 @@ namespace SelroTro.Dokumenty
                 {
                     //cena przed korektami obliczona z pozycji przypisanej do dokumentu korygowanego np oryginalu
                     var skonto = new ZWDokument().OdczytajSkontoZDokumentu(_fakturaKorygujacaWPrzygotowaniu.IdPowiazanego);
-                    cena_przed = cena_przed.ApplySkonto(skonto);
-                    lbCenaPrzed.Text = KursNBP.PrzeliczWartoscDlaNieaktywnejWaluty(cena_przed, _fakturaKorygujacaWPrzygotowaniu.IdPowiazanego).ToDefaultUiFormat() + " " + Waluty.ZwrocNazwyWalut()[_fakturaKorygujacaWPrzygotowaniu.NrWaluty];
-                    edCena.Text = KursNBP.PrzeliczWartoscDlaNieaktywnejWaluty(cena_przed, _fakturaKorygujacaWPrzygotowaniu.IdPowiazanego).ToDefaultUiFormat();
+                    cena_przed = KursNBP.PrzeliczWartoscDlaNieaktywnejWaluty(cena_przed.ApplySkonto(skonto), _fakturaKorygujacaWPrzygotowaniu.IdPowiazanego);
+                    lbCenaPrzed.Text = cena_przed.ToDefaultUiFormat() + " " + Waluty.ZwrocNazwyWalut()[_fakturaKorygujacaWPrzygotowaniu.NrWaluty];
+                    edCena.Text = cena_przed.ToDefaultUiFormat();
                 }
 
                 lbIloscPrzed.Text = ilosc_przed.ToString();  
@@ -286,7 +286,7 @@ namespace SelroTro.Dokumenty
 
         private void edCena_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return && btZapisz.Enabled)
             {
                 btZapisz_Click(null, null);
             }
@@ -351,6 +351,7 @@ namespace SelroTro.Dokumenty
             {
                 edCena.Text = fmEdycjaPozycji.ZwrocCeneNettoText();
             }
+            fmEdycjaPozycji.Dispose();
 
         }
 
@@ -545,7 +546,7 @@ namespace SelroTro.Dokumenty
             // 
             this.edIlosc.DecimalPlaces = 2;
             this.edIlosc.Location = new System.Drawing.Point(112, 53);
-            this.edIlosc.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
+            this.edIlosc.Maximum = new decimal(new int[] { -1, -1, -1, 0 });
             this.edIlosc.Name = "edIlosc";
             this.edIlosc.Size = new System.Drawing.Size(119, 20);
             this.edIlosc.TabIndex = 8;

@@ -232,6 +232,7 @@ public partial class FmEdycjaPozRem : Form
        CLPozycja pozycja = CLPozycja.ZaladujPozycje(poz_id);
        FmHistoria fmHistoria = new FmHistoria("POZYCJA", poz_id, pozycja.ZwrocSlownikPoleWartosc());
        fmHistoria.ShowDialog();
+       fmHistoria.Dispose();
    }
 
 }

@@ -148,6 +148,79 @@ namespace SelroTro.Dokumenty.Tests
 			Assert.Equal("I1", BazaDanych.Wartosc("SELECT a.indeks FROM pozycje p JOIN artykuly a ON a.art_id = p.art_id WHERE p.doksp_id = @fa", new { fa }));
 		}
 
+		private static int PozycjaFaktury(long fa)
+		{
+			return Convert.ToInt32(BazaDanych.Wartosc("SELECT poz_id FROM pozycje WHERE doksp_id = @fa", new { fa }));
+		}
+
+		private static long PozycjeKorekty(CLDokumentSp korekta)
+		{
+			return Convert.ToInt64(BazaDanych.Wartosc("SELECT COUNT(*) FROM pozycje WHERE doksp_id = @DokId", new { korekta.DokId }));
+		}
+
+		[Fact]
+		public void KorektaIlosciPonad10000ZapisujeNowaIlosc()
+		{
+			long fa = Faktura((20000, 1));
+			CLDokumentSp korekta = CLDokumentSp.UtworzKorekteWPrzygotowaniu((int)fa, 1, 1);
+
+			using (var okno = new FmEdycjaPozKor(PozycjaFaktury(fa), korekta, 0))
+			{
+				Okna.PrzyOtwarciu<FmEdycjaPozKor>(o =>
+				{
+					((NumericUpDown)Okna.Kontrolka(o, "edIlosc")).Value = 15000;
+					Okna.Kliknij(o, "btZapisz");
+				});
+
+				Assert.Equal(DialogResult.OK, okno.ShowDialog());
+				Assert.Equal(15000m, CLPozycja.ZaladujPozycje(okno.PozIdKor).Ilosc);
+			}
+		}
+
+		/// <summary>
+		/// A price correction of a line whose quantity is 0 cannot be saved, neither by its button nor by Enter in the price.
+		/// </summary>
+		[Fact]
+		public void KorektaCenyPozycjiBezIlosciNieZapisujeSiePoEnter()
+		{
+			long fa = Faktura((0, 10));
+			CLDokumentSp korekta = CLDokumentSp.UtworzKorekteWPrzygotowaniu((int)fa, 2, 1);
+
+			using (var okno = new FmEdycjaPozKor(PozycjaFaktury(fa), korekta, 0))
+			{
+				okno.Show();
+				var cena = Okna.Kontrolka(okno, "edCena");
+				cena.Text = "8";
+				typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(cena, new object[] { new KeyEventArgs(Keys.Return) });
+			}
+
+			Assert.Equal(0L, PozycjeKorekty(korekta));
+		}
+
+		/// <summary>
+		/// An invoice in a currency no longer active is corrected at its rate: its price shown converted, saved unchanged,
+		/// is rejected as unchanged.
+		/// </summary>
+		[Fact]
+		public void KorektaCenyWNieaktywnejWalucieOdrzucaNiezmienionaCene()
+		{
+			BazaDanych.Wykonaj("INSERT INTO waluty (nr_waluty, nazwa, aktywna) VALUES (2, 'DEM', 'N')");
+			long fa = Faktura((1, 10));
+			BazaDanych.Wykonaj("UPDATE dokumenty_sp SET nr_waluty = 2, kurs = 4 WHERE doksp_id = @fa", new { fa });
+			CLDokumentSp korekta = CLDokumentSp.UtworzKorekteWPrzygotowaniu((int)fa, 2, 1);
+
+			using (var okno = new FmEdycjaPozKor(PozycjaFaktury(fa), korekta, 0))
+			using (var komunikaty = new OknaKomunikatow())
+			{
+				okno.Show();
+				Assert.Equal(40m.ToString("N2"), Okna.Kontrolka(okno, "edCena").Text);
+				Okna.Kliknij(okno, "btZapisz");
+				Assert.Equal(new[] { "#755" }, komunikaty.Teksty);
+			}
+
+			Assert.Equal(0L, PozycjeKorekty(korekta));
+		}
+
 		[Fact]
 		public void EksportCsvZapisujePozycjeZCenaPoSkoncie()
 		{
