@@ -2681,9 +2681,10 @@ namespace SelroTro.Dokumenty
             List<DocumentZDLinkedRegeneration> documentsData =
                    new ZWPozycje().ZwrocDaneDokumentuZDOrazPowiazanejRegeneracji(docID).ToList();
 
-            // Only the first record's status is checked. The message names the other document in
-            // the set, and Single throws unless exactly one such record exists.
-            if (documentsData.FirstOrDefault()?.DocumentStatus == "W")
+            // Only the first linked record's status is checked; the document itself is not. The
+            // message names the other document in the set, and Single throws unless exactly one
+            // such record exists.
+            if (documentsData.FirstOrDefault(s => s.DocumentID != docID)?.DocumentStatus == "W")
             {
                 comment = "Nie można usunąć tej pozycji, ponieważ dokument powiązany został już utworzony (dokument " + documentsData.Single(s => s.DocumentID != docID).DocumentName + ")";
 

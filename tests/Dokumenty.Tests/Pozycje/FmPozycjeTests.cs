@@ -128,6 +128,30 @@ namespace SelroTro.Dokumenty.Tests
 			Assert.Equal(2L, Convert.ToInt64(BazaDanych.Wartosc("SELECT COUNT(*) FROM pozycje WHERE dokmag_id = @rem", new { rem })));
 		}
 
+		/// <summary>
+		/// A "K" article's line of a WZ invoiced on an issued invoice with no linked document: its delete button is on
+		/// (the WZR right) and a click leaves the line, as the invoice is issued.
+		/// </summary>
+		[Fact]
+		public void PozycjaWzZWystawionaFakturaBezPowiazanegoZostaje()
+		{
+			long fa = BazaDanych.Wstaw("INSERT INTO dokumenty_sp (rodzaj, numer, status, data_wystawienia) VALUES ('F', 'FV/2/2024', 'W', '2024-05-10 10:00:00')");
+			var wz = WzTestowa.Utworz(null, (1, 3, 0, (int)fa));
+			BazaDanych.Wykonaj("UPDATE dokumenty_mag SET status = 'Z'; UPDATE artykuly SET rodzaj = 'K'");
+
+			using (var okno = new FmPozycje(CLDokumentMag.ZwrocDokumentMag(wz.DokId), FmDokumenty.TrybDokumentow.EDYCJA, false, false))
+			{
+				okno.Show();
+				var lista = Kontrolka<ContainerListView>(okno, "tvPozycje");
+				lista.SetItemSelected(lista.Items[0], true, true, true);
+				var usun = Kontrolka<ToolStrip>(okno, "toolStrip1").Items["btUsun"];
+				Assert.True(usun.Enabled);
+				usun.PerformClick();
+			}
+
+			Assert.Equal(1L, Convert.ToInt64(BazaDanych.Wartosc("SELECT COUNT(*) FROM pozycje WHERE dokmag_id = @DokId", new { wz.DokId })));
+		}
+
 		[Fact]
 		public void PozycjaUsunietaZFakturyZmniejszaDokument()
 		{
