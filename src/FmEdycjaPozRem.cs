@@ -90,8 +90,19 @@ public partial class FmEdycjaPozRem : Form
         ZWSprzedaz sprzedaz = new ZWSprzedaz();
         ZWRemanent remanent = new ZWRemanent();
 
-        // Spaces are removed because the display format puts them between digit groups.
-        decimal netto = PBExtensions.ToDecimal((object)edNetto.Text.Replace(" ", ""));
+        // Spaces are removed because the display format puts them between digit groups. An
+        // unreadable price is reported and nothing is saved.
+        decimal netto;
+        try
+        {
+            netto = PBExtensions.ToDecimal((object)edNetto.Text.Replace(" ", ""));
+        }
+        catch
+        {
+            Teksty.Blad(553);
+            this.ActiveControl = edNetto;
+            return;
+        }
         // Only the update of an existing "N" line uses this amount. Example: net 10.00, quantity
         // 3, rate 23 gives 6.90, rounded to cents with halves away from zero.
         decimal vat = Math.Round(netto * edIlosc.Value * stawka_vat / 100, 2, MidpointRounding.AwayFromZero);

@@ -108,6 +108,29 @@ namespace SelroTro.Dokumenty.Tests
 			Assert.Equal(40m, CLDokumentMag.ZwrocDokumentMag((int)rem).Netto);
 		}
 
+		/// <summary>
+		/// Enter in a stocktaking line's dialog with a price that is no number reports it and saves nothing.
+		/// </summary>
+		[Fact]
+		public void EdycjaPozycjiRemanentuZCenaBezLiczbyZglaszaBlad()
+		{
+			long rem = BazaDanych.Wstaw("INSERT INTO dokumenty_mag (rodzaj, numer, status, data_wystawienia) VALUES ('Y', 'REM/1/2024', 'Z', '2024-05-10')");
+			long art = Artykul("STARY");
+			long poz = BazaDanych.Wstaw("INSERT INTO pozycje (dokmag_id, art_id, ilosc, cena) VALUES (@rem, @art, 2, 10)", new { rem, art });
+
+			using (var okno = new FmEdycjaPozRem((int)poz, (int)art, 1, "Art", "AB", "STARY", (int)rem, "Y", 1, 10, 2, 1, "N"))
+			using (var komunikaty = new OknaKomunikatow())
+			{
+				okno.Show();
+				Okna.Kontrolka(okno, "edNetto").Text = "abc";
+				((NumericUpDown)Okna.Kontrolka(okno, "edIlosc")).Value = 4;
+				typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(okno, new object[] { new KeyEventArgs(Keys.Return) });
+				Assert.Equal(new[] { "#553" }, komunikaty.Teksty);
+			}
+
+			Assert.Equal(2m, Convert.ToDecimal(BazaDanych.Wartosc("SELECT ilosc FROM pozycje WHERE poz_id = @poz", new { poz })));
+		}
+
 		[Fact]
 		public void ZaznaczonePozycjeRemanentuZostajaPoOdmowieUsuniecia()
 		{
