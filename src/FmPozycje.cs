@@ -1687,6 +1687,7 @@ namespace SelroTro.Dokumenty
             var obj = new List<int>();
 			var regenerationPositionsQuantity = new Dictionary<int, decimal>();
 			var usunposwz = new List<int>();
+			var usunposrem = new List<CLPozycja>();
 			var zwsp = new ZWSprzedaz();
 			var zwdos = new ZWDostawa();
 
@@ -1705,21 +1706,7 @@ namespace SelroTro.Dokumenty
                     usunposwz.Add(pozObj.DokspId);
                 }
                 
-                // For "Y" documents, the link is removed item by item during collection, before
-                // the confirmation question. The first failure stops the whole deletion.
-                if (rodzaj.IndexOfAny(new char[] { 'Y' }) != -1) 
-				{
-					// Usun powiazanie WZ-ta, jęsli nie to powiadom o bledzie
-					if (!zwsp.UsunPozycjeZMinusR(pozObj.ArtId
-                                                , pozObj.PozId
-                                                , pozObj.NrMagazynuPoz
-                                                , pozObj.Ilosc
-                                                , CLUzytkownik.Uzytkownik.Uzyt_id, dok_id)) 
-					{
-						Teksty.Blad(644);
-						return;
-					}
-				}
+                usunposrem.Add(pozObj);
 			}
 
 			if (obj.Count == 0) 
@@ -1736,19 +1723,7 @@ namespace SelroTro.Dokumenty
 						usunposwz.Add(pozObj.DokspId);
 					}
                     
-					if (rodzaj.IndexOfAny(new char[] { 'Y' }) != -1) 
-					{
-						// Usun powiazanie WZ-ta, jęsli nie to powiadom o bledzie
-						if (!zwsp.UsunPozycjeZMinusR(pozObj.ArtId
-							, pozObj.PozId
-							, pozObj.NrMagazynuPoz
-							, pozObj.Ilosc
-							, CLUzytkownik.Uzytkownik.Uzyt_id, dok_id)) 
-						{
-							Teksty.Blad(644);
-							return;
-						}
-					}
+					usunposrem.Add(pozObj);
 				}
 			}
 
@@ -1760,6 +1735,25 @@ namespace SelroTro.Dokumenty
 			if (Teksty.Pytanie(661) != DialogResult.Yes) 
 			{
 				return;
+			}
+
+			// For "Y" documents, the link is removed item by item once the deletion is confirmed.
+			// The first failure stops the whole deletion.
+			if (rodzaj.IndexOfAny(new char[] { 'Y' }) != -1) 
+			{
+				foreach (var pozObj in usunposrem) 
+				{
+					// Usun powiazanie WZ-ta, jęsli nie to powiadom o bledzie
+					if (!zwsp.UsunPozycjeZMinusR(pozObj.ArtId
+                                                , pozObj.PozId
+                                                , pozObj.NrMagazynuPoz
+                                                , pozObj.Ilosc
+                                                , CLUzytkownik.Uzytkownik.Uzyt_id, dok_id)) 
+					{
+						Teksty.Blad(644);
+						return;
+					}
+				}
 			}
 
 			// The delete call depends on the letters in the kind. A kind matching several groups
@@ -1987,12 +1981,12 @@ namespace SelroTro.Dokumenty
         private void ScannedQuantityCheckAndUpdateAfterEdition(CLPozycja obj)
         {
             var idMag = CLListaFilii.AkutalnaFilia.ZwrocMagazynGlowny().NrMagazynu;
-            // Needs a contractor. kontrahent is loaded only when the document has one.
-            var article = CLArtykul.ZwrocArtykul(obj.ArtId, kontrahent.Kontr_id, CLOgolne.WalutaDomyslna, true, idMag);
+            // kontrahent is loaded only when the document has one; without it the contractor id is 0.
+            var article = CLArtykul.ZwrocArtykul(obj.ArtId, kontrahent?.Kontr_id ?? 0, CLOgolne.WalutaDomyslna, true, idMag);
             var artMsgName = "[" + article.Prefiks + " " + article.Indeks + "]";
             if (article.Regeneracja_id > 0)
             {
-                var regArticle = CLArtykul.ZwrocArtykul(article.Regeneracja_id, kontrahent.Kontr_id, CLOgolne.WalutaDomyslna, true, idMag);
+                var regArticle = CLArtykul.ZwrocArtykul(article.Regeneracja_id, kontrahent?.Kontr_id ?? 0, CLOgolne.WalutaDomyslna, true, idMag);
                 artMsgName += " oraz wkładu regeneracyjnego [" + regArticle.Prefiks + " " + regArticle.Indeks + "]";
             }
             
@@ -2226,8 +2220,8 @@ namespace SelroTro.Dokumenty
 			foreach (ContainerListViewItem lvi in tvPozycje.Items) 
 			{
 				var poz = ((CLPozycja) (lvi.Tag));
-				var art = CLArtykul.ZwrocArtykul(poz.ArtId, kontrahent.Kontr_id, CLOgolne.WalutaDomyslna, false, 1);
-				sw.WriteLine("\"" + poz.Prefiks + "\";\"" + poz.Indeks + "\";\"" + art.TaryfaCelna.ToString() + "\";\"" + poz.Nazwa.ToString() + "\";\"" + poz.Ilosc.ToString() + "\";\"" + poz.Cena.ToString() + "\";\"" + (poz.Cena*poz.Ilosc).ToString() + "\";\"" + art.Waga.ToString() + "\"");
+				var art = CLArtykul.ZwrocArtykul(poz.ArtId, kontrahent?.Kontr_id ?? 0, CLOgolne.WalutaDomyslna, false, 1);
+				sw.WriteLine("\"" + poz.Prefiks + "\";\"" + poz.Indeks + "\";\"" + poz.Nazwa.ToString() + "\";\"" + art.TaryfaCelna.ToString() + "\";\"" + poz.Ilosc.ToString() + "\";\"" + poz.Cena.ToString() + "\";\"" + (poz.Cena*poz.Ilosc).ToString() + "\";\"" + art.Waga.ToString() + "\"");
 			}
 			sw.Close();
 
@@ -2687,9 +2681,10 @@ namespace SelroTro.Dokumenty
             List<DocumentZDLinkedRegeneration> documentsData =
                    new ZWPozycje().ZwrocDaneDokumentuZDOrazPowiazanejRegeneracji(docID).ToList();
 
-            // Only the first record's status is checked. The message names the other document in
-            // the set, and Single throws unless exactly one such record exists.
-            if (documentsData.FirstOrDefault()?.DocumentStatus == "W")
+            // Only the first linked record's status is checked; the document itself is not. The
+            // message names the other document in the set, and Single throws unless exactly one
+            // such record exists.
+            if (documentsData.FirstOrDefault(s => s.DocumentID != docID)?.DocumentStatus == "W")
             {
                 comment = "Nie można usunąć tej pozycji, ponieważ dokument powiązany został już utworzony (dokument " + documentsData.Single(s => s.DocumentID != docID).DocumentName + ")";
 
