@@ -1,9 +1,11 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using SelroTro.Artykuly;
 using SelroTro.FormatkiOgolne;
 using SelroTro.Komponenty.TreeList;
 using SelroTro.Kontrahenci;
@@ -525,6 +527,60 @@ namespace SelroTro.Dokumenty.Tests
 			Assert.IsType<System.Net.Mail.SmtpException>(blad.InnerException);
 			Assert.Equal("W", BazaDanych.Wartosc(status, new { id = a }));
 			Assert.Equal(statusB, BazaDanych.Wartosc(status, new { id = b }));
+		}
+
+		/// <summary>
+		/// A row refilled after its document's red flag was cleared (a PZ, which the delete keeps and reloads) loses
+		/// its red number.
+		/// </summary>
+		[Fact]
+		public void PrzeladowanyWierszTraciDawneKolory()
+		{
+			int pz = Magazynowy("P");
+			BazaDanych.Wykonaj("UPDATE dokumenty_mag SET znacznik = 4 WHERE dokmag_id = @pz", new { pz });
+			using (var komunikaty = new OknaKomunikatow(DialogResult.Yes))
+			using (var fm = Otworz())
+			{
+				Zakladka(fm, "pagePZ");
+				var wiersz = Lista(fm).Items[0];
+				Assert.Equal(Color.Red, wiersz.SubItems[0].ForeColor);
+				BazaDanych.Wykonaj("UPDATE dokumenty_mag SET znacznik = 0 WHERE dokmag_id = @pz", new { pz });
+				Lista(fm).SetItemSelected(wiersz, true, true, true);
+				Kliknij(fm, "btUsun");
+
+				Assert.NotEqual(Color.Red, wiersz.SubItems[0].ForeColor);
+			}
+		}
+
+		/// <summary>
+		/// Leaving a reservation's edit frees it: a reservation that no basket module opens is unlocked, and after the
+		/// edit of a pending line is cancelled the list refreshes again.
+		/// </summary>
+		[Fact]
+		public void PorzuconaEdycjaRezerwacjiJaZwalnia()
+		{
+			int rz = Rezerwacja("1"), dokId = 0;
+			var sprzedaz = new ZWSprzedaz();
+			sprzedaz.ImportujArtykulDoKoszyka("AB", "1", 20, "", 10m, 0, "F", 1, 1, 1, 1, 1, 1, 0, true, false, false, ref dokId, true, "");
+			using (var fm = Otworz())
+			{
+				var watek = (BackgroundWorker)typeof(FmDokumenty).GetField("bwOczek", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fm);
+				Action czekaj = () => { while (watek.IsBusy) Application.DoEvents(); };
+				Lista(fm).SetItemSelected(Lista(fm).Items.Cast<ContainerListViewItem>().Single(i => i.Id == rz), true, true, true);
+				Kliknij(fm, "btPozycje");
+				Assert.Equal(0L, BazaDanych.Wartosc("SELECT edycja_id FROM dokumenty_mag WHERE dokmag_id = @rz", new { rz }));
+
+				Zaznacz(fm, "rbRezOczekujace");
+				czekaj();
+				Lista(fm).SetItemSelected(Lista(fm).Items[0], true, true, true);
+				Okna.PrzyOtwarciu<FmEdycjaPozycji>(okno => Okna.Kliknij(okno, "btAnuluj"));
+				typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Lista(fm), new object[] { EventArgs.Empty });
+				sprzedaz.ImportujArtykulDoKoszyka("AB", "1", 1, "", 10m, 0, "F", 1, 1, 1, 1, 1, 1, 0, true, false, false, ref dokId, true, "");
+				typeof(FmDokumenty).GetMethod("timer1_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fm, new object[] { null, null });
+				czekaj();
+
+				Assert.Equal(2, Wiersze(fm).Length);
+			}
 		}
 
 		/// <summary>
