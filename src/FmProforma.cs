@@ -395,7 +395,7 @@ namespace SelroTro.Dokumenty
         var artk = ( CLArtykulWKoszyku )tvPozycje.Items[ i ].Tag;
 
         if ( artk.Artykul.Rodzaj == 'K' )
-          return;
+          continue;
 
         // Runs the edit form's save without showing it, so each basket row is stored on the
         // document with its current values.

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using SelroTro.Artykuly;
 using SelroTro.MotoDB;
@@ -51,6 +52,31 @@ namespace SelroTro.Dokumenty.Tests
 			Assert.Equal(3m, Convert.ToDecimal(proforma["ilosc"]));
 			Assert.Equal(12.5m, Convert.ToDecimal(proforma["cena"]));
 			Assert.Equal(37.5m, Convert.ToDecimal(proforma["netto"]));
+			CLUzytkownik.Uzytkownik = null;
+		}
+
+		/// <summary>
+		/// A proforma made from the basket stores every basket line; a deposit ('K') line ahead of the others is only passed over.
+		/// </summary>
+		[Fact]
+		public void ProformaZKoszykaZapisujePozycjePoKaucji()
+		{
+			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
+			var kontrahent = CLKontrahent.ZaladujKontrahenta((int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')"));
+			int kaucjaId = (int)BazaDanych.Wstaw("INSERT INTO artykuly (prefiks, indeks, nazwa, nr_stawki_vat, rodzaj) VALUES ('KA', '1', 'Kaucja', 1, 'K')");
+			int filtrId = (int)BazaDanych.Wstaw("INSERT INTO artykuly (prefiks, indeks, nazwa, nr_stawki_vat) VALUES ('AB', '1', 'Filtr', 1)");
+			var koszyk = new[] { kaucjaId, filtrId }.Select(id => new CLArtykulWKoszyku(CLArtykul.ZwrocArtykul(id, kontrahent.Kontr_id, 1, true, 1), 2, 'F', "", 1, false, 0, 0,
+				"K", DateTime.Now, "", CLUzytkownik.Uzytkownik.Uzyt_id, 0, kontrahent.Kontr_id, 10, 0, 0)).ToList();
+
+			using (var fm = new FmProforma(kontrahent, null, koszyk, 1, ""))
+			{
+				fm.Shown += (s, e) => Okna.Kliknij(fm, "btZapisz");
+				Assert.Equal(DialogResult.OK, fm.ShowDialog());
+			}
+
+			var zapisane = BazaDanych.Tabela("SELECT p.art_id FROM pozycje p JOIN dokumenty_sp d ON d.doksp_id = p.doksp_id WHERE d.rodzaj = '6'").Rows.Cast<DataRow>();
+			Assert.Equal(new[] { filtrId }, zapisane.Select(r => Convert.ToInt32(r["art_id"])));
 			CLUzytkownik.Uzytkownik = null;
 		}
 	}
