@@ -781,9 +781,9 @@ namespace SelroTro.Dokumenty
 
     private void FmProforma_KeyDown( object sender, KeyEventArgs e )
     {
-      if ( e.KeyCode == Keys.F2 )
+      if ( e.KeyCode == Keys.F2 && anNowaPozycja.Enabled )
         btNowaPozycja_Click( null, null );
-      if ( e.KeyCode == Keys.F3 )
+      if ( e.KeyCode == Keys.F3 && anKontrahent.Enabled )
         btKontrahent_Click( null, null );
       if ( e.KeyCode == Keys.Escape )
         btAnuluj_Click( null, null );      
@@ -805,7 +805,8 @@ namespace SelroTro.Dokumenty
 
       if ( e.KeyCode == Keys.Delete)
       {
-        btUsun_Click( null, null );
+        if ( anUsun.Enabled )
+          btUsun_Click( null, null );
         return;
       }        
     }

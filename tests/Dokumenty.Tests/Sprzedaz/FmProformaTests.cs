@@ -2,10 +2,12 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using SelroTro.Artykuly;
 using SelroTro.MotoDB;
 using SelroTro.ObiektyDanych;
+using SelroTro.Zwrotnica;
 using Xunit;
 
 namespace SelroTro.Dokumenty.Tests
@@ -77,6 +79,36 @@ namespace SelroTro.Dokumenty.Tests
 
 			var zapisane = BazaDanych.Tabela("SELECT p.art_id FROM pozycje p JOIN dokumenty_sp d ON d.doksp_id = p.doksp_id WHERE d.rodzaj = '6'").Rows.Cast<DataRow>();
 			Assert.Equal(new[] { filtrId }, zapisane.Select(r => Convert.ToInt32(r["art_id"])));
+			CLUzytkownik.Uzytkownik = null;
+		}
+
+		/// <summary>
+		/// Delete on the lines of a settled (locked) proforma deletes nothing, as its disabled delete button.
+		/// </summary>
+		[Fact]
+		public void KlawiszDeleteNaZablokowanejProformieNieUsuwaPozycji()
+		{
+			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
+			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
+			int artId = (int)BazaDanych.Wstaw("INSERT INTO artykuly (prefiks, indeks, nazwa, nr_stawki_vat) VALUES ('AB', '1', 'Filtr', 1)");
+			var zwrot = new ZWSprzedaz();
+			int dokspId = zwrot.UtworzNowaProforme(kontrId, CLUzytkownik.Uzytkownik.Uzyt_id, 1m, 1, 0);
+			zwrot.NowaPozycjaProformyPlus(dokspId, artId, 0, CLUzytkownik.Uzytkownik.Uzyt_id, 2, 10m, 0, 1, 1, 1, "", 'N', true, 'F');
+			BazaDanych.Wykonaj("UPDATE dokumenty_sp SET status = 'S' WHERE doksp_id = @dokspId", new { dokspId });
+
+			using (new OknaKomunikatow(DialogResult.Yes))
+			using (var fm = new FmProforma(CLKontrahent.ZaladujKontrahenta(kontrId), CLDokumentSp.ZwrocDokumentSp(dokspId)))
+			{
+				fm.Shown += (s, e) =>
+				{
+					typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Okna.Kontrolka(fm, "tvPozycje"), new object[] { new KeyEventArgs(Keys.Delete) });
+					fm.Close();
+				};
+				fm.ShowDialog();
+			}
+
+			Assert.Equal(1L, BazaDanych.Wartosc("SELECT COUNT(*) FROM pozycje WHERE doksp_id = @dokspId", new { dokspId }));
 			CLUzytkownik.Uzytkownik = null;
 		}
 	}
