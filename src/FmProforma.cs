@@ -892,14 +892,17 @@ namespace SelroTro.Dokumenty
       {
         string linia = sr.ReadLine().Replace("\"", "");
 
-        // Every line containing PREFIKS in any letter case is skipped, not only the first.
-        if (linia.ToUpper().IndexOf("PREFIKS") == -1) //pomijanie naglówków kolumn
+        // Every line containing PREFIKS in any letter case is skipped, not only the first, and so
+        // is a blank line.
+        if (linia.ToUpper().IndexOf("PREFIKS") == -1 && linia.Trim() != "") //pomijanie naglówków kolumn
         {
           string[] wiersz = linia.Split(';');
 
-          // A line needs at least three fields; a fourth is kept when present. For example,
-          // "AB;123;5" becomes "AB|123|5". The export's header and column order read back this
-          // way, with the price dropped.
+          // A line short of three fields gets empty ones, which the import reports as the line's
+          // error; a fourth is kept when present. For example, "AB;123;5" becomes "AB|123|5". The
+          // export's header and column order read back this way, with the price dropped.
+          if (wiersz.Length < 3)
+            Array.Resize(ref wiersz, 3);
           linia = wiersz[0] + "|" + wiersz[1] + "|" + wiersz[2] ;
           if (wiersz.Length > 3)          
             linia = linia + "|" + wiersz[3];
@@ -907,6 +910,7 @@ namespace SelroTro.Dokumenty
           lst.Add(linia);
         }
       }
+      sr.Close();
 
       var fmProgres = new FmProgressMaly();
       fmProgres.Pokaz();
@@ -931,7 +935,7 @@ namespace SelroTro.Dokumenty
           return;
         }
 
-        string sciezka = of.FileName.Replace(".csv", "_bledy.csv");
+        string sciezka = Path.ChangeExtension(of.FileName, null) + "_bledy.csv";
         StreamWriter sw = new StreamWriter(sciezka, false, Encoding.Default);
 
         foreach (string blad in listaBledow)

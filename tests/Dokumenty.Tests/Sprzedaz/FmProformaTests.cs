@@ -111,5 +111,56 @@ namespace SelroTro.Dokumenty.Tests
 			Assert.Equal(1L, BazaDanych.Wartosc("SELECT COUNT(*) FROM pozycje WHERE doksp_id = @dokspId", new { dokspId }));
 			CLUzytkownik.Uzytkownik = null;
 		}
+
+		/// <summary>
+		/// A CSV import passes over a blank line, hands a line short of fields to the import, which reports it, and writes the
+		/// errors beside the file (named in upper case) without overwriting it.
+		/// </summary>
+		[Fact]
+		public void ImportZPlikuPomijaPustaLinieIZapisujeBledyObokPliku()
+		{
+			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
+			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
+			int artId = (int)BazaDanych.Wstaw("INSERT INTO artykuly (prefiks, indeks, nazwa, nr_stawki_vat) VALUES ('AB', '1', 'Filtr', 1)");
+			string katalog = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+			string plik = Path.Combine(katalog, "IMPORT.CSV"), tresc = "PREFIKS;INDEKS;ILOŚĆ\nAB;1;2\n\nAB;7\n";
+			File.WriteAllText(plik, tresc);
+
+			using (new OknaKomunikatow())
+			using (var fm = new FmProforma(CLKontrahent.ZaladujKontrahenta(kontrId), (CLDokumentSp)null))
+			{
+				fm.Shown += (s, e) =>
+				{
+					WybierzPlik(plik);
+					((ToolStrip)Okna.Kontrolka(fm, "toolStrip1")).Items["btImport"].PerformClick();
+					fm.Close();
+				};
+				fm.ShowDialog();
+			}
+
+			Assert.Equal(tresc, File.ReadAllText(plik));
+			Assert.Equal(new[] { "AB;7;;Nie znaleziono artykułu" }, File.ReadAllLines(Path.Combine(katalog, "IMPORT_bledy.csv")));
+			Assert.Equal(artId, Convert.ToInt32(BazaDanych.Wartosc("SELECT art_id FROM pozycje WHERE ilosc = 2")));
+			CLUzytkownik.Uzytkownik = null;
+		}
+
+		/// <summary>
+		/// Picks the file in the next file dialog that opens (the file name box and the accept button of Mono's dialog).
+		/// </summary>
+		private static void WybierzPlik(string sciezka)
+		{
+			var zegar = new Timer { Interval = 50 };
+			zegar.Tick += (s, e) =>
+			{
+				Form okno = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+				if (okno == null)
+					return;
+				zegar.Dispose();
+				okno.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = sciezka;
+				((Button)okno.AcceptButton).PerformClick();
+			};
+			zegar.Start();
+		}
 	}
 }
