@@ -1086,6 +1086,9 @@ namespace SelroTro.Dokumenty
           var item3 = item.Value;
           if (!zwrot2.EdytujDokumentWZ(item3, wartoscUwagi, 'N', CLOgolne.UzytkownikSprzedazyId, item2, 'T', "B", "B", -1))
           {
+            progress.Zamknij();
+            foreach (int naglowek in slownikNaglowkow.Values)
+              zwrot2.ZwolnijDokumentDoEdycji(naglowek, "X", false, CLUzytkownik.Uzytkownik.Uzyt_id);
             Teksty.Blad(644);
             return;
           }
