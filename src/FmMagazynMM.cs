@@ -44,6 +44,11 @@ namespace SelroTro.Dokumenty
 
         private void btZapisz_Click(object sender, EventArgs e)
         {
+            // A branch without active warehouses leaves no target warehouse to return.
+            if (this.cbMD.SelectedValue == null)
+            {
+                return;
+            }
             base.DialogResult = System.Windows.Forms.DialogResult.OK;
             base.Close();
         }

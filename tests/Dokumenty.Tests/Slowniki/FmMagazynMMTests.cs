@@ -27,5 +27,25 @@ namespace SelroTro.Dokumenty.Tests
 			}
 			CLUzytkownik.Uzytkownik = null;
 		}
+
+		[Fact]
+		public void ZapiszBezMagazynuDocelowegoNieKonczyOknaZOK()
+		{
+			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+			BazaDanych.Wykonaj("INSERT INTO filie (filia_id, skrot) VALUES (2, 'SKLEP')");
+			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
+
+			using (var okno = new FmMagazynMM(1))
+			{
+				okno.Shown += (s, e) =>
+				{
+					((ComboBox)Okna.Kontrolka(okno, "cbFilia")).SelectedValue = 2;
+					Okna.Kliknij(okno, "btZapisz");
+					okno.Close();
+				};
+				Assert.Equal(DialogResult.Cancel, okno.ShowDialog());
+			}
+			CLUzytkownik.Uzytkownik = null;
+		}
 	}
 }
