@@ -28,9 +28,9 @@ namespace SelroTro.Dokumenty
             this.tvArtykuly.Columns.Add(this.Teksty.ZwrocTekst(140), 80);
             this.tvArtykuly.Columns.Add(this.Teksty.ZwrocTekst(0x8d), 100);
             this.tvArtykuly.Columns.Add(ProfiResource.Nazwa, 250);
-            this.tvArtykuly.Columns[0].SortDataType = SortDataType.Integer;
-            this.tvArtykuly.Columns[1].SortDataType = SortDataType.Integer;
-            this.tvArtykuly.Columns[2].SortDataType = SortDataType.Integer;
+            this.tvArtykuly.Columns[0].SortDataType = SortDataType.String;
+            this.tvArtykuly.Columns[1].SortDataType = SortDataType.String;
+            this.tvArtykuly.Columns[2].SortDataType = SortDataType.String;
             foreach (string str in artykuly)
             {
                 string[] strArray = str.Split(new char[] { '|' });
@@ -67,7 +67,10 @@ namespace SelroTro.Dokumenty
                 int nrARtwy = (int)this.tvArtykuly.SelectedItems[0].Tag;
                 // The article is loaded against the main warehouse of the currently chosen branch.
                 int nrMagazynu = new ZWMagazyn().ZwrocGlownyMagazynFilii(CLOgolne.AktualnieWybranaFilia);
-                new FmDodajEdytujArtykul(CLArtykul.ZwrocArtykul(nrARtwy, 0, CLOgolne.WalutaDomyslna, false, nrMagazynu), 0, nrMagazynu, CLOgolne.AktualnieWybranaFilia, 'B', CLArtykul.Tryb.EdycjaWTabeliArtykulow, CLArtykul.TrybKopiowania.BezKopiowania, "", 0, 0).ShowDialog();
+                using (FmDodajEdytujArtykul fm = new FmDodajEdytujArtykul(CLArtykul.ZwrocArtykul(nrARtwy, 0, CLOgolne.WalutaDomyslna, false, nrMagazynu), 0, nrMagazynu, CLOgolne.AktualnieWybranaFilia, 'B', CLArtykul.Tryb.EdycjaWTabeliArtykulow, CLArtykul.TrybKopiowania.BezKopiowania, "", 0, 0))
+                {
+                    fm.ShowDialog();
+                }
             }
         }
 

@@ -23,6 +23,19 @@ namespace SelroTro.Dokumenty.Tests
 		}
 
 		[Fact]
+		public void SortujeNazwyJakoTekst()
+		{
+			using (var fm = new FmNoweArtykuly(new List<string> { "12|BO|0451103|Zawór", "13|MN|W712|Amortyzator" }))
+			{
+				var lista = (ContainerListView)fm.Controls["tvArtykuly"];
+
+				lista.Sort(2, true, false);
+
+				Assert.Equal("Amortyzator", lista.Items[0].SubItems[2].Text);
+			}
+		}
+
+		[Fact]
 		public void OdrzucaLinieBezWszystkichPol()
 		{
 			Assert.Throws<IndexOutOfRangeException>(() => new FmNoweArtykuly(new List<string> { "12|BO|0451103" }));
