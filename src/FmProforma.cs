@@ -775,6 +775,9 @@ namespace SelroTro.Dokumenty
 
     private void btHistoria_Click( object sender, EventArgs e )
     {
+      // A new proforma has no loaded document, so no history to show.
+      if ( objdok == null )
+        return;
       var fmHistoria = new FmHistoria( objdok.NazwaTabeli, objdok.DokId, objdok.ZwrocSlownikPoleWartosc() );
       fmHistoria.ShowDialog();
     }

@@ -145,6 +145,34 @@ namespace SelroTro.Dokumenty.Tests
 			CLUzytkownik.Uzytkownik = null;
 		}
 
+		[Fact]
+		public void HistoriaNowejProformyNieZawodzi()
+		{
+			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
+			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
+
+			Exception blad = null;
+			using (var fm = new FmProforma(CLKontrahent.ZaladujKontrahenta(kontrId), (CLDokumentSp)null))
+			{
+				fm.Shown += (s, e) =>
+				{
+					try
+					{
+						Okna.Kliknij(fm, "btHistoria");
+					}
+					catch (Exception wyjatek)
+					{
+						blad = wyjatek;
+					}
+					fm.Close();
+				};
+				fm.ShowDialog();
+			}
+			Assert.Null(blad);
+			CLUzytkownik.Uzytkownik = null;
+		}
+
 		/// <summary>
 		/// Picks the file in the next file dialog that opens (the file name box and the accept button of Mono's dialog).
 		/// </summary>
