@@ -395,7 +395,7 @@ namespace SelroTro.Dokumenty
         var artk = ( CLArtykulWKoszyku )tvPozycje.Items[ i ].Tag;
 
         if ( artk.Artykul.Rodzaj == 'K' )
-          return;
+          continue;
 
         // Runs the edit form's save without showing it, so each basket row is stored on the
         // document with its current values.
@@ -775,15 +775,18 @@ namespace SelroTro.Dokumenty
 
     private void btHistoria_Click( object sender, EventArgs e )
     {
+      // A new proforma has no loaded document, so no history to show.
+      if ( objdok == null )
+        return;
       var fmHistoria = new FmHistoria( objdok.NazwaTabeli, objdok.DokId, objdok.ZwrocSlownikPoleWartosc() );
       fmHistoria.ShowDialog();
     }
 
     private void FmProforma_KeyDown( object sender, KeyEventArgs e )
     {
-      if ( e.KeyCode == Keys.F2 )
+      if ( e.KeyCode == Keys.F2 && anNowaPozycja.Enabled )
         btNowaPozycja_Click( null, null );
-      if ( e.KeyCode == Keys.F3 )
+      if ( e.KeyCode == Keys.F3 && anKontrahent.Enabled )
         btKontrahent_Click( null, null );
       if ( e.KeyCode == Keys.Escape )
         btAnuluj_Click( null, null );      
@@ -805,7 +808,8 @@ namespace SelroTro.Dokumenty
 
       if ( e.KeyCode == Keys.Delete)
       {
-        btUsun_Click( null, null );
+        if ( anUsun.Enabled )
+          btUsun_Click( null, null );
         return;
       }        
     }
@@ -891,14 +895,17 @@ namespace SelroTro.Dokumenty
       {
         string linia = sr.ReadLine().Replace("\"", "");
 
-        // Every line containing PREFIKS in any letter case is skipped, not only the first.
-        if (linia.ToUpper().IndexOf("PREFIKS") == -1) //pomijanie naglówków kolumn
+        // Every line containing PREFIKS in any letter case is skipped, not only the first, and so
+        // is a blank line.
+        if (linia.ToUpper().IndexOf("PREFIKS") == -1 && linia.Trim() != "") //pomijanie naglówków kolumn
         {
           string[] wiersz = linia.Split(';');
 
-          // A line needs at least three fields; a fourth is kept when present. For example,
-          // "AB;123;5" becomes "AB|123|5". The export's header and column order read back this
-          // way, with the price dropped.
+          // A line short of three fields gets empty ones, which the import reports as the line's
+          // error; a fourth is kept when present. For example, "AB;123;5" becomes "AB|123|5". The
+          // export's header and column order read back this way, with the price dropped.
+          if (wiersz.Length < 3)
+            Array.Resize(ref wiersz, 3);
           linia = wiersz[0] + "|" + wiersz[1] + "|" + wiersz[2] ;
           if (wiersz.Length > 3)          
             linia = linia + "|" + wiersz[3];
@@ -906,6 +913,7 @@ namespace SelroTro.Dokumenty
           lst.Add(linia);
         }
       }
+      sr.Close();
 
       var fmProgres = new FmProgressMaly();
       fmProgres.Pokaz();
@@ -930,7 +938,7 @@ namespace SelroTro.Dokumenty
           return;
         }
 
-        string sciezka = of.FileName.Replace(".csv", "_bledy.csv");
+        string sciezka = Path.ChangeExtension(of.FileName, null) + "_bledy.csv";
         StreamWriter sw = new StreamWriter(sciezka, false, Encoding.Default);
 
         foreach (string blad in listaBledow)
@@ -1081,6 +1089,9 @@ namespace SelroTro.Dokumenty
           var item3 = item.Value;
           if (!zwrot2.EdytujDokumentWZ(item3, wartoscUwagi, 'N', CLOgolne.UzytkownikSprzedazyId, item2, 'T', "B", "B", -1))
           {
+            progress.Zamknij();
+            foreach (int naglowek in slownikNaglowkow.Values)
+              zwrot2.ZwolnijDokumentDoEdycji(naglowek, "X", false, CLUzytkownik.Uzytkownik.Uzyt_id);
             Teksty.Blad(644);
             return;
           }

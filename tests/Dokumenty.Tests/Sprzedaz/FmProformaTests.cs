@@ -1,10 +1,13 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using SelroTro.Artykuly;
 using SelroTro.MotoDB;
 using SelroTro.ObiektyDanych;
+using SelroTro.Zwrotnica;
 using Xunit;
 
 namespace SelroTro.Dokumenty.Tests
@@ -52,6 +55,140 @@ namespace SelroTro.Dokumenty.Tests
 			Assert.Equal(12.5m, Convert.ToDecimal(proforma["cena"]));
 			Assert.Equal(37.5m, Convert.ToDecimal(proforma["netto"]));
 			CLUzytkownik.Uzytkownik = null;
+		}
+
+		/// <summary>
+		/// A proforma made from the basket stores every basket line; a deposit ('K') line ahead of the others is only passed over.
+		/// </summary>
+		[Fact]
+		public void ProformaZKoszykaZapisujePozycjePoKaucji()
+		{
+			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
+			var kontrahent = CLKontrahent.ZaladujKontrahenta((int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')"));
+			int kaucjaId = (int)BazaDanych.Wstaw("INSERT INTO artykuly (prefiks, indeks, nazwa, nr_stawki_vat, rodzaj) VALUES ('KA', '1', 'Kaucja', 1, 'K')");
+			int filtrId = (int)BazaDanych.Wstaw("INSERT INTO artykuly (prefiks, indeks, nazwa, nr_stawki_vat) VALUES ('AB', '1', 'Filtr', 1)");
+			var koszyk = new[] { kaucjaId, filtrId }.Select(id => new CLArtykulWKoszyku(CLArtykul.ZwrocArtykul(id, kontrahent.Kontr_id, 1, true, 1), 2, 'F', "", 1, false, 0, 0,
+				"K", DateTime.Now, "", CLUzytkownik.Uzytkownik.Uzyt_id, 0, kontrahent.Kontr_id, 10, 0, 0)).ToList();
+
+			using (var fm = new FmProforma(kontrahent, null, koszyk, 1, ""))
+			{
+				fm.Shown += (s, e) => Okna.Kliknij(fm, "btZapisz");
+				Assert.Equal(DialogResult.OK, fm.ShowDialog());
+			}
+
+			var zapisane = BazaDanych.Tabela("SELECT p.art_id FROM pozycje p JOIN dokumenty_sp d ON d.doksp_id = p.doksp_id WHERE d.rodzaj = '6'").Rows.Cast<DataRow>();
+			Assert.Equal(new[] { filtrId }, zapisane.Select(r => Convert.ToInt32(r["art_id"])));
+			CLUzytkownik.Uzytkownik = null;
+		}
+
+		/// <summary>
+		/// Delete on the lines of a settled (locked) proforma deletes nothing, as its disabled delete button.
+		/// </summary>
+		[Fact]
+		public void KlawiszDeleteNaZablokowanejProformieNieUsuwaPozycji()
+		{
+			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
+			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
+			int artId = (int)BazaDanych.Wstaw("INSERT INTO artykuly (prefiks, indeks, nazwa, nr_stawki_vat) VALUES ('AB', '1', 'Filtr', 1)");
+			var zwrot = new ZWSprzedaz();
+			int dokspId = zwrot.UtworzNowaProforme(kontrId, CLUzytkownik.Uzytkownik.Uzyt_id, 1m, 1, 0);
+			zwrot.NowaPozycjaProformyPlus(dokspId, artId, 0, CLUzytkownik.Uzytkownik.Uzyt_id, 2, 10m, 0, 1, 1, 1, "", 'N', true, 'F');
+			BazaDanych.Wykonaj("UPDATE dokumenty_sp SET status = 'S' WHERE doksp_id = @dokspId", new { dokspId });
+
+			using (new OknaKomunikatow(DialogResult.Yes))
+			using (var fm = new FmProforma(CLKontrahent.ZaladujKontrahenta(kontrId), CLDokumentSp.ZwrocDokumentSp(dokspId)))
+			{
+				fm.Shown += (s, e) =>
+				{
+					typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Okna.Kontrolka(fm, "tvPozycje"), new object[] { new KeyEventArgs(Keys.Delete) });
+					fm.Close();
+				};
+				fm.ShowDialog();
+			}
+
+			Assert.Equal(1L, BazaDanych.Wartosc("SELECT COUNT(*) FROM pozycje WHERE doksp_id = @dokspId", new { dokspId }));
+			CLUzytkownik.Uzytkownik = null;
+		}
+
+		/// <summary>
+		/// A CSV import passes over a blank line, hands a line short of fields to the import, which reports it, and writes the
+		/// errors beside the file (named in upper case) without overwriting it.
+		/// </summary>
+		[Fact]
+		public void ImportZPlikuPomijaPustaLinieIZapisujeBledyObokPliku()
+		{
+			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
+			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
+			int artId = (int)BazaDanych.Wstaw("INSERT INTO artykuly (prefiks, indeks, nazwa, nr_stawki_vat) VALUES ('AB', '1', 'Filtr', 1)");
+			string katalog = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+			string plik = Path.Combine(katalog, "IMPORT.CSV"), tresc = "PREFIKS;INDEKS;ILOŚĆ\nAB;1;2\n\nAB;7\n";
+			File.WriteAllText(plik, tresc);
+
+			using (new OknaKomunikatow())
+			using (var fm = new FmProforma(CLKontrahent.ZaladujKontrahenta(kontrId), (CLDokumentSp)null))
+			{
+				fm.Shown += (s, e) =>
+				{
+					WybierzPlik(plik);
+					((ToolStrip)Okna.Kontrolka(fm, "toolStrip1")).Items["btImport"].PerformClick();
+					fm.Close();
+				};
+				fm.ShowDialog();
+			}
+
+			Assert.Equal(tresc, File.ReadAllText(plik));
+			Assert.Equal(new[] { "AB;7;;Nie znaleziono artykułu" }, File.ReadAllLines(Path.Combine(katalog, "IMPORT_bledy.csv")));
+			Assert.Equal(artId, Convert.ToInt32(BazaDanych.Wartosc("SELECT art_id FROM pozycje WHERE ilosc = 2")));
+			CLUzytkownik.Uzytkownik = null;
+		}
+
+		[Fact]
+		public void HistoriaNowejProformyNieZawodzi()
+		{
+			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
+			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
+
+			Exception blad = null;
+			using (var fm = new FmProforma(CLKontrahent.ZaladujKontrahenta(kontrId), (CLDokumentSp)null))
+			{
+				fm.Shown += (s, e) =>
+				{
+					try
+					{
+						Okna.Kliknij(fm, "btHistoria");
+					}
+					catch (Exception wyjatek)
+					{
+						blad = wyjatek;
+					}
+					fm.Close();
+				};
+				fm.ShowDialog();
+			}
+			Assert.Null(blad);
+			CLUzytkownik.Uzytkownik = null;
+		}
+
+		/// <summary>
+		/// Picks the file in the next file dialog that opens (the file name box and the accept button of Mono's dialog).
+		/// </summary>
+		private static void WybierzPlik(string sciezka)
+		{
+			var zegar = new Timer { Interval = 50 };
+			zegar.Tick += (s, e) =>
+			{
+				Form okno = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+				if (okno == null)
+					return;
+				zegar.Dispose();
+				okno.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = sciezka;
+				((Button)okno.AcceptButton).PerformClick();
+			};
+			zegar.Start();
 		}
 	}
 }
