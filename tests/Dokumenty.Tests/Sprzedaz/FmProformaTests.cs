@@ -178,6 +178,9 @@ namespace SelroTro.Dokumenty.Tests
 		/// </summary>
 		private static void WybierzPlik(string sciezka)
 		{
+			// Mono's dialog opens in the folder it last closed in, which may be gone: it starts in the file's folder.
+			typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue", new[] { typeof(string), typeof(string), typeof(object) })
+				.Invoke(null, new object[] { "FileDialog", "LastFolder", Path.GetDirectoryName(sciezka) });
 			var zegar = new Timer { Interval = 50 };
 			zegar.Tick += (s, e) =>
 			{
