@@ -44,16 +44,16 @@ namespace SelroTro.Zwrotnica
 		}
 
 		/// <summary>
-		/// Moves a pending reservation line (oczekujace) to another contractor. With przeliczCeny it returns the
+		/// Moves a pending reservation line (its row of pozycje, listed in oczekujace) to another contractor. With przeliczCeny it returns the
 		/// line's value at the new contractor's price in his currency, otherwise 0 (value unchanged); -1 when there
 		/// is no such line.
 		/// </summary>
 		public decimal ZmienKontrahentaOczek(int oczekId, int kontrId, int nrWaluty, int uzytId, bool przeliczCeny)
 		{
-			DataTable linia = BazaDanych.Tabela("SELECT art_id, nr_magazynu, ilosc FROM oczekujace WHERE oczek_id = @oczekId", new { oczekId });
+			DataTable linia = BazaDanych.Tabela("SELECT p.art_id, p.nr_magazynu_poz AS nr_magazynu, p.ilosc FROM oczekujace o JOIN pozycje p ON p.poz_id = o.oczek_id WHERE o.oczek_id = @oczekId", new { oczekId });
 			if (linia.Rows.Count == 0)
 				return -1;
-			BazaDanych.Wykonaj("UPDATE oczekujace SET kontr_id = @kontrId, uzyt_id = @uzytId WHERE oczek_id = @oczekId", new { kontrId, uzytId, oczekId });
+			BazaDanych.Wykonaj("UPDATE pozycje SET kontr_id = @kontrId, uzyt_id = @uzytId WHERE poz_id = @oczekId", new { kontrId, uzytId, oczekId });
 			if (!przeliczCeny)
 				return 0;
 			CLArtykul artykul = CLArtykul.ZwrocArtykul(Convert.ToInt32(linia.Rows[0]["art_id"]), kontrId, nrWaluty, false, Convert.ToInt32(linia.Rows[0]["nr_magazynu"]));

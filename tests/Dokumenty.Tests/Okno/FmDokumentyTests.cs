@@ -490,6 +490,28 @@ namespace SelroTro.Dokumenty.Tests
 		}
 
 		/// <summary>
+		/// "No contractor" in the change of a pending reservation line's contractor takes the line off its contractor.
+		/// </summary>
+		[Fact]
+		public void BezKontrahentaCzysciKontrahentaOczekujacej()
+		{
+			Rezerwacja("1");
+			int dokId = 0;
+			new ZWSprzedaz().ImportujArtykulDoKoszyka("AB", "1", 20, "", 10m, 0, "F", 1, 1, 1, 1, 1, 1, 0, true, false, false, ref dokId, true, "");
+			using (new OknaKomunikatow(DialogResult.No))
+			using (var fm = Otworz())
+			{
+				var watek = (BackgroundWorker)typeof(FmDokumenty).GetField("bwOczek", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fm);
+				Zaznacz(fm, "rbRezOczekujace");
+				while (watek.IsBusy) Application.DoEvents();
+				Lista(fm).SetItemSelected(Lista(fm).Items[0], true, true, true);
+				Okna.PrzyOtwarciu<FmWyborKontr>(okno => Okna.Kliknij(okno, "btBezKontrahenta"));
+				Kliknij(fm, "cmiZmienKontrahenta");
+			}
+			Assert.Equal(0L, BazaDanych.Wartosc("SELECT p.kontr_id FROM oczekujace o JOIN pozycje p ON p.poz_id = o.oczek_id"));
+		}
+
+		/// <summary>
 		/// Without the discount right the reservation's details hide the discount column alone, the prices stay.
 		/// </summary>
 		[Fact]
