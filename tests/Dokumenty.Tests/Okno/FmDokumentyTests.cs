@@ -528,7 +528,8 @@ namespace SelroTro.Dokumenty.Tests
 
 		/// <summary>
 		/// Mailing a reservation with status I closes that reservation, not the rows checked in the list, and takes the
-		/// customer's addresses with a trailing separator; the send itself fails, as no mail server answers here.
+		/// customer's addresses with a trailing separator; the send itself fails, as no mail server answers here, and its
+		/// CSV file is removed.
 		/// </summary>
 		[Fact]
 		public void MailRezerwacjiZamykaWysylanaRezerwacje()
@@ -547,6 +548,7 @@ namespace SelroTro.Dokumenty.Tests
 				blad = Record.Exception(() => typeof(FmDokumenty).GetMethod("btMail_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fm, new object[] { null, null }));
 			}
 			Assert.IsType<System.Net.Mail.SmtpException>(blad.InnerException);
+			Assert.Empty(Directory.GetFiles(Environment.CurrentDirectory, "*K1.csv"));
 			Assert.Equal("W", BazaDanych.Wartosc(status, new { id = a }));
 			Assert.Equal(statusB, BazaDanych.Wartosc(status, new { id = b }));
 		}
