@@ -193,6 +193,20 @@ namespace SelroTro.Dokumenty.Tests
 			}
 			Assert.Equal(DialogResult.Cancel, wynik);
 			Assert.Equal("", BazaDanych.Wartosc("SELECT uwagi FROM dokumenty_sp WHERE doksp_id = @DokId", faktura));
+
+			// The remarks of a correction of a delivery invoice ('{') are checked as well.
+			var korekta = CLDokumentSp.ZwrocDokumentSp((int)BazaDanych.Wstaw("INSERT INTO dokumenty_sp (rodzaj, numer, status, kontr_id, uzyt_id, data_wystawienia) VALUES ('{', 'KFZ/1', 'Z', @KontrId, 1, '2024-03-02 10:00:00')", faktura));
+			using (var komunikaty = new OknaKomunikatow())
+			{
+				wynik = Pokaz(korekta, FmDokumenty.TrybDokumentow.EDYCJA, o =>
+				{
+					Okna.Kontrolka(o, "edUwagiDK").Text = "Dostawa <pilna>";
+					Okna.Kliknij(o, "btZapisz");
+				});
+
+				Assert.Equal(new[] { "#1011" }, komunikaty.Teksty);
+			}
+			Assert.Equal(DialogResult.Cancel, wynik);
 		}
 
 		[Fact]
