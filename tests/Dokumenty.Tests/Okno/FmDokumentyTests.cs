@@ -512,6 +512,21 @@ namespace SelroTro.Dokumenty.Tests
 		}
 
 		/// <summary>
+		/// Once the totals panel of the WZ to invoice hides again, the list ends where the panel ended.
+		/// </summary>
+		[Fact]
+		public void UkrytePodsumowanieOddajeMiejsceLiscie()
+		{
+			using (var fm = Otworz())
+			{
+				Zakladka(fm, "pageWZ");
+				Zaznacz(fm, "cbTylkoDoFakt");
+				Zaznacz(fm, "cbTylkoDoFakt", false);
+				Assert.Equal(Okna.Kontrolka(fm, "panPodsumowanie").Bottom, Okna.Kontrolka(fm, "pnlTabControl").Bottom);
+			}
+		}
+
+		/// <summary>
 		/// Without the discount right the reservation's details hide the discount column alone, the prices stay.
 		/// </summary>
 		[Fact]
