@@ -2214,7 +2214,7 @@ namespace SelroTro.Dokumenty
 
 		private void toolStripButton1_Click(object sender, EventArgs e) 
 		{
-			var sw = new StreamWriter(this.numer + ".csv", false, Encoding.Default);
+			var sw = new StreamWriter(this.numer.Replace("/", "_") + ".csv", false, Encoding.Default);
 			sw.WriteLine("PREFIKS;INDEKS;NAZWA TOWARU;TARYFA CELNA;ILOŚĆ;CENA NETTO;WARTOŚĆ NETTO;WAGA JEDNOSTKOWA");
 
 			foreach (ContainerListViewItem lvi in tvPozycje.Items) 

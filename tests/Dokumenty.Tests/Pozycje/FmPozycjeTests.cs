@@ -288,13 +288,14 @@ namespace SelroTro.Dokumenty.Tests
 		}
 
 		/// <summary>
-		/// The export with the customs tariff, on a document without a contractor: each row's columns follow the header.
+		/// The export with the customs tariff, on a document without a contractor: each row's columns follow the header, in a
+		/// file named from the document's number.
 		/// </summary>
 		[Fact]
 		public void EksportTaryfBezKontrahentaZapisujeKolumnyJakNaglowek()
 		{
 			long fa = Faktura((2, 10));
-			BazaDanych.Wykonaj("UPDATE dokumenty_sp SET numer = 'FV1' WHERE doksp_id = @fa", new { fa });
+			BazaDanych.Wykonaj("UPDATE dokumenty_sp SET numer = 'FV/1' WHERE doksp_id = @fa", new { fa });
 			BazaDanych.Wykonaj("UPDATE artykuly SET taryfa_celna = '8421'");
 			Directory.CreateDirectory(folder);
 			string katalog = Environment.CurrentDirectory;
@@ -313,7 +314,7 @@ namespace SelroTro.Dokumenty.Tests
 				}
 			}
 
-			string[] linie = File.ReadAllLines(Path.Combine(folder, "FV1.csv"), System.Text.Encoding.Default);
+			string[] linie = File.ReadAllLines(Path.Combine(folder, "FV_1.csv"), System.Text.Encoding.Default);
 			Assert.Equal(new[] { "NAZWA TOWARU", "TARYFA CELNA" }, linie[0].Split(';').Skip(2).Take(2));
 			Assert.Equal(new[] { "\"Art I1\"", "\"8421\"" }, linie[1].Split(';').Skip(2).Take(2));
 		}
