@@ -87,11 +87,18 @@ namespace SelroTro.Dokumenty.Tests
 		{
 			var fm = glowne == null ? new FmDokumenty(null) : (FmDokumenty)glowne.MdiChildren.Single();
 			(glowne ?? fm).Show();
-			// The pending reservations that the window starts loading in the background are in before the test goes on.
+			CzekajNaOczekujace(fm);
+			return fm;
+		}
+
+		/// <summary>
+		/// The pending reservations that the window loads in the background are in before the test goes on.
+		/// </summary>
+		private static void CzekajNaOczekujace(FmDokumenty fm)
+		{
 			var watek = (BackgroundWorker)typeof(FmDokumenty).GetField("bwOczek", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fm);
 			while (watek.IsBusy)
 				Application.DoEvents();
-			return fm;
 		}
 
 		/// <summary>
@@ -501,9 +508,8 @@ namespace SelroTro.Dokumenty.Tests
 			using (new OknaKomunikatow(DialogResult.No))
 			using (var fm = Otworz())
 			{
-				var watek = (BackgroundWorker)typeof(FmDokumenty).GetField("bwOczek", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fm);
 				Zaznacz(fm, "rbRezOczekujace");
-				while (watek.IsBusy) Application.DoEvents();
+				CzekajNaOczekujace(fm);
 				Lista(fm).SetItemSelected(Lista(fm).Items[0], true, true, true);
 				Okna.PrzyOtwarciu<FmWyborKontr>(okno => Okna.Kliknij(okno, "btBezKontrahenta"));
 				Kliknij(fm, "cmiZmienKontrahenta");
@@ -603,20 +609,18 @@ namespace SelroTro.Dokumenty.Tests
 			sprzedaz.ImportujArtykulDoKoszyka("AB", "1", 20, "", 10m, 0, "F", 1, 1, 1, 1, 1, 1, 0, true, false, false, ref dokId, true, "");
 			using (var fm = Otworz())
 			{
-				var watek = (BackgroundWorker)typeof(FmDokumenty).GetField("bwOczek", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fm);
-				Action czekaj = () => { while (watek.IsBusy) Application.DoEvents(); };
 				Lista(fm).SetItemSelected(Lista(fm).Items.Cast<ContainerListViewItem>().Single(i => i.Id == rz), true, true, true);
 				Kliknij(fm, "btPozycje");
 				Assert.Equal(0L, BazaDanych.Wartosc("SELECT edycja_id FROM dokumenty_mag WHERE dokmag_id = @rz", new { rz }));
 
 				Zaznacz(fm, "rbRezOczekujace");
-				czekaj();
+				CzekajNaOczekujace(fm);
 				Lista(fm).SetItemSelected(Lista(fm).Items[0], true, true, true);
 				Okna.PrzyOtwarciu<FmEdycjaPozycji>(okno => Okna.Kliknij(okno, "btAnuluj"));
 				typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Lista(fm), new object[] { EventArgs.Empty });
 				sprzedaz.ImportujArtykulDoKoszyka("AB", "1", 1, "", 10m, 0, "F", 1, 1, 1, 1, 1, 1, 0, true, false, false, ref dokId, true, "");
 				typeof(FmDokumenty).GetMethod("timer1_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fm, new object[] { null, null });
-				czekaj();
+				CzekajNaOczekujace(fm);
 
 				Assert.Equal(2, Wiersze(fm).Length);
 			}

@@ -12,17 +12,53 @@ using Xunit;
 
 namespace SelroTro.Dokumenty.Tests
 {
-	public class FmProformaTests
+	public class FmProformaTests : IDisposable
 	{
+		private readonly int kontrId;
+
+		/// <summary>
+		/// Each test has a new database with one customer, and the current user.
+		/// </summary>
+		public FmProformaTests()
+		{
+			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
+			kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
+		}
+
+		public void Dispose()
+		{
+			CLUzytkownik.Uzytkownik = null;
+		}
+
+		/// <summary>
+		/// Shows the proforma, does akcja once it shows, then closes it; gives what akcja threw, if anything.
+		/// </summary>
+		private static Exception Pokaz(FmProforma fm, Action akcja)
+		{
+			Exception blad = null;
+			fm.Shown += (s, e) =>
+			{
+				try
+				{
+					akcja();
+				}
+				catch (Exception wyjatek)
+				{
+					blad = wyjatek;
+				}
+				fm.Close();
+			};
+			fm.ShowDialog();
+			return blad;
+		}
+
 		/// <summary>
 		/// A new proforma, as FmDokumenty opens it: the article picked and its line edited are stored on a new proforma, saved with its remarks.
 		/// </summary>
 		[Fact]
 		public void NowaProformaZapisujeDodanaPozycje()
 		{
-			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
-			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
-			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
 			int artId = (int)BazaDanych.Wstaw("INSERT INTO artykuly (prefiks, indeks, nazwa, nr_stawki_vat) VALUES ('AB', '1', 'Filtr', 1)");
 			BazaDanych.Wykonaj("INSERT INTO stany (art_id, nr_magazynu, stan_calkowity) VALUES (@artId, 1, 10)", new { artId });
 			BazaDanych.Wykonaj("INSERT INTO ceny (art_id, nr_waluty, cena_detaliczna) VALUES (@artId, 1, 12.5)", new { artId });
@@ -54,7 +90,6 @@ namespace SelroTro.Dokumenty.Tests
 			Assert.Equal(3m, Convert.ToDecimal(proforma["ilosc"]));
 			Assert.Equal(12.5m, Convert.ToDecimal(proforma["cena"]));
 			Assert.Equal(37.5m, Convert.ToDecimal(proforma["netto"]));
-			CLUzytkownik.Uzytkownik = null;
 		}
 
 		/// <summary>
@@ -63,9 +98,7 @@ namespace SelroTro.Dokumenty.Tests
 		[Fact]
 		public void ProformaZKoszykaZapisujePozycjePoKaucji()
 		{
-			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
-			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
-			var kontrahent = CLKontrahent.ZaladujKontrahenta((int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')"));
+			var kontrahent = CLKontrahent.ZaladujKontrahenta(kontrId);
 			int kaucjaId = (int)BazaDanych.Wstaw("INSERT INTO artykuly (prefiks, indeks, nazwa, nr_stawki_vat, rodzaj) VALUES ('KA', '1', 'Kaucja', 1, 'K')");
 			int filtrId = (int)BazaDanych.Wstaw("INSERT INTO artykuly (prefiks, indeks, nazwa, nr_stawki_vat) VALUES ('AB', '1', 'Filtr', 1)");
 			var koszyk = new[] { kaucjaId, filtrId }.Select(id => new CLArtykulWKoszyku(CLArtykul.ZwrocArtykul(id, kontrahent.Kontr_id, 1, true, 1), 2, 'F', "", 1, false, 0, 0,
@@ -79,7 +112,6 @@ namespace SelroTro.Dokumenty.Tests
 
 			var zapisane = BazaDanych.Tabela("SELECT p.art_id FROM pozycje p JOIN dokumenty_sp d ON d.doksp_id = p.doksp_id WHERE d.rodzaj = '6'").Rows.Cast<DataRow>();
 			Assert.Equal(new[] { filtrId }, zapisane.Select(r => Convert.ToInt32(r["art_id"])));
-			CLUzytkownik.Uzytkownik = null;
 		}
 
 		/// <summary>
@@ -88,9 +120,6 @@ namespace SelroTro.Dokumenty.Tests
 		[Fact]
 		public void KlawiszDeleteNaZablokowanejProformieNieUsuwaPozycji()
 		{
-			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
-			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
-			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
 			int artId = (int)BazaDanych.Wstaw("INSERT INTO artykuly (prefiks, indeks, nazwa, nr_stawki_vat) VALUES ('AB', '1', 'Filtr', 1)");
 			var zwrot = new ZWSprzedaz();
 			int dokspId = zwrot.UtworzNowaProforme(kontrId, CLUzytkownik.Uzytkownik.Uzyt_id, 1m, 1, 0);
@@ -99,17 +128,10 @@ namespace SelroTro.Dokumenty.Tests
 
 			using (new OknaKomunikatow(DialogResult.Yes))
 			using (var fm = new FmProforma(CLKontrahent.ZaladujKontrahenta(kontrId), CLDokumentSp.ZwrocDokumentSp(dokspId)))
-			{
-				fm.Shown += (s, e) =>
-				{
-					typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Okna.Kontrolka(fm, "tvPozycje"), new object[] { new KeyEventArgs(Keys.Delete) });
-					fm.Close();
-				};
-				fm.ShowDialog();
-			}
+				Assert.Null(Pokaz(fm, () => typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(Okna.Kontrolka(fm, "tvPozycje"), new object[] { new KeyEventArgs(Keys.Delete) })));
 
 			Assert.Equal(1L, BazaDanych.Wartosc("SELECT COUNT(*) FROM pozycje WHERE doksp_id = @dokspId", new { dokspId }));
-			CLUzytkownik.Uzytkownik = null;
 		}
 
 		/// <summary>
@@ -119,9 +141,6 @@ namespace SelroTro.Dokumenty.Tests
 		[Fact]
 		public void ImportZPlikuPomijaPustaLinieIZapisujeBledyObokPliku()
 		{
-			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
-			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
-			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
 			int artId = (int)BazaDanych.Wstaw("INSERT INTO artykuly (prefiks, indeks, nazwa, nr_stawki_vat) VALUES ('AB', '1', 'Filtr', 1)");
 			string katalog = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
 			string plik = Path.Combine(katalog, "IMPORT.CSV"), tresc = "PREFIKS;INDEKS;ILOŚĆ\nAB;1;2\n\nAB;7\n";
@@ -129,48 +148,25 @@ namespace SelroTro.Dokumenty.Tests
 
 			using (new OknaKomunikatow())
 			using (var fm = new FmProforma(CLKontrahent.ZaladujKontrahenta(kontrId), (CLDokumentSp)null))
-			{
-				fm.Shown += (s, e) =>
+				Assert.Null(Pokaz(fm, () =>
 				{
 					WybierzPlik(plik);
 					((ToolStrip)Okna.Kontrolka(fm, "toolStrip1")).Items["btImport"].PerformClick();
-					fm.Close();
-				};
-				fm.ShowDialog();
-			}
+				}));
 
 			Assert.Equal(tresc, File.ReadAllText(plik));
 			Assert.Equal(new[] { "AB;7;;Nie znaleziono artykułu" }, File.ReadAllLines(Path.Combine(katalog, "IMPORT_bledy.csv")));
 			Assert.Equal(artId, Convert.ToInt32(BazaDanych.Wartosc("SELECT art_id FROM pozycje WHERE ilosc = 2")));
-			CLUzytkownik.Uzytkownik = null;
 		}
 
+		/// <summary>
+		/// The change log of a new proforma, which has no stored document yet, does nothing.
+		/// </summary>
 		[Fact]
 		public void HistoriaNowejProformyNieZawodzi()
 		{
-			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
-			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
-			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
-
-			Exception blad = null;
 			using (var fm = new FmProforma(CLKontrahent.ZaladujKontrahenta(kontrId), (CLDokumentSp)null))
-			{
-				fm.Shown += (s, e) =>
-				{
-					try
-					{
-						Okna.Kliknij(fm, "btHistoria");
-					}
-					catch (Exception wyjatek)
-					{
-						blad = wyjatek;
-					}
-					fm.Close();
-				};
-				fm.ShowDialog();
-			}
-			Assert.Null(blad);
-			CLUzytkownik.Uzytkownik = null;
+				Assert.Null(Pokaz(fm, () => Okna.Kliknij(fm, "btHistoria")));
 		}
 
 		/// <summary>

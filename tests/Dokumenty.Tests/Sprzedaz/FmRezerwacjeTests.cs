@@ -12,19 +12,33 @@ using Xunit;
 
 namespace SelroTro.Dokumenty.Tests
 {
-	public class FmRezerwacjeTests
+	public class FmRezerwacjeTests : IDisposable
 	{
+		private readonly int kontrId;
+
+		/// <summary>
+		/// Each test has a new database with one customer and two articles in stock (AB 1 and AB 2), and the current user.
+		/// </summary>
+		public FmRezerwacjeTests()
+		{
+			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+			kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
+			BazaDanych.Wykonaj("INSERT INTO artykuly (prefiks, indeks, nazwa, nr_stawki_vat) VALUES ('AB', '1', 'Filtr', 1), ('AB', '2', 'Pasek', 1)");
+			BazaDanych.Wykonaj("INSERT INTO stany (art_id, nr_magazynu, stan_calkowity) SELECT art_id, 1, 10 FROM artykuly WHERE prefiks='AB'");
+			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
+		}
+
+		public void Dispose()
+		{
+			CLUzytkownik.Uzytkownik = null;
+		}
+
 		/// <summary>
 		/// The window lists the customer's two reservations; the checked line of the selected one moves onto the other.
 		/// </summary>
 		[Fact]
 		public void ZaznaczonaPozycjaPrzechodziNaWskazanaRezerwacje()
 		{
-			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
-			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
-			BazaDanych.Wykonaj("INSERT INTO artykuly (prefiks, indeks, nazwa, nr_stawki_vat) VALUES ('AB', '1', 'Filtr', 1), ('AB', '2', 'Pasek', 1)");
-			BazaDanych.Wykonaj("INSERT INTO stany (art_id, nr_magazynu, stan_calkowity) SELECT art_id, 1, 10 FROM artykuly WHERE prefiks='AB'");
-			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
 			var z = new ZWSprzedaz();
 			int rz1 = 0, rz2 = 0;
 			z.ImportujArtykulDoKoszyka("AB", "1", 2, "", 10m, 0, "F", 1, kontrId, kontrId, 1, 1, 1, 0, true, false, false, ref rz1, true, "");
@@ -42,7 +56,6 @@ namespace SelroTro.Dokumenty.Tests
 
 			Assert.Equal(2, z.ZaladujPozycjeRZ(kontrId, false, rz1).Rows.Count);
 			Assert.Equal(0, z.ZaladujPozycjeRZ(kontrId, false, rz2).Rows.Count);
-			CLUzytkownik.Uzytkownik = null;
 		}
 
 		/// <summary>
@@ -51,11 +64,6 @@ namespace SelroTro.Dokumenty.Tests
 		[Fact]
 		public void UpuszczonePlikiNieBlokujaRezerwacji()
 		{
-			BazaDanych.Sciezka = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
-			int kontrId = (int)BazaDanych.Wstaw("INSERT INTO kontrahenci (skrot, nazwa) VALUES ('K1', 'Klient')");
-			BazaDanych.Wykonaj("INSERT INTO artykuly (prefiks, indeks, nazwa, nr_stawki_vat) VALUES ('AB', '1', 'Filtr', 1)");
-			BazaDanych.Wykonaj("INSERT INTO stany (art_id, nr_magazynu, stan_calkowity) SELECT art_id, 1, 10 FROM artykuly");
-			CLUzytkownik.Uzytkownik = CLUzytkownik.ZaladujUzytkownika("ADMIN");
 			int rz = 0;
 			new ZWSprzedaz().ImportujArtykulDoKoszyka("AB", "1", 2, "", 10m, 0, "F", 1, kontrId, kontrId, 1, 1, 1, 0, true, false, false, ref rz, true, "");
 
@@ -69,7 +77,6 @@ namespace SelroTro.Dokumenty.Tests
 			}
 
 			Assert.Equal(0L, BazaDanych.Wartosc("SELECT edycja_id FROM dokumenty_mag WHERE dokmag_id = @rz", new { rz }));
-			CLUzytkownik.Uzytkownik = null;
 		}
 	}
 }

@@ -178,35 +178,29 @@ namespace SelroTro.Dokumenty.Tests
 		[Fact]
 		public void UwagiZeZnakiemZastrzezonymNieSaZapisywane()
 		{
-			CLDokumentSp faktura = Faktura(true);
-			DialogResult wynik;
-
-			using (var komunikaty = new OknaKomunikatow())
+			// Saving the remarks field pole of the document with a reserved character is refused (#1011).
+			void Odrzuc(CLDokumentSp dokument, string pole)
 			{
-				wynik = Pokaz(faktura, FmDokumenty.TrybDokumentow.EDYCJA, o =>
+				DialogResult wynik;
+				using (var komunikaty = new OknaKomunikatow())
 				{
-					Okna.Kontrolka(o, "edUwagiFA").Text = "Dostawa <pilna>";
-					Okna.Kliknij(o, "btZapisz");
-				});
+					wynik = Pokaz(dokument, FmDokumenty.TrybDokumentow.EDYCJA, o =>
+					{
+						Okna.Kontrolka(o, pole).Text = "Dostawa <pilna>";
+						Okna.Kliknij(o, "btZapisz");
+					});
 
-				Assert.Equal(new[] { "#1011" }, komunikaty.Teksty);
+					Assert.Equal(new[] { "#1011" }, komunikaty.Teksty);
+				}
+				Assert.Equal(DialogResult.Cancel, wynik);
 			}
-			Assert.Equal(DialogResult.Cancel, wynik);
+
+			CLDokumentSp faktura = Faktura(true);
+			Odrzuc(faktura, "edUwagiFA");
 			Assert.Equal("", BazaDanych.Wartosc("SELECT uwagi FROM dokumenty_sp WHERE doksp_id = @DokId", faktura));
 
 			// The remarks of a correction of a delivery invoice ('{') are checked as well.
-			var korekta = CLDokumentSp.ZwrocDokumentSp((int)BazaDanych.Wstaw("INSERT INTO dokumenty_sp (rodzaj, numer, status, kontr_id, uzyt_id, data_wystawienia) VALUES ('{', 'KFZ/1', 'Z', @KontrId, 1, '2024-03-02 10:00:00')", faktura));
-			using (var komunikaty = new OknaKomunikatow())
-			{
-				wynik = Pokaz(korekta, FmDokumenty.TrybDokumentow.EDYCJA, o =>
-				{
-					Okna.Kontrolka(o, "edUwagiDK").Text = "Dostawa <pilna>";
-					Okna.Kliknij(o, "btZapisz");
-				});
-
-				Assert.Equal(new[] { "#1011" }, komunikaty.Teksty);
-			}
-			Assert.Equal(DialogResult.Cancel, wynik);
+			Odrzuc(CLDokumentSp.ZwrocDokumentSp((int)BazaDanych.Wstaw("INSERT INTO dokumenty_sp (rodzaj, numer, status, kontr_id, uzyt_id, data_wystawienia) VALUES ('{', 'KFZ/1', 'Z', @KontrId, 1, '2024-03-02 10:00:00')", faktura)), "edUwagiDK");
 		}
 
 		[Fact]
