@@ -47,39 +47,39 @@ namespace SelroTro.Dokumenty.WydrukRezerwacji
             int domyslnaWaluta = CLOgolne.WalutaDomyslna;
             string username = string.Empty;
 
-            DataTable dtIlosciPozyjcr = zwDokument.ZaladujPozycjeDokumentu(_idDokumentu, "X", "");
+            DataTable dtPozycje = zwDokument.ZaladujPozycjeDokumentu(_idDokumentu, "X", "");
             List<PozycjaRezerwacji> pozycjeRezerwacji = new List<PozycjaRezerwacji>();
-            foreach (DataRow rzedWhere in dtIlosciPozyjcr.Rows)
+            foreach (DataRow wiersz in dtPozycje.Rows)
             {
                 PozycjaRezerwacji pozycjaRezerwacji = new PozycjaRezerwacji();
 
-                int wynik = 0;
-                CLArtykul artOn = CLArtykul.ZwrocArtykul(int.Parse(rzedWhere["art_id"].ToString()), wynik, domyslnaWaluta, true, objDok.NrMagazynu);
+                int kontrId = 0;
+                CLArtykul artykul = CLArtykul.ZwrocArtykul(int.Parse(wiersz["art_id"].ToString()), kontrId, domyslnaWaluta, true, objDok.NrMagazynu);
 
                 // Only bit 0x0040 of "znacznik" is read here; a set bit gives "TAK", anything else
                 // "NIE", and other bits are ignored.
-                pozycjaRezerwacji.CzyZOczekujacej = (int.Parse(rzedWhere["znacznik"].ToString()) & 0x0040) == 0x0040 ? "TAK" : "NIE";
-                pozycjaRezerwacji.Lokalizacja = artOn.Magazyny[artOn.NrMagazynu].Lokalizacja;
-                int pozId = int.Parse(rzedWhere["poz_id"].ToString());
+                pozycjaRezerwacji.CzyZOczekujacej = (int.Parse(wiersz["znacznik"].ToString()) & 0x0040) == 0x0040 ? "TAK" : "NIE";
+                pozycjaRezerwacji.Lokalizacja = artykul.Magazyny[artykul.NrMagazynu].Lokalizacja;
+                int pozId = int.Parse(wiersz["poz_id"].ToString());
                 pozycjaRezerwacji.Dostawa = new ZWPozycje().ZwrocNumerDokumentuZrodlaSprzedazyPozycji(pozId);
-                pozycjaRezerwacji.Nazwa = artOn.Nazwa;
-                pozycjaRezerwacji.Prefiks = artOn.Prefiks;
-                pozycjaRezerwacji.Indeks = artOn.Indeks;
+                pozycjaRezerwacji.Nazwa = artykul.Nazwa;
+                pozycjaRezerwacji.Prefiks = artykul.Prefiks;
+                pozycjaRezerwacji.Indeks = artykul.Indeks;
 
                 // Values pass through ToString and Parse with the current culture on both sides.
-                pozycjaRezerwacji.Cena = decimal.Parse(rzedWhere["cena"].ToString());
-                decimal procentVat = decimal.Parse(rzedWhere["procent_vat"].ToString());
+                pozycjaRezerwacji.Cena = decimal.Parse(wiersz["cena"].ToString());
+                decimal procentVat = decimal.Parse(wiersz["procent_vat"].ToString());
                 // Gross is net times (1 + VAT/100), rounded to 2 places with midpoints away from
                 // zero. Example: 2.50 at 5% gives 2.625, which becomes 2.63, where banker's
                 // rounding would give 2.62.
                 pozycjaRezerwacji.CenaBrutto = Math.Round(pozycjaRezerwacji.Cena * (1 + (procentVat / 100)), 2, MidpointRounding.AwayFromZero);
-                pozycjaRezerwacji.CenaDetaliczna = decimal.Parse(rzedWhere["podstawowa_cena_zbytu"].ToString());
+                pozycjaRezerwacji.CenaDetaliczna = decimal.Parse(wiersz["podstawowa_cena_zbytu"].ToString());
 
-                pozycjaRezerwacji.Ilosc = decimal.Parse(rzedWhere["ilosc"].ToString());
+                pozycjaRezerwacji.Ilosc = decimal.Parse(wiersz["ilosc"].ToString());
                 pozycjeRezerwacji.Add(pozycjaRezerwacji);
                 // Overwritten on every row, so the header shows the last line's name and stays
                 // empty when the reservation has no lines.
-                username = rzedWhere["nazwisko_imie"].ToString();
+                username = wiersz["nazwisko_imie"].ToString();
             }
 
             DanePodmiotuGospodarczego daneFirmowe = new DanePodmiotuGospodarczego();
