@@ -79,9 +79,9 @@ namespace SelroTro.Dokumenty
             Dictionary<string, decimal> wartWaluta = new Dictionary<string, decimal>();
             FmProgressMaly fmp = new FmProgressMaly();
             fmp.Pokaz();
-            var buffer = new SelroTro.Zwrotnica.ZWDokument().ZwrocDaneZrodloweDokumentuZD(dok_id);
+            var wiersze = new SelroTro.Zwrotnica.ZWDokument().ZwrocDaneZrodloweDokumentuZD(dok_id);
             clvDane.BeginUpdate();
-            foreach (var wiersz in buffer)
+            foreach (var wiersz in wiersze)
             {
                 // Fields are read by fixed position. Rows with a price need at least 16 fields;
                 // others need 10. A quantity that is not an integer makes int.Parse throw, which
@@ -93,9 +93,9 @@ namespace SelroTro.Dokumenty
                 string waluta = "brak danych";
                 string cena = "brak danych";
                 string wartosc = "brak danych";
-                string doc_pz = "bd";
+                string kurs = "bd";
                 string nr_fakt_dostawcy = "brak danych";
-                string global = "brak danych";
+                string nr_dok_pz = "brak danych";
                 // An empty price means the line has no purchase source. It keeps the placeholder
                 // texts and the "bd" marker, and it stays out of the currency totals.
                 if (pole[10] != "")
@@ -109,9 +109,9 @@ namespace SelroTro.Dokumenty
 
                     cena = decCena.ToString("### ##0.00");
                     wartosc = decWart.ToString("### ##0.00");
-                    doc_pz = pole[12];
+                    kurs = pole[12];
                     nr_fakt_dostawcy = pole[14];
-                    global = pole[15];
+                    nr_dok_pz = pole[15];
 
                     // dodawanie wartosci w podsumowaniu
                     if (!wartWaluta.ContainsKey(pole[13]))
@@ -132,13 +132,13 @@ namespace SelroTro.Dokumenty
                 cli.SubItems[(int)ZrodloZwrotuColumnOrder.Ilosc].Text = ilosc.ToString();
                 cli.SubItems[(int)ZrodloZwrotuColumnOrder.Cena].Text = cena;
                 cli.SubItems[(int)ZrodloZwrotuColumnOrder.Wartosc].Text = wartosc;
-                cli.SubItems[(int)ZrodloZwrotuColumnOrder.Kurs].Text = doc_pz;
+                cli.SubItems[(int)ZrodloZwrotuColumnOrder.Kurs].Text = kurs;
                 cli.SubItems[(int)ZrodloZwrotuColumnOrder.NrFaktDostawcy].Text = nr_fakt_dostawcy;
-                cli.SubItems[(int)ZrodloZwrotuColumnOrder.NrDokPZ].Text = global;
+                cli.SubItems[(int)ZrodloZwrotuColumnOrder.NrDokPZ].Text = nr_dok_pz;
 
                 // The "bd" marker survives only when the price was empty. That is what colours
                 // lines without a source.
-                if (doc_pz == "bd")
+                if (kurs == "bd")
                 {
                     cli.ForeColor = Color.Brown;
                 }
@@ -198,20 +198,20 @@ namespace SelroTro.Dokumenty
 
             tabelaPodsumowanie = new DataTable(teksty.ZwrocTekst(956));
             tabelaPodsumowanie.Prefix = TypDanychExport.B.ToString();
-            foreach (var item in lvPodsumowanie.Items)
+            foreach (ListViewItem item in lvPodsumowanie.Items)
             {
                 // The summary table follows the same rule, so with no totals it stays empty.
                 if (tabelaPodsumowanie.Columns.Count == 0)
                 {
-                    foreach (ListViewItem.ListViewSubItem kol in ((ListViewItem)item).SubItems)
+                    foreach (ListViewItem.ListViewSubItem kol in item.SubItems)
                     {
-                        tabelaPodsumowanie.Columns.Add(lvPodsumowanie.Columns[((ListViewItem)item).SubItems.IndexOf(kol)].Text);
+                        tabelaPodsumowanie.Columns.Add(lvPodsumowanie.Columns[item.SubItems.IndexOf(kol)].Text);
                     }
                 }
                 var dr = tabelaPodsumowanie.NewRow();
-                for (int i = 0; i < ((ListViewItem)item).SubItems.Count; i++)
+                for (int i = 0; i < item.SubItems.Count; i++)
                 {
-                    dr[i] = ((ListViewItem)item).SubItems[i].Text;
+                    dr[i] = item.SubItems[i].Text;
                 }
                 tabelaPodsumowanie.Rows.Add(dr);
             }
