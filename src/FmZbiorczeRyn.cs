@@ -150,13 +150,13 @@ namespace SelroTro.Dokumenty
         /// </summary>
         private void tvFK_SelectedItemsChanged(Object sender, EventArgs e)
         {
-            Komponenty.TreeList.ContainerListViewItem liw = this.tvFK.SelectedItems[0] as Komponenty.TreeList.ContainerListViewItem;
+            Komponenty.TreeList.ContainerListViewItem liw = this.tvFK.SelectedItems[0];
             DataTable dane = new ZWDokument().ZaladujPozycjeDokumentu(liw.Id, "K", "");
             this.tvPoz.BeginUpdate();
             this.tvPoz.Items.Clear();
-            foreach (Object dv in dane.Rows)
+            foreach (DataRow wiersz in dane.Rows)
             {
-                CLPozycja poz = new CLPozycja((DataRow)dv);
+                CLPozycja poz = new CLPozycja(wiersz);
                 this.ZbudujWiersz(poz, false);
             }
             this.tvPoz.EndUpdate();
@@ -193,12 +193,12 @@ namespace SelroTro.Dokumenty
             }
             //Sprawdzam czy ktorys dokument FK jest zaznaczony
             List<int> dokumenty = new List<int>();
-            foreach (Komponenty.TreeList.ContainerListViewItem l in this.tvFK.Items)
+            foreach (Komponenty.TreeList.ContainerListViewItem liw in this.tvFK.Items)
             {
                 // Only rows with a ticked checkbox count. Merely highlighted rows are ignored.
-                if (l.CheckBoxState == CheckState.Checked)
+                if (liw.CheckBoxState == CheckState.Checked)
                 {
-                    dokumenty.Add(l.Id);
+                    dokumenty.Add(liw.Id);
                 }
             }
             if (dokumenty.Count == 0)
@@ -246,8 +246,8 @@ namespace SelroTro.Dokumenty
                 Int32 idDokKWDokKURynku = 0;
 
                 SelroTro.MotoCls.LokalizacjaZwroty[] zwrotyHurtowe;
-                ZWDokument c = new ZWDokument();
-                if (!c.GenerujZbiorczaRynek(this.kontr_id,
+                ZWDokument zwrot = new ZWDokument();
+                if (!zwrot.GenerujZbiorczaRynek(this.kontr_id,
                     CLUzytkownik.Uzytkownik.Uzyt_id,
                     this.Kontrahent.Nr_waluty,
                     dokumenty.ToArray(),
@@ -275,12 +275,12 @@ namespace SelroTro.Dokumenty
 
                 // Printing uses the id looked up by the returned number. The cash document below
                 // uses idDokKWDokKURynku instead.
-                Int32 idfkzdokkurynku = c.PobierzIdDokKZ(numer);
-                c.WydrukujKorekteZbiorcza(idfkzdokkurynku, CLOgolne.NazwaKomputera, CLUzytkownik.Uzytkownik.Uzyt_id, string.Empty);
+                Int32 idfkzdokkurynku = zwrot.PobierzIdDokKZ(numer);
+                zwrot.WydrukujKorekteZbiorcza(idfkzdokkurynku, CLOgolne.NazwaKomputera, CLUzytkownik.Uzytkownik.Uzyt_id, string.Empty);
                 if (CLOgolne.DrukujKopieFKZ)
                 {
                     // Druk kopii korekty zbiorczej na rynek
-                    c.WydrukujKorekteZbiorcza(idfkzdokkurynku, CLOgolne.NazwaKomputera, CLUzytkownik.Uzytkownik.Uzyt_id, string.Empty);
+                    zwrot.WydrukujKorekteZbiorcza(idfkzdokkurynku, CLOgolne.NazwaKomputera, CLUzytkownik.Uzytkownik.Uzyt_id, string.Empty);
                 }
 
                 // This check runs for every payment method. When it fails, message 2224 shows even
@@ -289,16 +289,15 @@ namespace SelroTro.Dokumenty
                 {
                     if (SposobPlatnosci.ZwrocSposobPlatnosci()[idSpPlat].AktualizacjaKasy == 'T')
                     {
-                        Decimal ww = wartoscDokKorektURynku;
                         // A negative total issues a payout (KW) of its absolute value, so -120.50
                         // gives a KW of 120.50. Zero or a positive total issues a receipt (KP).
-                        if (ww < 0)
+                        if (wartoscDokKorektURynku < 0)
                         {
-                            CLKasa.WystawDokumentKW(idDokKWDokKURynku, numer, -1 * ww, CLUzytkownik.Uzytkownik.Uzyt_id, this.kontr_id, true, false);
+                            CLKasa.WystawDokumentKW(idDokKWDokKURynku, numer, -1 * wartoscDokKorektURynku, CLUzytkownik.Uzytkownik.Uzyt_id, this.kontr_id, true, false);
                         }
                         else
                         {
-                            CLKasa.WystawDokumentKP(idDokKWDokKURynku, numer, ww, CLUzytkownik.Uzytkownik.Uzyt_id, this.kontr_id, true, false, CLOgolne.AktualnieWybranaFilia);
+                            CLKasa.WystawDokumentKP(idDokKWDokKURynku, numer, wartoscDokKorektURynku, CLUzytkownik.Uzytkownik.Uzyt_id, this.kontr_id, true, false, CLOgolne.AktualnieWybranaFilia);
                         }
                     }
                 }
