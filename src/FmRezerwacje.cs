@@ -97,21 +97,21 @@ namespace SelroTro.Dokumenty {
                 item.SubItems[(int)RZColumnOrder.NUMER].Text = dr["numer"].ToString();
                 item.SubItems[(int)RZColumnOrder.DATA_WYST].Text = dr["data_wystawienia"].ToString();
                 item.SubItems[(int)RZColumnOrder.UWAGI].Text = dr["uwagi"].ToString().Replace("\n"," ");
-                CLDokumentMag druk = new CLDokumentMag(CLOgolne.AktualnieWybranaFilia);
-                druk.Rodzaj = "X";
-                druk.DokId = int.Parse(dr["dokmag_id"].ToString());
-                druk.Numer = dr["numer"].ToString();
-                druk.Netto = decimal.Parse(dr["netto"].ToString());
-                druk.Vat = decimal.Parse(dr["vat"].ToString());
-                druk.Znacznik = int.Parse(dr["znacznik_mag"].ToString());
+                CLDokumentMag dok = new CLDokumentMag(CLOgolne.AktualnieWybranaFilia);
+                dok.Rodzaj = "X";
+                dok.DokId = int.Parse(dr["dokmag_id"].ToString());
+                dok.Numer = dr["numer"].ToString();
+                dok.Netto = decimal.Parse(dr["netto"].ToString());
+                dok.Vat = decimal.Parse(dr["vat"].ToString());
+                dok.Znacznik = int.Parse(dr["znacznik_mag"].ToString());
                 // Documents with flag 4 set show their number in red.
-                if (druk.SprawdzZnacznik(4)) {
+                if (dok.SprawdzZnacznik(4)) {
                     item.SubItems[(int)RZColumnOrder.NUMER].ForeColor = Color.Red;
                 }
                 // Id holds the document id, which the drop handler and the transfers use as the
                 // reservation id.
-                item.Id = druk.DokId;
-                item.Tag = druk;
+                item.Id = dok.DokId;
+                item.Tag = dok;
                 if (item.Id == dokumentId) {
                     itemDoZaznaczenia = item;
                 }
@@ -234,11 +234,11 @@ namespace SelroTro.Dokumenty {
             }
 
             // Lines are shown for the first selected reservation only.
-            int _dkr_id = tvRZLewo.SelectedItems[0].Id;
+            int rez_id = tvRZLewo.SelectedItems[0].Id;
 
             ZWSprzedaz z = new ZWSprzedaz();
 
-            DataTable dt = z.ZaladujPozycjeRZ(KontrId, false, _dkr_id);
+            DataTable dt = z.ZaladujPozycjeRZ(KontrId, false, rez_id);
 
             tvPoz.BeginUpdate();
             tvPoz.Items.Clear();
