@@ -55,10 +55,10 @@ namespace SelroTro.Dokumenty
 
         private void cbFilia_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int num = 0;
-            if (int.TryParse(this.cbFilia.SelectedValue.ToString(), out num))
+            int nrFilii = 0;
+            if (int.TryParse(this.cbFilia.SelectedValue.ToString(), out nrFilii))
             {
-                this.WczytajMagazynyFili(new ZWMagazyn().ZwrocDaneMagazynow(CLUzytkownik.Uzytkownik.UzytIdLubAdmin, num, true, MagazynyDostepne.UprawnienieMagazyn.PrzyjecieWWewnetrzne.ToString()));
+                this.WczytajMagazynyFili(new ZWMagazyn().ZwrocDaneMagazynow(CLUzytkownik.Uzytkownik.UzytIdLubAdmin, nrFilii, true, MagazynyDostepne.UprawnienieMagazyn.PrzyjecieWWewnetrzne.ToString()));
             }
         }
 
