@@ -31,15 +31,14 @@ namespace SelroTro.Dokumenty
             this.tvArtykuly.Columns[0].SortDataType = SortDataType.String;
             this.tvArtykuly.Columns[1].SortDataType = SortDataType.String;
             this.tvArtykuly.Columns[2].SortDataType = SortDataType.String;
-            foreach (string str in artykuly)
+            foreach (string artykul in artykuly)
             {
-                string[] strArray = str.Split(new char[] { '|' });
-                ContainerListViewItem item = this.tvArtykuly.Items.Add(strArray[1]);
-                item.SubItems[1].Text = strArray[2];
-                item.SubItems[2].Text = strArray[3];
-                int num = int.Parse(strArray[0]);
+                string[] pola = artykul.Split(new char[] { '|' });
+                ContainerListViewItem item = this.tvArtykuly.Items.Add(pola[1]);
+                item.SubItems[1].Text = pola[2];
+                item.SubItems[2].Text = pola[3];
                 // The number kept in Tag is what the edit dialog loads.
-                item.Tag = num;
+                item.Tag = int.Parse(pola[0]);
             }
         }
 
@@ -64,10 +63,10 @@ namespace SelroTro.Dokumenty
             // No selection does nothing; with several selected, only the first is opened.
             if (this.tvArtykuly.SelectedItems.Count != 0)
             {
-                int nrARtwy = (int)this.tvArtykuly.SelectedItems[0].Tag;
+                int nrArtykulu = (int)this.tvArtykuly.SelectedItems[0].Tag;
                 // The article is loaded against the main warehouse of the currently chosen branch.
                 int nrMagazynu = new ZWMagazyn().ZwrocGlownyMagazynFilii(CLOgolne.AktualnieWybranaFilia);
-                using (FmDodajEdytujArtykul fm = new FmDodajEdytujArtykul(CLArtykul.ZwrocArtykul(nrARtwy, 0, CLOgolne.WalutaDomyslna, false, nrMagazynu), 0, nrMagazynu, CLOgolne.AktualnieWybranaFilia, 'B', CLArtykul.Tryb.EdycjaWTabeliArtykulow, CLArtykul.TrybKopiowania.BezKopiowania, "", 0, 0))
+                using (FmDodajEdytujArtykul fm = new FmDodajEdytujArtykul(CLArtykul.ZwrocArtykul(nrArtykulu, 0, CLOgolne.WalutaDomyslna, false, nrMagazynu), 0, nrMagazynu, CLOgolne.AktualnieWybranaFilia, 'B', CLArtykul.Tryb.EdycjaWTabeliArtykulow, CLArtykul.TrybKopiowania.BezKopiowania, "", 0, 0))
                 {
                     fm.ShowDialog();
                 }
