@@ -889,7 +889,7 @@ namespace SelroTro.Dokumenty
       var zwrot = new ZWSprzedaz();
       StreamReader sr = new StreamReader(of.FileName, Encoding.Default);
 
-      List<string> lst = new List<string>();
+      List<string> linie = new List<string>();
 
       while (!sr.EndOfStream)
       {
@@ -910,7 +910,7 @@ namespace SelroTro.Dokumenty
           if (wiersz.Length > 3)          
             linia = linia + "|" + wiersz[3];
 
-          lst.Add(linia);
+          linie.Add(linia);
         }
       }
       sr.Close();
@@ -924,7 +924,7 @@ namespace SelroTro.Dokumenty
 
       var listaBledow = zwrot.ImportujPozycjeProformyZPliku(ref doksp_id, CLUzytkownik.Uzytkownik.Uzyt_id,
                                                             kontrahent.Kontr_id, kurs, id_tabeli_kursu,
-                                                            kontrahent.Nr_waluty, kontrahent.Rodzaj_kraj, lst.ToArray());
+                                                            kontrahent.Nr_waluty, kontrahent.Rodzaj_kraj, linie.ToArray());
 
       fmProgres.Zamknij();
 
@@ -1022,14 +1022,14 @@ namespace SelroTro.Dokumenty
         var rzIdList = new List<int>();
       
         // Uses the checked rows, or every row when none is checked.
-        var list = tvPozycje.CheckedItems.Count == 0 ? tvPozycje.Items.ToList() : tvPozycje.CheckedItems;
+        var wybranePozycje = tvPozycje.CheckedItems.Count == 0 ? tvPozycje.Items.ToList() : tvPozycje.CheckedItems;
         
         // Holds one order header per Docelowo value. The first item with a given value passes 0 by
         // ref, which is TryGetValue's default, and the header id that comes back is stored. Later
         // items with the same value pass that id, so they land on the same header.
         var slownikNaglowkow = new Dictionary<char, int>();
 
-        foreach (var lvi in list)
+        foreach (var lvi in wybranePozycje)
         {
           var zPozycji = lvi.Tag as CLArtykulWKoszyku;
 
@@ -1080,18 +1080,18 @@ namespace SelroTro.Dokumenty
         if (objdok != null)
           wartoscUwagi += " " + objdok.Numer;
 
-        var zwrot2 = new ZWDokument();
+        var zwrotDok = new ZWDokument();
 
         int w = 0;
         foreach (var item in slownikNaglowkow)
         {
-          var item2 = item.Key.ToString();
-          var item3 = item.Value;
-          if (!zwrot2.EdytujDokumentWZ(item3, wartoscUwagi, 'N', CLOgolne.UzytkownikSprzedazyId, item2, 'T', "B", "B", -1))
+          var docelowo = item.Key.ToString();
+          var idNaglowka = item.Value;
+          if (!zwrotDok.EdytujDokumentWZ(idNaglowka, wartoscUwagi, 'N', CLOgolne.UzytkownikSprzedazyId, docelowo, 'T', "B", "B", -1))
           {
             progress.Zamknij();
             foreach (int naglowek in slownikNaglowkow.Values)
-              zwrot2.ZwolnijDokumentDoEdycji(naglowek, "X", false, CLUzytkownik.Uzytkownik.Uzyt_id);
+              zwrotDok.ZwolnijDokumentDoEdycji(naglowek, "X", false, CLUzytkownik.Uzytkownik.Uzyt_id);
             Teksty.Blad(644);
             return;
           }
@@ -1106,11 +1106,11 @@ namespace SelroTro.Dokumenty
             }
           }
 
-          zwrot2.ZwolnijDokumentDoEdycji(item3, "X", false, CLUzytkownik.Uzytkownik.Uzyt_id);
+          zwrotDok.ZwolnijDokumentDoEdycji(idNaglowka, "X", false, CLUzytkownik.Uzytkownik.Uzyt_id);
 
           // Runs only when no item returned messages at all.
           if (czyDodacDoUwag)
-            zwrot.UsunRZ_JezeliPusta(item3);
+            zwrot.UsunRZ_JezeliPusta(idNaglowka);
 
           w++;
         }
@@ -1119,7 +1119,7 @@ namespace SelroTro.Dokumenty
 
         if (result == DialogResult.Yes)
         {
-          if (zwrot2.SkasujProformePlus(doksp_id, CLUzytkownik.Uzytkownik.Uzyt_id))
+          if (zwrotDok.SkasujProformePlus(doksp_id, CLUzytkownik.Uzytkownik.Uzyt_id))
           {
             Teksty.Informacja("Proforma została skasowana!");
           }
