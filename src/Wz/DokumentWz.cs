@@ -70,9 +70,9 @@ namespace SelroTro.Dokumenty.WZ
             // is filled to its ordered quantity before moving on.
             foreach (var poz in Pozycje.Where(x => x.ArtykulId == idArtykulu && x.HasLacks).OrderByDescending(x => x.DokSpId))
             {
-                // Despite its name this is the line's remaining missing quantity.
-                decimal nadmiarnaIlosc = poz.Ilosc - poz.IloscZeskanowana;
-                if (nadmiarnaIlosc >= toProccess)
+                // The line's remaining missing quantity.
+                decimal brakujacaIlosc = poz.Ilosc - poz.IloscZeskanowana;
+                if (brakujacaIlosc >= toProccess)
                 {
                     poz.IloscZeskanowana += toProccess;
 
@@ -82,7 +82,7 @@ namespace SelroTro.Dokumenty.WZ
                     continue;
                 }
 
-                toProccess -= nadmiarnaIlosc;
+                toProccess -= brakujacaIlosc;
                 poz.IloscZeskanowana = poz.Ilosc;
 
                 UpdateScannedQuantityOnDb(poz);
