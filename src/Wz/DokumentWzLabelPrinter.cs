@@ -61,13 +61,13 @@ namespace SelroTro.Dokumenty.Wz
 
             // The bands stack to fill the reference height exactly: logo 0–72, short name 72–108,
             // full name 108–180 and address 180–240. The logo uses the left half (180 wide).
-            Rectangle recLogo = new Rectangle(0, 0, ((refWidth * 0.5f).ToInt()), (int)(refHeight * 0.3f).ToInt());
-            Rectangle recKontrSkrot = new Rectangle(0, recLogo.Bottom, (refWidth).ToInt(), (int)(refHeight * 0.15f).ToInt());
-            Rectangle recKontr = new Rectangle(0, recKontrSkrot.Bottom, refWidth.ToInt(), (int)(refHeight * 0.3f).ToInt());
-            Rectangle recAdres = new Rectangle(0, recKontr.Bottom, (int)refWidth.ToInt(), (int)(refHeight * 0.25f).ToInt());
+            Rectangle recLogo = new Rectangle(0, 0, ((refWidth * 0.5f).ToInt()), (refHeight * 0.3f).ToInt());
+            Rectangle recKontrSkrot = new Rectangle(0, recLogo.Bottom, (refWidth).ToInt(), (refHeight * 0.15f).ToInt());
+            Rectangle recKontr = new Rectangle(0, recKontrSkrot.Bottom, refWidth.ToInt(), (refHeight * 0.3f).ToInt());
+            Rectangle recAdres = new Rectangle(0, recKontr.Bottom, refWidth.ToInt(), (refHeight * 0.25f).ToInt());
             // The route sits to the right of the logo with a 10-unit margin, giving x 190, y 10,
             // width 170 and height 62.
-            Rectangle recTrasa = new Rectangle(recLogo.Right + 10, 10, (int)(refWidth - (recLogo.Right + 10)).ToInt(), (int)(refHeight * 0.3f).ToInt() - 10);
+            Rectangle recTrasa = new Rectangle(recLogo.Right + 10, 10, (refWidth - (recLogo.Right + 10)).ToInt(), (refHeight * 0.3f).ToInt() - 10);
 
             // Point sizes are also scaled by the transform above, so they hold their proportion to
             // the label.
@@ -165,11 +165,11 @@ namespace SelroTro.Dokumenty.Wz
             // source's.
             bm.SetResolution(logo.HorizontalResolution, logo.VerticalResolution);
 
-            using (var grphcs = Graphics.FromImage(bm))
+            using (var bmGraphics = Graphics.FromImage(bm))
             {
-                grphcs.Clear(Color.White);
-                grphcs.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                grphcs.DrawImage(logo, new Rectangle(posX, posY, newWidth, newHeight), new Rectangle(x, y, imageWidth, imageHeight), GraphicsUnit.Pixel);
+                bmGraphics.Clear(Color.White);
+                bmGraphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                bmGraphics.DrawImage(logo, new Rectangle(posX, posY, newWidth, newHeight), new Rectangle(x, y, imageWidth, imageHeight), GraphicsUnit.Pixel);
             }
 
             return bm;
