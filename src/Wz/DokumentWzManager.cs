@@ -165,13 +165,13 @@ namespace SelroTro.Dokumenty.Wz
 
         private PozycjaUsuwanaDokumentWz[] ZwrocPozycjeDoUsuniecia()
         {
-            var _zwArt = new SelroTro.Zwrotnica.ZWArtykul();
+            var zwArt = new SelroTro.Zwrotnica.ZWArtykul();
 
             var pozycje = new List<PozycjaUsuwanaDokumentWz>();
             foreach (Pozycja p in _dokWz.Pozycje
                                         .Where(x => x.HasLacks && (!x.HasAssociatedSalesDocument)))
             {
-                var prefixIndex = _zwArt.ZwrocPrefiksIndeks(p.ArtykulId);
+                var prefixIndex = zwArt.ZwrocPrefiksIndeks(p.ArtykulId);
 
                 pozycje.Add(new PozycjaUsuwanaDokumentWz
                 {
