@@ -119,7 +119,7 @@ namespace SelroTro.Dokumenty
         private void UstawPrzyciski()
         {
             // Deleting an annotation is allowed only while one is selected.
-            CLAkcja aUsunAdn = (CLAkcja)anUsunAdn;
+            CLAkcja aUsunAdn = anUsunAdn;
             ContainerListViewItem lviAdn = null;
             if (tvAdnotacje.SelectedItems.Count > 0)
             {
@@ -130,7 +130,7 @@ namespace SelroTro.Dokumenty
             {
                 aUsunAdn.Enabled = true;
             }
-            bool czystegoaktualizuj = true;
+            bool bezKorekt = true;
             //gdy dokument MA korekty to zablokowac Zmien kontrahenta
             anZmienKontrahenta.Enabled = false;
             if ((obj is CLDokumentSp) && (rodzaj == "F") && (((CLDokumentSp)obj).Status == "Z"))
@@ -140,15 +140,15 @@ namespace SelroTro.Dokumenty
             }
             else if ((rodzaj.IndexOfAny(new char[] { 'G', 'W', '3', 'X', 'P' }) != -1) && (nowy_dok == false))
             {
-                // A document that is not a CLDokumentSp keeps czystegoaktualizuj true, so only the
+                // A document that is not a CLDokumentSp keeps bezKorekt true, so only the
                 // branch right decides.
                 if (obj is CLDokumentSp)
                 {
-                    czystegoaktualizuj = (false == ((CLDokumentSp)obj).MaKorekty);
+                    bezKorekt = (false == ((CLDokumentSp)obj).MaKorekty);
                 }
                 if (CLListaFilii.ZwrocPrawoDoAktualnejFiliiUzytkownika() == "F")
                 {
-                    anZmienKontrahenta.Enabled = czystegoaktualizuj;
+                    anZmienKontrahenta.Enabled = bezKorekt;
                 }
             }
             // Annotations can be added only in edit mode.
@@ -220,44 +220,44 @@ namespace SelroTro.Dokumenty
                 //dk
                 tcSzczegoly.TabPages.Add(pageDK);
             }
-            // szer is the lowest bottom edge (Top + Height) of any control whose name contains
-            // "gbDolny" on the visible tabs. It is 0 when no such control exists. Window and tab
-            // heights are derived from it.
-            int szer = 0;
+            // dolna_krawedz is the lowest bottom edge (Top + Height) of any control whose name
+            // contains "gbDolny" on the visible tabs. It is 0 when no such control exists. Window
+            // and tab heights are derived from it.
+            int dolna_krawedz = 0;
             foreach (TabPage page in tcSzczegoly.TabPages)
             {
                 foreach (Control c in page.Controls)
                 {
                     if (c.Name.IndexOf("gbDolny") != -1)
                     {
-                        int szer_akt = c.Top + c.Height;
-                        if (szer < szer_akt)
+                        int dolna_krawedz_akt = c.Top + c.Height;
+                        if (dolna_krawedz < dolna_krawedz_akt)
                         {
-                            szer = szer_akt;
+                            dolna_krawedz = dolna_krawedz_akt;
                         }
                     }
                 } //control
             } //page
 
             // Only types "F" and "W" keep the annotations list. Others hide it and use a window
-            // 160 pixels shorter, e.g. szer 300 gives a height of 480 instead of 640.
+            // 160 pixels shorter, e.g. dolna_krawedz 300 gives a height of 480 instead of 640.
             if ((rodzaj != "F") && (rodzaj != "W"))
             {
                 btDopiszAdn.Visible = false;
                 btUsunAdn.Visible = false;
                 tvAdnotacje.Visible = false;
                 lbAdnotacjeOpisFA.Visible = false;
-                this.Height = szer + 180;
+                this.Height = dolna_krawedz + 180;
 
             }
             else
             {
-                this.Height = szer + 340;
+                this.Height = dolna_krawedz + 340;
             }
 
             // The creator labels are placed 10 pixels below the resized tab control, so this must
             // run after the height is set.
-            tcSzczegoly.Height = szer + 40;
+            tcSzczegoly.Height = dolna_krawedz + 40;
             lbUtworzylOpis.Top = tcSzczegoly.Top + tcSzczegoly.Height + 10;
             lbUtworzyl.Top = lbUtworzylOpis.Top;
 
