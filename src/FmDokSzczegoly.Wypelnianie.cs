@@ -59,11 +59,9 @@ namespace SelroTro.Dokumenty
                 // by the issue date and later shown in lbDataWystFA.
                 DateTime dataWystFa = System.DateTime.Now;
 
-                CheckedListBox.ObjectCollection ck = cbKodGTUSp.Items;
-                object[] or = new ZWSlowniki().GetSalesDocumentGTU();
                 // Items are added to whatever the list already holds, so calling this method twice
                 // lists each GTU code twice.
-                ck.AddRange(or);
+                cbKodGTUSp.Items.AddRange(new ZWSlowniki().GetSalesDocumentGTU());
                 cbKodGTUSp.DisplayMember = "Kod";
                 cbKodGTUSp.ValueSeparator = ", ";
 
@@ -399,7 +397,7 @@ namespace SelroTro.Dokumenty
                         // Uses only the first character of Rodzaj_terminu_platnosci, so that
                         // string must not be empty.
                         edTPDataFK.Value = WyznaczDatePlatnosci(dataWystKorekta, kontrahent.Rodzaj_terminu_platnosci[0],
-                            (int)kontrahent.Miesiac_platnosci, (int)kontrahent.Dzien_platnosci, kontrahent.Termin_platnosci);
+                            kontrahent.Miesiac_platnosci, kontrahent.Dzien_platnosci, kontrahent.Termin_platnosci);
                     }
                 }
 
@@ -533,9 +531,7 @@ namespace SelroTro.Dokumenty
                 cbSposobPlatnosciPZ.DisplayMember = "Value";
                 cbSposobPlatnosciPZ.ValueMember = "Key";
 
-                CheckedListBox.ObjectCollection ck = cbKodGTUZakup.Items;
-                object[] or = new ZWSlowniki().GetPurchaseDocumentGTU();
-                ck.AddRange(or);
+                cbKodGTUZakup.Items.AddRange(new ZWSlowniki().GetPurchaseDocumentGTU());
                 cbKodGTUZakup.DisplayMember = "Kod";
                 cbKodGTUZakup.ValueSeparator = ", ";
 
@@ -736,8 +732,8 @@ namespace SelroTro.Dokumenty
                 }
                 // The MPP label appears only for a saved receipt that CheckDocumentWithMpp reports
                 // as MPP.
-                bool b = obj != null ? CLDokumentBase.CheckDocumentWithMpp(obj.DokId) : false;
-                lblMppCheck.Visible = b ? true : false;
+                bool czyMpp = obj != null ? CLDokumentBase.CheckDocumentWithMpp(obj.DokId) : false;
+                lblMppCheck.Visible = czyMpp ? true : false;
             }
             #endregion
 
