@@ -141,8 +141,7 @@ namespace SelroTro.Dokumenty
 
               if (fakturaSp != null)
               {
-                   var docForCalculating = fakturaSp;
-                   decimal wartoscDoRozliczenia = (decimal)(docForCalculating.Netto + docForCalculating.Vat);
+                   decimal wartoscDoRozliczenia = fakturaSp.Netto + fakturaSp.Vat;
                    // The format groups thousands with spaces, e.g. 1234567.5 becomes "1 234
                    // 567.50".
                    edSposobPlatnosciKwota.Text = wartoscDoRozliczenia.ToString("### ### ##0.00");
@@ -180,10 +179,10 @@ namespace SelroTro.Dokumenty
 			  cbInnaPlatnosc.Enabled = true;
 			  UstawDostepnoscZmianySposobuPlatnosci();
 
-            var deptService = new DebtService();
+            var debtService = new DebtService();
 
-            var SposobyPlatnosci = deptService.ZwrocListeSposobowPlatnosci();
-            var inne = SposobyPlatnosci.Where(a => a.Nazwa == "ZamBaselinker").FirstOrDefault();
+            var SposobyPlatnosci = debtService.ZwrocListeSposobowPlatnosci();
+            var sposobZamBaselinker = SposobyPlatnosci.Where(a => a.Nazwa == "ZamBaselinker").FirstOrDefault();
 
             if (rodzaj.Contains("R"))
 			  {
@@ -196,7 +195,7 @@ namespace SelroTro.Dokumenty
 					// ConfigCommon, are given the "ZamBaselinker" method as their default.
 					if (kontrahent.Fiks.StartsWith("I") || kontrahent.Kontr_id == ConfigCommon.ContractorId)
 					{
-						 kontrahent.Nr_sposobu_platnosci = inne.NrSposobuPlatnosci;
+						 kontrahent.Nr_sposobu_platnosci = sposobZamBaselinker.NrSposobuPlatnosci;
 					}
 			  }
 
@@ -224,7 +223,7 @@ namespace SelroTro.Dokumenty
 			  if (rodzaj.Contains("F"))
 			  {
 				    var slownik = SposobPlatnosci.ZwrocSlownikFaktura();
-					var slownikOtownik = SposobPlatnosci.ZwrocSlownikKartyGotowka();
+					var slownikKartyGotowka = SposobPlatnosci.ZwrocSlownikKartyGotowka();
 					if (kontrahent != null && kontrahent.TylkoNatychmiastoweSpPlat == "T")
 					{
 						slownik = SposobPlatnosci.ZwrocSlownikNatychmiastowe();
@@ -237,16 +236,16 @@ namespace SelroTro.Dokumenty
 						  cbInnaPlatnosc.Enabled = false;
 						  slownik.Remove(2);
 						  slownik.Remove(3);
-						  slownikOtownik = null;
+						  slownikKartyGotowka = null;
 					 }
 				    cbSposobPlatnosciFA.DataSource = new BindingSource(slownik, null);
 				    cbSposobPlatnosciFA.DisplayMember = "Value";
 				    cbSposobPlatnosciFA.ValueMember = "Key";
 					// The second payment list is bound only when it was not cleared by the block
 					// above, so it keeps any earlier binding.
-					if(slownikOtownik != null)
+					if(slownikKartyGotowka != null)
 					{
-						cbSposobPlatnosciInny.DataSource = new BindingSource(slownikOtownik, null);
+						cbSposobPlatnosciInny.DataSource = new BindingSource(slownikKartyGotowka, null);
 						cbSposobPlatnosciInny.DisplayMember = "Value";
 						cbSposobPlatnosciInny.ValueMember = "Key";
 					}
@@ -290,7 +289,7 @@ namespace SelroTro.Dokumenty
 
 						// Receipts start with cash unless the selected value is already the
 						// "ZamBaselinker" method.
-						if (rodzaj.Contains("G") && cbSposobPlatnosciFA.SelectedValue.ToInt() != inne.NrSposobuPlatnosci)
+						if (rodzaj.Contains("G") && cbSposobPlatnosciFA.SelectedValue.ToInt() != sposobZamBaselinker.NrSposobuPlatnosci)
 						{
 							 cbSposobPlatnosciFA.SelectedValue = SposobPlatnosci.GotowkaID;
 						}
