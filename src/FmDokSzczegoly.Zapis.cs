@@ -68,14 +68,14 @@ namespace SelroTro.Dokumenty
       if (dane[2] == "N")
         return "Niezapłacono" + zwloka;
 
-      decimal m1 = dane[3].ToDecimal();
+      decimal kwota = dane[3].ToDecimal();
       // Percentage of the amount already paid, rounded to whole percent, e.g. 250 of 1000 gives
       // 25. Computed before the "C" check, so an amount of zero here throws for any status other
       // than T or N.
-      decimal m2 = Math.Round(dane[4].ToDecimal() / m1 * 100M, 0);
+      decimal procentZaplaty = Math.Round(dane[4].ToDecimal() / kwota * 100M, 0);
 
       if (dane[2] == "C")
-        return "Zapłacono częściowo (" + m2.ToString() + "%)" + zwloka;
+        return "Zapłacono częściowo (" + procentZaplaty.ToString() + "%)" + zwloka;
 
       return "";
     }
@@ -125,11 +125,11 @@ namespace SelroTro.Dokumenty
       var lista = new Dictionary<int, CLAdnotacja>();
       if (dok_id == 0)
       {
-        string r = rodzaj;
+        string rodzajAdnotacji = rodzaj;
         // Kind F for a contractor whose Rodzaj_kraj is not "K" takes the "FE" annotation set.
         if (kontrahent != null && kontrahent.Rodzaj_kraj != "K" && rodzaj == "F")
-          r = "FE";
-        lista = Adnotacje.ZwrocAdnotacjeRodzaj(r);
+          rodzajAdnotacji = "FE";
+        lista = Adnotacje.ZwrocAdnotacjeRodzaj(rodzajAdnotacji);
         if (lista != null)
           foreach (CLAdnotacja a in lista.Values)
         {
@@ -243,14 +243,14 @@ namespace SelroTro.Dokumenty
         return;
       }
 
-      int NrSposobuPlatnosciTemp = ZwrocSposobPlatnosci(rodzaj);
+      int nrSposobuPlatnosci = ZwrocSposobPlatnosci(rodzaj);
 
       // The cash-register check runs only when an issued document ("W") changes its payment
       // method; with a second method, that one must pass too.
       if (rodzaj.ContainsAny("F|K|P|G|T") && obj.Status == "W"
-        && poprzedniRodzajPlatnosci != NrSposobuPlatnosciTemp)
+        && poprzedniRodzajPlatnosci != nrSposobuPlatnosci)
       {
-        CLKasaKomunikat sprawdzKoKKomunikat = CLKasa.SprawdzCzyMoznaWystawicDokGotowkowy(NrSposobuPlatnosciTemp);
+        CLKasaKomunikat sprawdzKoKKomunikat = CLKasa.SprawdzCzyMoznaWystawicDokGotowkowy(nrSposobuPlatnosci);
         if (!sprawdzKoKKomunikat.Status)
         {
           Teksty.Blad(String.Format(Teksty.ZwrocTekst(1411), sprawdzKoKKomunikat.Komunikat));
@@ -270,7 +270,7 @@ namespace SelroTro.Dokumenty
         }
       }
 
-      bool czyDostawiono = false;
+      bool zmianaSposobuPlatnosci = false;
       // Changing the method of an issued document is applied in place only when it was cash and
       // was issued today; otherwise the user only gets message 994.
       if ((obj.Status == "W") && (ZwrocSposobPlatnosci(rodzaj) != sposob_platnosci_source))
@@ -278,7 +278,7 @@ namespace SelroTro.Dokumenty
         if (SposobPlatnosci.GotowkaID == sposob_platnosci_source)
         {
           if (obj.DataWystawienia.Date == DateTime.Now.Date)
-            czyDostawiono = true;
+            zmianaSposobuPlatnosci = true;
           else
             Teksty.Informacja(994);
         }
@@ -291,7 +291,7 @@ namespace SelroTro.Dokumenty
         int wynik = zwDok.EdytujDokumentSp(dok_id, ZwrocSkonto(), ZwrocSposobPlatnosci(rodzaj), ZwrocTerminPlatnosci(rodzaj),
           ZwrocUwagi(rodzaj), ZwrocDrukowanieUwag(rodzaj), CLUzytkownik.Uzytkownik.Uzyt_id, ZwrocNrFaktora(rodzaj), ZwrocTytulKorektyId(),
           ZwrocNrFakDostawcy(), ZwrocDateTransakcji(), ZwrocPomijanyRotacja(), ZwrocTytulKorekty(), ZwrocPochodzenieKorekty(),
-          czyDostawiono, ((CLDokumentSp)obj).FakturaParagonowa);
+          zmianaSposobuPlatnosci, ((CLDokumentSp)obj).FakturaParagonowa);
         // -1 means the update failed, 0 shows a warning; either way the dialog stays open and
         // nothing below is saved.
         if (wynik == -1)
@@ -428,15 +428,15 @@ namespace SelroTro.Dokumenty
     {
       int sposobPlatnosciId = ((KeyValuePair<int, string>)cbSposobPlatnosciFA.SelectedItem).Key;
       decimal kwota = edSposobPlatnosciKwota.Value;
-      bool czyZbiorcza = new CLSplata(kwota, 'N', DateTime.Now).ZapiszSplate(wierz_id, kurs, true, sposobPlatnosciId);
+      bool czySplata = new CLSplata(kwota, 'N', DateTime.Now).ZapiszSplate(wierz_id, kurs, true, sposobPlatnosciId);
       bool czyDokKP = ((CLDokumentSp)this.obj).WystawDokumentKp(this.obj.FiliaId, kwota, sposobPlatnosciId);
       if (!cbInnaPlatnosc.Checked)
-        return czyZbiorcza && czyDokKP;
+        return czySplata && czyDokKP;
       sposobPlatnosciId = ((KeyValuePair<int, string>)cbSposobPlatnosciInny.SelectedItem).Key;
       kwota = edInnaPlatnoscKwota.Value;
-      bool czyZbiorczaDodatkowy = new CLSplata(kwota, 'N', DateTime.Now).ZapiszSplate(wierz_id, kurs, true, sposobPlatnosciId);
+      bool czySplataDodatkowa = new CLSplata(kwota, 'N', DateTime.Now).ZapiszSplate(wierz_id, kurs, true, sposobPlatnosciId);
       bool czyDokKPDodatkowy = ((CLDokumentSp)this.obj).WystawDokumentKp(this.obj.FiliaId, kwota, sposobPlatnosciId);
-      return czyZbiorcza && czyZbiorczaDodatkowy && czyDokKP && czyDokKPDodatkowy;
+      return czySplata && czySplataDodatkowa && czyDokKP && czyDokKPDodatkowy;
     }
 
     private bool SprawdzUwagi()
@@ -455,12 +455,12 @@ namespace SelroTro.Dokumenty
         return;
 
       kontrahent = CLKontrahent.ZaladujKontrahenta(kontrahent.Kontr_id);
-      decimal d = kontrahent.Skonto;
+      decimal skonto = kontrahent.Skonto;
       // Contractor discount plus its extra cash discount when the chosen method is cash, e.g. 3 +
       // 2 gives 5.
       if ((int)cbSposobPlatnosciFA.SelectedValue == SposobPlatnosci.GotowkaID)
-        d += kontrahent.Skonto_gotowka;
-      edSkontoFA.Text = d.ToString();
+        skonto += kontrahent.Skonto_gotowka;
+      edSkontoFA.Text = skonto.ToString();
     }
 
     private void edSkontoFA_Leave(object sender, EventArgs e)
@@ -740,7 +740,7 @@ namespace SelroTro.Dokumenty
       {
         // For F, the date is returned only when the document is new or the date was changed;
         // otherwise MinValue.
-        if ((object)this.obj == null)
+        if (this.obj == null)
           return this.edDataTransFA.Value.Date;
         else if ((this.obj as CLDokumentSp).DataTransakcji.Date != this.edDataTransFA.Value.Date)
           return this.edDataTransFA.Value.Date;
