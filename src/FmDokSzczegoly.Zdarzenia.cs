@@ -117,10 +117,10 @@ namespace SelroTro.Dokumenty
             UstawDanePlatnosciDodatkowej();
             // The flag is cleared while the payment method is refilled so the selection change is
             // not treated as a user change, and restored afterwards even if it was already false.
-            var fromsql = termin_plat_selchange;
+            var poprzedniSelchange = termin_plat_selchange;
             termin_plat_selchange = false;
             UstawSposobPlatnosciFA();
-            termin_plat_selchange = fromsql;
+            termin_plat_selchange = poprzedniSelchange;
         }
 
         private void edSposobPlatnosciKwota_Leave(object sender, EventArgs e)
@@ -247,28 +247,28 @@ namespace SelroTro.Dokumenty
             // With no contractor there is no marker, so nothing is added or removed in the notes.
             if (kontrahent == null)
                 return;
-            var upperCaseNipNumber = "NIP: " + kontrahent.Nip;
+            var liniaNip = "NIP: " + kontrahent.Nip;
 
             // The tax ID line is put first in the notes and added only once.
             if (cbParagonNIP.Checked)
             {
-                if (edUwagiFA.Text.Contains(upperCaseNipNumber) == false)
+                if (edUwagiFA.Text.Contains(liniaNip) == false)
                 {
-                    edUwagiFA.Text = upperCaseNipNumber + "\r\n" + edUwagiFA.Text;
+                    edUwagiFA.Text = liniaNip + "\r\n" + edUwagiFA.Text;
                 }
             }
             else
             {
-                if (edUwagiFA.Text.Contains(upperCaseNipNumber + "\r\n"))
+                if (edUwagiFA.Text.Contains(liniaNip + "\r\n"))
                 {
-                    edUwagiFA.Text = edUwagiFA.Text.Replace(upperCaseNipNumber + "\r\n", "");
+                    edUwagiFA.Text = edUwagiFA.Text.Replace(liniaNip + "\r\n", "");
                 }
 
                 // Also removes the line when it ends in a doubled carriage return, a form the
                 // notes text can hold besides the plain line break.
-                if (edUwagiFA.Text.Contains(upperCaseNipNumber + "\r\r\n"))
+                if (edUwagiFA.Text.Contains(liniaNip + "\r\r\n"))
                 {
-                    edUwagiFA.Text = edUwagiFA.Text.Replace(upperCaseNipNumber + "\r\r\n", "");
+                    edUwagiFA.Text = edUwagiFA.Text.Replace(liniaNip + "\r\r\n", "");
                 }
             }
         }
@@ -307,9 +307,9 @@ namespace SelroTro.Dokumenty
 
             // The binding sources assigned to the payment method lists are disposed here as well,
             // before the base cleanup disposes the lists.
-            if (disposing && cbSposobPlatnosciFA.DataSource is BindingSource sourcePostaci)
+            if (disposing && cbSposobPlatnosciFA.DataSource is BindingSource bsFa)
             {
-                sourcePostaci.Dispose();
+                bsFa.Dispose();
             }
 
             if (disposing && cbSposobPlatnosciFK.DataSource is BindingSource bsFk)
