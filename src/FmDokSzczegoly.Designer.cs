@@ -280,8 +280,8 @@ namespace SelroTro.Dokumenty
             cbInnaPlatnosc.Enabled = true;
             UstawDostepnoscZmianySposobuPlatnosci();
 
-            int comboBoxIndex = ((System.Collections.Generic.KeyValuePair<int, string>)cbSposobPlatnosciFA.SelectedItem).Key;
-            CLSposobPlatnosci sposob = SposobPlatnosci.ZwrocSposobPlatnosci()[comboBoxIndex];
+            int nrSposobuPlatnosci = ((System.Collections.Generic.KeyValuePair<int, string>)cbSposobPlatnosciFA.SelectedItem).Key;
+            CLSposobPlatnosci sposob = SposobPlatnosci.ZwrocSposobPlatnosci()[nrSposobuPlatnosci];
             if (sposob.KartaPlatnicza == 'T' || sposob.Gotowka == 'T')
             {
                 return;
@@ -294,8 +294,8 @@ namespace SelroTro.Dokumenty
         {
             if (!termin_plat_selchange) return;
             if (cbSposobPlatnosciFA.SelectedValue is null) return;
-            int comboBoxIndex = (int)cbSposobPlatnosciFA.SelectedValue;
-            CLSposobPlatnosci sposob = SposobPlatnosci.ZwrocSposobPlatnosci()[comboBoxIndex];
+            int nrSposobuPlatnosci = (int)cbSposobPlatnosciFA.SelectedValue;
+            CLSposobPlatnosci sposob = SposobPlatnosci.ZwrocSposobPlatnosci()[nrSposobuPlatnosci];
 
             //ustawienie terminu płatności
             if (sposob.Gotowka == 'T' || sposob.KartaPlatnicza == 'T')
@@ -316,7 +316,7 @@ namespace SelroTro.Dokumenty
             else if (!zmiana_terminu_platnosci)
             {
                 if (kontrahent != null)
-                    edTPDataFA.Value = WyznaczDatePlatnosci(DateTime.Now, kontrahent.Rodzaj_terminu_platnosci[0], (int)kontrahent.Miesiac_platnosci, (int)kontrahent.Dzien_platnosci, (int)edTPDniFA.Value);
+                    edTPDataFA.Value = WyznaczDatePlatnosci(DateTime.Now, kontrahent.Rodzaj_terminu_platnosci[0], kontrahent.Miesiac_platnosci, kontrahent.Dzien_platnosci, (int)edTPDniFA.Value);
             }
 
             //w przypadku edycji pobranie zapisanego terminu płatności z dokumentu
@@ -435,7 +435,7 @@ namespace SelroTro.Dokumenty
             {
                 ((CLDokumentSp)obj).NrSposobuPlatnosci = kontr.Nr_sposobu_platnosci;
                 Teksty.Uwaga(2182);
-                ((CLDokumentSp)obj).TerminPlatnosci = WyznaczDatePlatnosci(DateTime.Now, kontrahent.Rodzaj_terminu_platnosci[0], (int)kontrahent.Miesiac_platnosci, (int)kontrahent.Dzien_platnosci, kontrahent.Termin_platnosci);
+                ((CLDokumentSp)obj).TerminPlatnosci = WyznaczDatePlatnosci(DateTime.Now, kontrahent.Rodzaj_terminu_platnosci[0], kontrahent.Miesiac_platnosci, kontrahent.Dzien_platnosci, kontrahent.Termin_platnosci);
                 WypelnijDane();
             }
 
@@ -491,12 +491,12 @@ namespace SelroTro.Dokumenty
         }
         public System.Collections.Generic.List<int> ZwrocAdnotacje()
         {
-            System.Collections.Generic.List<int> l = new System.Collections.Generic.List<int>();
+            System.Collections.Generic.List<int> adnotacje = new System.Collections.Generic.List<int>();
             foreach (ContainerListViewItem item in tvAdnotacje.Items)
             {
-                l.Add(item.Id);
+                adnotacje.Add(item.Id);
             }
-            return l;
+            return adnotacje;
         }
 
         private void cbSposobPlatnosciFK_SelectedIndexChanged(object sender, EventArgs e)
@@ -504,8 +504,8 @@ namespace SelroTro.Dokumenty
             if (!termin_plat_selchange) return;
 
             if (cbSposobPlatnosciFK.SelectedValue is null) return;
-            int comboBoxIndex = (int)cbSposobPlatnosciFK.SelectedValue;
-            CLSposobPlatnosci sposob = SposobPlatnosci.ZwrocSposobPlatnosci()[comboBoxIndex];
+            int nrSposobuPlatnosci = (int)cbSposobPlatnosciFK.SelectedValue;
+            CLSposobPlatnosci sposob = SposobPlatnosci.ZwrocSposobPlatnosci()[nrSposobuPlatnosci];
 
             //ustawienie terminu płatności
             if (sposob.Gotowka == 'T')
@@ -517,7 +517,7 @@ namespace SelroTro.Dokumenty
                     if (!zmiana_terminu_platnosci)
                     {
                         if (kontrahent != null)
-                            edTPDataFK.Value = WyznaczDatePlatnosci(DateTime.Now, kontrahent.Rodzaj_terminu_platnosci[0], (int)kontrahent.Miesiac_platnosci, (int)kontrahent.Dzien_platnosci, kontrahent.Termin_platnosci);
+                            edTPDataFK.Value = WyznaczDatePlatnosci(DateTime.Now, kontrahent.Rodzaj_terminu_platnosci[0], kontrahent.Miesiac_platnosci, kontrahent.Dzien_platnosci, kontrahent.Termin_platnosci);
                         else
                             edTPDataFK.Value = DateTime.Now;
                     }
@@ -535,8 +535,8 @@ namespace SelroTro.Dokumenty
             if (!termin_plat_selchange) return;
 
             if (cbSposobPlatnosciPZ.SelectedValue is null) return;
-            int comboBoxIndex = (int)cbSposobPlatnosciPZ.SelectedValue;
-            CLSposobPlatnosci sposob = SposobPlatnosci.ZwrocSposobPlatnosci()[comboBoxIndex];
+            int nrSposobuPlatnosci = (int)cbSposobPlatnosciPZ.SelectedValue;
+            CLSposobPlatnosci sposob = SposobPlatnosci.ZwrocSposobPlatnosci()[nrSposobuPlatnosci];
 
             //ustawienie terminu płatności
             if (sposob.Gotowka == 'T')
@@ -544,7 +544,7 @@ namespace SelroTro.Dokumenty
                 edTPDataPZ.Value = DateTime.Now;
             }
             else if (!zmiana_terminu_platnosci)
-                edTPDataPZ.Value = WyznaczDatePlatnosci(DateTime.Now, kontrahent.Rodzaj_terminu_platnosci[0], (int)kontrahent.Miesiac_platnosci, (int)kontrahent.Dzien_platnosci, kontrahent.Termin_platnosci);
+                edTPDataPZ.Value = WyznaczDatePlatnosci(DateTime.Now, kontrahent.Rodzaj_terminu_platnosci[0], kontrahent.Miesiac_platnosci, kontrahent.Dzien_platnosci, kontrahent.Termin_platnosci);
             else
             {
                 if (obj != null)
@@ -568,8 +568,8 @@ namespace SelroTro.Dokumenty
         {
             if (!termin_plat_selchange) return;
             if (cbSposobPlatnosciZD.SelectedValue is null) return;
-            int comboBoxIndex = (int)cbSposobPlatnosciZD.SelectedValue;
-            CLSposobPlatnosci sposob = SposobPlatnosci.ZwrocSposobPlatnosci()[comboBoxIndex];
+            int nrSposobuPlatnosci = (int)cbSposobPlatnosciZD.SelectedValue;
+            CLSposobPlatnosci sposob = SposobPlatnosci.ZwrocSposobPlatnosci()[nrSposobuPlatnosci];
 
             //ustawienie terminu płatności
             if (sposob.Gotowka == 'T')
@@ -579,7 +579,7 @@ namespace SelroTro.Dokumenty
             else
             {
                 if (!zmiana_terminu_platnosci && kontrahent != null)
-                    edTPDataZD.Value = WyznaczDatePlatnosci(DateTime.Now, kontrahent.Rodzaj_terminu_platnosci[0], (int)kontrahent.Miesiac_platnosci, (int)kontrahent.Dzien_platnosci, kontrahent.Termin_platnosci);
+                    edTPDataZD.Value = WyznaczDatePlatnosci(DateTime.Now, kontrahent.Rodzaj_terminu_platnosci[0], kontrahent.Miesiac_platnosci, kontrahent.Dzien_platnosci, kontrahent.Termin_platnosci);
                 else
                 {
                     if (obj != null)
