@@ -730,9 +730,9 @@ namespace SelroTro.Dokumenty
             decimal wartosc = FmWyborLiczby.FormShow(0, 2, "Koszt transportu:", false, 0);
             if (FmWyborLiczby.DlgResult == DialogResult.Cancel) return;
 
-            CLKontrahent kontrahent = CLKontrahent.ZaladujKontrahenta(obj.KontrId);
+            CLKontrahent kontrahentDokumentu = CLKontrahent.ZaladujKontrahenta(obj.KontrId);
             int nrstawkivat = StawkiVat.ZwrocNrStawkiVatDomyslnej();
-            if (kontrahent.Rodzaj_kraj != "K") nrstawkivat = StawkiVat.ZwrocNrStawkiVatZW();
+            if (kontrahentDokumentu.Rodzaj_kraj != "K") nrstawkivat = StawkiVat.ZwrocNrStawkiVatZW();
 
             if (!new Zwrotnica.ZWSprzedaz().DopiszKosztTransportu(obj.DokId, obj.KontrId, CLUzytkownik.Uzytkownik.Uzyt_id, wartosc, KursExportowy.ZwrocKursyExportowe()[this.kontrahent.Nr_waluty], this.kontrahent.Nr_waluty, nrstawkivat))
             {

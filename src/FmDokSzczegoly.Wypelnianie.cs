@@ -427,10 +427,10 @@ namespace SelroTro.Dokumenty
             {
                 tbKontrahent = this.edKontrahentWZ;
 
-                DateTime dataWystDostWz = obj.DataWystawienia;
+                DateTime dataWystWz = obj.DataWystawienia;
 
                 lbNumerWZ.Text = obj.Numer;
-                lbDataWystWZ.Text = dataWystDostWz.ToShortDateString();
+                lbDataWystWZ.Text = dataWystWz.ToShortDateString();
 
                 cbPriorytety.DataSource = new BindingSource(CLPriorytetyWz.ZwrocSlownikPriorytetyWz(), null);
                 cbPriorytety.DisplayMember = "Value";

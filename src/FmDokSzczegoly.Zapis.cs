@@ -250,21 +250,21 @@ namespace SelroTro.Dokumenty
       if (rodzaj.ContainsAny("F|K|P|G|T") && obj.Status == "W"
         && poprzedniRodzajPlatnosci != nrSposobuPlatnosci)
       {
-        CLKasaKomunikat sprawdzKoKKomunikat = CLKasa.SprawdzCzyMoznaWystawicDokGotowkowy(nrSposobuPlatnosci);
-        if (!sprawdzKoKKomunikat.Status)
+        CLKasaKomunikat komunikatKasy = CLKasa.SprawdzCzyMoznaWystawicDokGotowkowy(nrSposobuPlatnosci);
+        if (!komunikatKasy.Status)
         {
-          Teksty.Blad(String.Format(Teksty.ZwrocTekst(1411), sprawdzKoKKomunikat.Komunikat));
+          Teksty.Blad(String.Format(Teksty.ZwrocTekst(1411), komunikatKasy.Komunikat));
           return;
         }
         if (cbInnaPlatnosc.Checked)
         {
           if (cbSposobPlatnosciInny.SelectedValue != null)
           {
-            sprawdzKoKKomunikat = CLKasa.SprawdzCzyMoznaWystawicDokGotowkowy((int)cbSposobPlatnosciInny.SelectedValue);
+            komunikatKasy = CLKasa.SprawdzCzyMoznaWystawicDokGotowkowy((int)cbSposobPlatnosciInny.SelectedValue);
           }
-          if (!sprawdzKoKKomunikat.Status)
+          if (!komunikatKasy.Status)
           {
-            Teksty.Blad(String.Format(Teksty.ZwrocTekst(1411), sprawdzKoKKomunikat.Komunikat));
+            Teksty.Blad(String.Format(Teksty.ZwrocTekst(1411), komunikatKasy.Komunikat));
             return;
           }
         }
