@@ -10,29 +10,29 @@ namespace SelroTro.Dokumenty
 {
 	public class FmEdytujKomorke : Form
 	{
-		private FmPozycje.PozycjeColumnOrder _pozycja;
+		private FmPozycje.PozycjeColumnOrder _kolumna;
 		private ContainerListViewItem _item;
 		private int _pozId;
 		private IContainer components;
 		private TextBox txtWartoscPozycji;
 		private Button btnZapisz;
 		private Label lblEdycjaKomorki;
-		public FmEdytujKomorke(ContainerListViewItem item, FmPozycje.PozycjeColumnOrder pozycja)
+		public FmEdytujKomorke(ContainerListViewItem item, FmPozycje.PozycjeColumnOrder kolumna)
 		{
 			InitializeComponent();
-			_pozycja = pozycja;
+			_kolumna = kolumna;
 			_item = item;
 			_pozId = item.Id;
-			Text = "Edycja pozycji: " + Enum.GetName(typeof(FmPozycje.PozycjeColumnOrder), pozycja);
+			Text = "Edycja pozycji: " + Enum.GetName(typeof(FmPozycje.PozycjeColumnOrder), kolumna);
 			lblEdycjaKomorki.Text = "Nowa wartość";
 			// The column is found by casting the enum value to int, so the enum order must match
 			// the order of the row's subitems.
-			txtWartoscPozycji.Text = item.SubItems[(int)pozycja].Text;
+			txtWartoscPozycji.Text = item.SubItems[(int)kolumna].Text;
 		}
 		private void btnZapisz_Click(object sender, EventArgs e)
 		{
 			// Only the scanned-quantity column is saved. Any other column just closes the dialog.
-			if (_pozycja == FmPozycje.PozycjeColumnOrder.ILOSC_ZESKANOWANA)
+			if (_kolumna == FmPozycje.PozycjeColumnOrder.ILOSC_ZESKANOWANA)
 			{
 				// Dots become commas so both separators parse under a comma-decimal culture. Empty
 				// or non-numeric text is reported and the dialog stays open.
