@@ -357,15 +357,15 @@ namespace SelroTro.Dokumenty
 
         private void btKontrahent_Click(object sender, EventArgs e)
         {
-            var kontrahent = new FmWyborKontr(0);
+            var fmWyborKontr = new FmWyborKontr(0);
             
-            if (kontrahent.ShowDialog() != DialogResult.OK) return;
-            var ccs = new FmArtykuly(new object()) { Tag = CLModuly.ListaModulow["Artykuly"] };
-            ccs.UstawMagazynFilie(1, 1);
+            if (fmWyborKontr.ShowDialog() != DialogResult.OK) return;
+            var fmArtykuly = new FmArtykuly(new object()) { Tag = CLModuly.ListaModulow["Artykuly"] };
+            fmArtykuly.UstawMagazynFilie(1, 1);
 
-            ccs.UstawKontekstKontrahenta(kontrahent.ZwrocWybranegoKontrahenta().Kontr_id, kontrahent.ZwrocWybranegoKontrahenta().Skrot);
+            fmArtykuly.UstawKontekstKontrahenta(fmWyborKontr.ZwrocWybranegoKontrahenta().Kontr_id, fmWyborKontr.ZwrocWybranegoKontrahenta().Skrot);
 
-            ccs.ShowDialog();
+            fmArtykuly.ShowDialog();
         }
 
         protected override void Dispose(bool disposing)
