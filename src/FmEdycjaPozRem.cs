@@ -95,7 +95,7 @@ public partial class FmEdycjaPozRem : Form
         decimal netto;
         try
         {
-            netto = PBExtensions.ToDecimal((object)edNetto.Text.Replace(" ", ""));
+            netto = PBExtensions.ToDecimal(edNetto.Text.Replace(" ", ""));
         }
         catch
         {
