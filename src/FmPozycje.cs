@@ -559,16 +559,16 @@ namespace SelroTro.Dokumenty
 			tvPozycje.BeginUpdate();
 			tvPozycje.Items.Clear();
 
-			var listdok = new Dictionary<int, CLPozycjaObl>();
+			var pozycjeObl = new Dictionary<int, CLPozycjaObl>();
 			//To są pozycje dokumentów wystawionych na bazie przygotowania do wydania.
 			var pozycjeWystawioneWzeta = new Dictionary<int, CLPozycjaObl>();
 			
 			int total = 0;
 			var positionsQuantities = new Dictionary<int, decimal>();
 
-			int i1 = 0;
+			int lp = 0;
 			// This pass builds calculation objects for every row, including deleted rows hidden by
-			// cbUkryjSkasowane. The totals computed from listdok therefore do not depend on the
+			// cbUkryjSkasowane. The totals computed from pozycjeObl therefore do not depend on the
 			// hide filter.
 			foreach (DataRow dr in dt.Rows) 
 			{
@@ -587,8 +587,8 @@ namespace SelroTro.Dokumenty
 				if (objdok.RodzajChar == '@') 
 				{
 					dskonto = decimal.Parse(dr["skonto"].ToString());
-					var obj = DateTime.Parse(dr["data_wystawienia_fa"].ToString());
-					if (obj < CLOgolne.DataSkontaREG) 
+					var dataWystawieniaFa = DateTime.Parse(dr["data_wystawienia_fa"].ToString());
+					if (dataWystawieniaFa < CLOgolne.DataSkontaREG) 
 					{
 						czySkontemRok = true;
 					}
@@ -635,7 +635,7 @@ namespace SelroTro.Dokumenty
 					, dr["status"].ToString() == "S"// zmienna korygujaca dzialanie
 					, czySkontemRokSql);// zmienna korygujaca dzialanie
 
-				listdok[pozId] = pozObl;
+				pozycjeObl[pozId] = pozObl;
 				
 				// Rows of a "W" document without doksp_id also go into a second set. Its gross
 				// total fills edPozostaloBrutto. When the set is empty, the field shows a fixed
@@ -646,20 +646,19 @@ namespace SelroTro.Dokumenty
 				}
 			}
 
-			var tupWynikiObl = listdok;
             // Kinds containing P, B or A use the changed currency calculation only when issued
             // after CLOgolne.ZmianaObliczenWalutowychNaPzDataOd. Other kinds never use it.
             var compatibilityMode = objdok.Rodzaj.IndexOfAny(new char[] { 'P', 'B', 'A' }) != -1;
-            var result = compatibilityMode && (objdok.DataWystawienia > CLOgolne.ZmianaObliczenWalutowychNaPzDataOd);
+            var cenaWPln = compatibilityMode && (objdok.DataWystawienia > CLOgolne.ZmianaObliczenWalutowychNaPzDataOd);
 
-            var oblicz = new CLObliczenia(tupWynikiObl, objdok.Kurs, objdok.Korekta, objdok.SposobPrzeliczania, result);
+            var oblicz = new CLObliczenia(pozycjeObl, objdok.Kurs, objdok.Korekta, objdok.SposobPrzeliczania, cenaWPln);
 			oblicz.WykonajObliczenia();
 
-			CLObliczenia oblicz2 = null;
+			CLObliczenia obliczWystawioneWzeta = null;
 			if (pozycjeWystawioneWzeta.Count > 0) 
 			{
-				oblicz2 = new CLObliczenia(pozycjeWystawioneWzeta, objdok.Kurs, objdok.Korekta, objdok.SposobPrzeliczania, result);
-				oblicz2.WykonajObliczenia();
+				obliczWystawioneWzeta = new CLObliczenia(pozycjeWystawioneWzeta, objdok.Kurs, objdok.Korekta, objdok.SposobPrzeliczania, cenaWPln);
+				obliczWystawioneWzeta.WykonajObliczenia();
 			}
             
 			if (marzaWartosc)
@@ -676,15 +675,15 @@ namespace SelroTro.Dokumenty
             // after sorting.
             foreach (DataRow dr in dt.Rows) 
 			{
-				int pozid_ = int.Parse(dr["poz_id"].ToString());
+				int pozId = int.Parse(dr["poz_id"].ToString());
 
 				// Deleted rows are skipped before anything else. Both here and with the filter
 				// off, total counts only rows that are not deleted.
 				if (dr["status"].ToString() == "S" && cbUkryjSkasowane.Checked) continue;
 
-				CLPozycjaObl pozObl = listdok[int.Parse(dr["poz_id"].ToString())];
+				CLPozycjaObl pozObl = pozycjeObl[int.Parse(dr["poz_id"].ToString())];
 
-				i1++;
+				lp++;
 				var lvi = tvPozycje.Items.Add("");
 
                 string nazwa = dr["nazwa"].ToString();
@@ -704,7 +703,7 @@ namespace SelroTro.Dokumenty
 
                 }
 
-                lvi.SubItems[(int)PozycjeColumnOrder.LP].Text = i1.ToString();
+                lvi.SubItems[(int)PozycjeColumnOrder.LP].Text = lp.ToString();
 				lvi.SubItems[(int)PozycjeColumnOrder.NAZWA].Text = nazwa;
 
 				lvi.SubItems[(int)PozycjeColumnOrder.PREFIKS].Text = dr["prefiks"].ToString();
@@ -741,28 +740,28 @@ namespace SelroTro.Dokumenty
                 
 				if (marzaWartosc)
 				{
-				    var temp = ShouldDisplayWorthWithDiscount
+				    var marza = ShouldDisplayWorthWithDiscount
 				        ? dr["margin_worth_with_discount"].FromDbToNullable<decimal>()
 				        : dr["margin_worth_without_discount"].FromDbToNullable<decimal>();
-                    lvi.SubItems[(int)PozycjeColumnOrder.MARZA].Text = temp.HasValue
-                        ? temp.GetValueOrDefault().ToDefaultUiFormat()
+                    lvi.SubItems[(int)PozycjeColumnOrder.MARZA].Text = marza.HasValue
+                        ? marza.GetValueOrDefault().ToDefaultUiFormat()
                         : "N/A";
                 }
 				else
 				{
-				    var temp = ShouldDisplayWorthWithDiscount
+				    var marza = ShouldDisplayWorthWithDiscount
 				        ? dr["margin_with_discount"].FromDbToNullable<decimal>()
 				        : dr["margin_without_discount"].FromDbToNullable<decimal>();
-                    lvi.SubItems[(int)PozycjeColumnOrder.MARZA].Text = temp.HasValue
-				        ? temp.GetValueOrDefault().ToDefaultUiFormat()
+                    lvi.SubItems[(int)PozycjeColumnOrder.MARZA].Text = marza.HasValue
+				        ? marza.GetValueOrDefault().ToDefaultUiFormat()
 				        : "N/A";
                 }
 									   
-                var temp2 = ShouldDisplayWorthWithDiscount 
+                var narzut = ShouldDisplayWorthWithDiscount 
                     ? dr["markup_with_discount"].FromDbToNullable<decimal>() 
                     : dr["markup_without_discount"].FromDbToNullable<decimal>();
-				lvi.SubItems[(int)PozycjeColumnOrder.NARZUT].Text = temp2.HasValue
-				    ? temp2.GetValueOrDefault().ToDefaultUiFormat()
+				lvi.SubItems[(int)PozycjeColumnOrder.NARZUT].Text = narzut.HasValue
+				    ? narzut.GetValueOrDefault().ToDefaultUiFormat()
 				    : "N/A";
                 
                 lvi.SubItems[(int)PozycjeColumnOrder.DATA_UTWORZENIA].Text = dr["data_modyfikacji"].ToString();
@@ -804,12 +803,12 @@ namespace SelroTro.Dokumenty
 				// definicja kolorow pozycji
 				if (!dr.IsNull("znacznik")) 
                 {
-					int roznica = int.Parse(dr["znacznik"].ToString());
-					if ((roznica & 256) == 256) 
+					int znacznik = int.Parse(dr["znacznik"].ToString());
+					if ((znacznik & 256) == 256) 
 					{
 						lvi.SubItems[(int)PozycjeColumnOrder.NAZWA].ForeColor = Color.DarkGreen;
 					}
-					else if ((roznica & 64) == 64) 
+					else if ((znacznik & 64) == 64) 
 					{
 						lvi.SubItems[(int)PozycjeColumnOrder.NAZWA].ForeColor = Color.DarkViolet;
 					}
@@ -819,7 +818,7 @@ namespace SelroTro.Dokumenty
                 // The deposit cell shows the number of note items. MaKaucje enables the return
                 // action for the row.
                 List<int> idsNotaPoz;
-                if (slownik_poz_kaucja.Count > 0 && slownik_poz_kaucja.TryGetValue(pozid_, out idsNotaPoz))
+                if (slownik_poz_kaucja.Count > 0 && slownik_poz_kaucja.TryGetValue(pozId, out idsNotaPoz))
 				{
 					lvi.SubItems[(int)PozycjeColumnOrder.ILOSC_KAUCJI].Text = idsNotaPoz.Count.ToString();
 					objpoz.MaKaucje = true;
@@ -836,7 +835,7 @@ namespace SelroTro.Dokumenty
 				if (objdok.RodzajChar == 'W' && !PozycjaSkasowana(objpoz))
 				{
 					decimal scannedQuantity = 0;
-                    positionsQuantities.TryGetValue(pozid_, out scannedQuantity);
+                    positionsQuantities.TryGetValue(pozId, out scannedQuantity);
 					var p = new SelroTro.Dokumenty.WZ.Pozycja(objpoz, scannedQuantity);
                     pozycjeWz.Add(p);
 
@@ -845,7 +844,7 @@ namespace SelroTro.Dokumenty
                     SetScannedQuantityColumn(lvi, p.IloscZeskanowana, p.Ilosc);
 				}
 
-				lvi.Id = pozid_;
+				lvi.Id = pozId;
 				lvi.Tag = objpoz;
 				WypelnijSubDocelowo(lvi, ndok); // wypełnia "do" na podst dokPowiązanego
 				// The selection is restored by item id, so it survives both the reload and the
@@ -879,7 +878,7 @@ namespace SelroTro.Dokumenty
 
 			if (pozycjeWystawioneWzeta.Count > 0) 
 			{
-				edPozostaloBrutto.Text = oblicz2.WartoscBruttoSumaPLN.ToDefaultUiFormat();
+				edPozostaloBrutto.Text = obliczWystawioneWzeta.WartoscBruttoSumaPLN.ToDefaultUiFormat();
 			}
 			else 
 			{
@@ -900,11 +899,11 @@ namespace SelroTro.Dokumenty
 
 			// Renumbered after sorting so LP follows the displayed order. For example, three rows
 			// sorted as C, A, B get 1, 2, 3 in that order.
-			i1 = 1;
+			lp = 1;
 			foreach (ContainerListViewItem lvi in tvPozycje.Items) 
 			{
-				lvi.SubItems[(int)PozycjeColumnOrder.LP].Text = i1.ToString();
-				i1++;
+				lvi.SubItems[(int)PozycjeColumnOrder.LP].Text = lp.ToString();
+				lp++;
 			}
 
 			if (zapamietaj_selected && lviact != null) 
