@@ -163,7 +163,7 @@ namespace SelroTro.Dokumenty
 				}
 			}
 
-            CLDokumentSp tdoksp = null;
+            CLDokumentSp dokPowiazany = null;
 			// "@" marks a collective correction, which is loaded through its own call. Id 0 marks
 			// a virtual document, which is used as passed in.
 			if (_obj.RodzajChar == '@')
@@ -187,7 +187,7 @@ namespace SelroTro.Dokumenty
 					}
 					else 
 					{
-						tdoksp = CLDokumentSp.ZwrocDokumentSp(((CLDokumentSp) (_obj)).IdPowiazanego);
+						dokPowiazany = CLDokumentSp.ZwrocDokumentSp(((CLDokumentSp) (_obj)).IdPowiazanego);
 					}
 				}
 				// Otherwise the document is reloaded by id, as a warehouse or a sales document.
@@ -251,7 +251,7 @@ namespace SelroTro.Dokumenty
 			}
 			if (_obj.Rodzaj == "G" && ((CLDokumentSp) (_obj)).FakturaParagonowa) 
 			{
-				numer += " do " + tdoksp.Numer;
+				numer += " do " + dokPowiazany.Numer;
 			}
 
 			dok_id = objdok.DokId;
@@ -1363,20 +1363,20 @@ namespace SelroTro.Dokumenty
         private void UstawLabele() 
 		{
 			int delta_x = 30; //przesuniecie miedzy labelami
-			int musm_x = 3;
+			int odstep_x = 3;
 
 			// Each edit box sits 3 px to the right of its label, and the next label 30 px to the
 			// right of that box. For example, a label at 7 with width 72 puts its box at 82. The
 			// foreign-currency net pair is skipped for documents in the default currency.
-			edLiczbaPozycji.Left = lbLiczbaPozycjiOpis.Left + lbLiczbaPozycjiOpis.Width + musm_x;
+			edLiczbaPozycji.Left = lbLiczbaPozycjiOpis.Left + lbLiczbaPozycjiOpis.Width + odstep_x;
 
 			lbIloscOpis.Left = edLiczbaPozycji.Left + edLiczbaPozycji.Width + delta_x;
-			edIlosc.Left = lbIloscOpis.Left + lbIloscOpis.Width + musm_x;
+			edIlosc.Left = lbIloscOpis.Left + lbIloscOpis.Width + odstep_x;
 
 			if (waluta != SelroTro.ObiektyDanych.Waluty.ZwrocNazwyWalut()[CLOgolne.WalutaDomyslna]) 
 			{
 				lbNettoWalOpis.Left = edIlosc.Left + edIlosc.Width + delta_x;
-				edNettoWal.Left = lbNettoWalOpis.Left + lbNettoWalOpis.Width + musm_x;
+				edNettoWal.Left = lbNettoWalOpis.Left + lbNettoWalOpis.Width + odstep_x;
 
 				lbNettoPLNOpis.Left = edNettoWal.Left + edNettoWal.Width + delta_x;
 			}
@@ -1385,16 +1385,16 @@ namespace SelroTro.Dokumenty
 				lbNettoPLNOpis.Left = edIlosc.Left + edIlosc.Width + delta_x;
 			}
             
-			edNettoPLN.Left = lbNettoPLNOpis.Left + lbNettoPLNOpis.Width + musm_x;
+			edNettoPLN.Left = lbNettoPLNOpis.Left + lbNettoPLNOpis.Width + odstep_x;
 
 			lbVatPLNOpis.Left = edNettoPLN.Left + edNettoPLN.Width + delta_x;
-			edVatPLN.Left = lbVatPLNOpis.Left + lbVatPLNOpis.Width + musm_x;
+			edVatPLN.Left = lbVatPLNOpis.Left + lbVatPLNOpis.Width + odstep_x;
 
 			lbBruttoPLNOpis.Left = edVatPLN.Left + edVatPLN.Width + delta_x;
-			edBruttoPLN.Left = lbBruttoPLNOpis.Left + lbBruttoPLNOpis.Width + musm_x;
+			edBruttoPLN.Left = lbBruttoPLNOpis.Left + lbBruttoPLNOpis.Width + odstep_x;
 
             lbPozostaloBrutto.Left = edBruttoPLN.Left + edBruttoPLN.Width + delta_x;
-			edPozostaloBrutto.Left = lbPozostaloBrutto.Left + lbPozostaloBrutto.Width + musm_x;
+			edPozostaloBrutto.Left = lbPozostaloBrutto.Left + lbPozostaloBrutto.Width + odstep_x;
 		}
 
 		private void FmPozycje_KeyDown(object sender, KeyEventArgs e) 
@@ -1435,33 +1435,33 @@ namespace SelroTro.Dokumenty
 		{
 			if (rodzaj == "J") 
 			{
-				var facg = new FmAnulowanie(objdok.NrDokPowiazanego, objdok.DataWystawienia.ToShortDateString(), objdok.Uwagi, true, false, objdok.UzytId);
-				if (facg.ShowDialog() != DialogResult.OK) return;
-				((CLDokumentSp)objdok).ZapiszUwagi(facg.ZwrocUwagi());
+				var fmAnulowanie = new FmAnulowanie(objdok.NrDokPowiazanego, objdok.DataWystawienia.ToShortDateString(), objdok.Uwagi, true, false, objdok.UzytId);
+				if (fmAnulowanie.ShowDialog() != DialogResult.OK) return;
+				((CLDokumentSp)objdok).ZapiszUwagi(fmAnulowanie.ZwrocUwagi());
 			}
 			else 
 			{
-				FmDokumenty.TrybDokumentow tryb_forDokumenty = FmDokumenty.TrybDokumentow.PRZEGLAD;
+				FmDokumenty.TrybDokumentow tryb_szczegolow = FmDokumenty.TrybDokumentow.PRZEGLAD;
 				// Details open editable only for unprinted documents, and never in pick mode. An
 				// invoice issued for a receipt opens its linked document as "F".
 				if (stan_wydruku_dok == "N") 
 				{
-					tryb_forDokumenty = FmDokumenty.TrybDokumentow.EDYCJA;
+					tryb_szczegolow = FmDokumenty.TrybDokumentow.EDYCJA;
 				}
 				if (tryb_formatki == FmDokumenty.TrybDokumentow.WYBOR) 
 				{
-					tryb_forDokumenty = FmDokumenty.TrybDokumentow.PRZEGLAD;
+					tryb_szczegolow = FmDokumenty.TrybDokumentow.PRZEGLAD;
 				}
 
 				int iddok = dok_id;
-				string rodzaj_idDOdok = objdok.Rodzaj;
+				string rodzaj_dok = objdok.Rodzaj;
 				if (objdok is CLDokumentSp && ((CLDokumentSp)objdok).FakturaParagonowa)
 				{
 					iddok = ((CLDokumentSp)objdok).IdPowiazanego;
-					rodzaj_idDOdok = "F";
+					rodzaj_dok = "F";
 				}
 
-				var result = FmDokumenty.PokazSzczegolyDokumentu(iddok, rodzaj_idDOdok, tryb_forDokumenty, false);
+				var result = FmDokumenty.PokazSzczegolyDokumentu(iddok, rodzaj_dok, tryb_szczegolow, false);
 				if (result == DialogResult.OK) 
 				{
 					var zwdok = new ZWDokument();
