@@ -1683,7 +1683,7 @@ namespace SelroTro.Dokumenty
 				return;
 			}
              
-            var obj = new List<int>();
+            var pozIds = new List<int>();
 			var regenerationPositionsQuantity = new Dictionary<int, decimal>();
 			var usunposwz = new List<int>();
 			var usunposrem = new List<CLPozycja>();
@@ -1696,7 +1696,7 @@ namespace SelroTro.Dokumenty
 			{
                 if (!CzyMoznaUsunac(lvi))continue;
 
-                obj.Add(lvi.Id);
+                pozIds.Add(lvi.Id);
                 var pozObj = (CLPozycja)lvi.Tag;
                 regenerationPositionsQuantity.Add(lvi.Id, pozObj.Ilosc);
 
@@ -1708,12 +1708,12 @@ namespace SelroTro.Dokumenty
                 usunposrem.Add(pozObj);
 			}
 
-			if (obj.Count == 0) 
+			if (pozIds.Count == 0) 
 			{
 				if (tvPozycje.SelectedItems.Count == 0) return;
 				if (CzyMoznaUsunac(tvPozycje.SelectedItems[0])) 
 				{
-					obj.Add(tvPozycje.SelectedItems[0].Id);
+					pozIds.Add(tvPozycje.SelectedItems[0].Id);
 					var pozObj = (CLPozycja) tvPozycje.SelectedItems[0].Tag;
 					regenerationPositionsQuantity.Add(pozObj.PozId, pozObj.Ilosc);
 
@@ -1726,7 +1726,7 @@ namespace SelroTro.Dokumenty
 				}
 			}
 
-			if (obj.Count == 0) 
+			if (pozIds.Count == 0) 
 			{
 				return;
 			}
@@ -1760,12 +1760,12 @@ namespace SelroTro.Dokumenty
 			if (rodzaj.IndexOfAny(new char[] { 'W', '3' }) != -1) 
 			{
 				var powodyUsuniecia = new List<string>();
-				if (obj.Count > 0)
+				if (pozIds.Count > 0)
 				{
 					LokalizacjaZwroty[] lokalizacje;
 					// A result of -1 is an error, and 1 adds a warning. The returned locations are
 					// shown in both non-error cases.
-					var res = zwsp.SkasujPozycjeWZPowodyUsuniecia(obj.ToArray(), usunposwz.ToArray(), dok_id, (int)CLOgolne.SposobPodsumowania, CLUzytkownik.Uzytkownik.Uzyt_id, false, powodyUsuniecia.ToArray(), out lokalizacje);
+					var res = zwsp.SkasujPozycjeWZPowodyUsuniecia(pozIds.ToArray(), usunposwz.ToArray(), dok_id, (int)CLOgolne.SposobPodsumowania, CLUzytkownik.Uzytkownik.Uzyt_id, false, powodyUsuniecia.ToArray(), out lokalizacje);
 					if (res == -1) 
 					{
 						Teksty.Blad(644);
@@ -1779,7 +1779,7 @@ namespace SelroTro.Dokumenty
             
             if (rodzaj.IndexOfAny(new char[] { 'F', 'G', 'R', '5', 'Z' }) != -1) 
 			{
-				if (!zwsp.UsunPozycjeZDokSp(obj.ToArray(), dok_id, (int)CLOgolne.SposobPodsumowania, rodzaj, CLUzytkownik.Uzytkownik.Uzyt_id)) 
+				if (!zwsp.UsunPozycjeZDokSp(pozIds.ToArray(), dok_id, (int)CLOgolne.SposobPodsumowania, rodzaj, CLUzytkownik.Uzytkownik.Uzyt_id)) 
 				{
 					Teksty.Blad(644);
 					return;
@@ -1791,7 +1791,7 @@ namespace SelroTro.Dokumenty
 				string logs = "";
 	            var lokalizacje = new List<LokalizacjaZwroty>();
 
-				foreach(int p in obj)
+				foreach(int p in pozIds)
 				{
                     LokalizacjaZwroty[] loks;
 					// Items are deleted one at a time, and the first failure stops the loop. The
@@ -1812,7 +1812,7 @@ namespace SelroTro.Dokumenty
 	        if (rodzaj.IndexOfAny(new char[] { 'N' }) != -1) 
 			{
 				var posid = new List<string>();
-				foreach (int po in obj) 
+				foreach (int po in pozIds) 
 				{
 					posid.Add(po.ToString());
 				}
@@ -1977,11 +1977,11 @@ namespace SelroTro.Dokumenty
             }
 		}
 
-        private void ScannedQuantityCheckAndUpdateAfterEdition(CLPozycja obj)
+        private void ScannedQuantityCheckAndUpdateAfterEdition(CLPozycja objpoz)
         {
             var idMag = CLListaFilii.AkutalnaFilia.ZwrocMagazynGlowny().NrMagazynu;
             // kontrahent is loaded only when the document has one; without it the contractor id is 0.
-            var article = CLArtykul.ZwrocArtykul(obj.ArtId, kontrahent?.Kontr_id ?? 0, CLOgolne.WalutaDomyslna, true, idMag);
+            var article = CLArtykul.ZwrocArtykul(objpoz.ArtId, kontrahent?.Kontr_id ?? 0, CLOgolne.WalutaDomyslna, true, idMag);
             var artMsgName = "[" + article.Prefiks + " " + article.Indeks + "]";
             if (article.Regeneracja_id > 0)
             {
@@ -1993,7 +1993,7 @@ namespace SelroTro.Dokumenty
             {
                 // Scans above the new quantity either move to another item of the same article or,
                 // through the exception, are cut by RedundantQuantity. Both outcomes are reported.
-                if (_dokWz.SplitEditedPositionScans(obj.PozId))
+                if (_dokWz.SplitEditedPositionScans(objpoz.PozId))
                 {
                     Teksty.Informacja("Nadmiarowa liczba zeskanowanych została przeniesiona do innej pozycji artykułu " + artMsgName + ".");
 
@@ -2029,7 +2029,7 @@ namespace SelroTro.Dokumenty
 			f.ShowDialog();
 		}
 
-		private void Eksport(bool pb_mb) 
+		private void Eksport(bool formatPB) 
 		{
 			var exp = new CLExport();
 			var plik = exp.Export_SciezkaCSV("", true);
@@ -2043,7 +2043,7 @@ namespace SelroTro.Dokumenty
 			// The MB format has no header and unquoted fields; for "R" documents it adds the unit,
 			// the original number and the retail price converted at the retail rate for the item's
 			// currency.
-			if (pb_mb) 
+			if (formatPB) 
 			{
 				if (rodzaj.Contains("J")) 
 				{
@@ -2076,7 +2076,7 @@ namespace SelroTro.Dokumenty
                 if (rodzaj.Contains("J")) {
                     ilosc = poz.IloscPrzedKorekta.ToString();
                 }
-				if (pb_mb) 
+				if (formatPB) 
 				{
 					linia = "\"" + poz.Prefiks + "\";\"" + poz.Indeks + "\";\"" + ilosc + "\";\"" + cena.ToString() + "\";\"" + poz.Nazwa + "\";\"" + poz.NrDostawcy + "\"";
 				}
@@ -2085,9 +2085,9 @@ namespace SelroTro.Dokumenty
 					linia = poz.Prefiks + ";" + poz.Indeks + ";" + ilosc + ";" + cena.ToString() + ";" + poz.Nazwa;
 					if (rodzaj.Contains("R")) 
 					{
-						decimal cenca = poz.PodstawowaCenaZbytu;
-						cenca = Math.Round(cenca * (KursDetaliczny.ZwrocKursyDetaliczne())[poz.NrWalutyZbytu] , 2, MidpointRounding.AwayFromZero);
-						linia += ";" + poz.JednostkaMiary + ";" + poz.NrOryginalu + ";" + cenca.ToString() ;
+						decimal cenaDetaliczna = poz.PodstawowaCenaZbytu;
+						cenaDetaliczna = Math.Round(cenaDetaliczna * (KursDetaliczny.ZwrocKursyDetaliczne())[poz.NrWalutyZbytu] , 2, MidpointRounding.AwayFromZero);
+						linia += ";" + poz.JednostkaMiary + ";" + poz.NrOryginalu + ";" + cenaDetaliczna.ToString() ;
 					}
 				}
 
@@ -2308,15 +2308,15 @@ namespace SelroTro.Dokumenty
 
         private void btHistoriaPozycji_Click(object sender, EventArgs e)
         {
-            bool viz = false;
+            bool zTerminala = false;
             var lvi = tvPozycje.SelectedItems[0];
             if (objdok.MagSp)
             {
                 int nrMag = ((CLDokumentMag)objdok).NrMagazynu;
                 // History includes terminal data only for warehouses with terminal handling.
-                viz = CLOgolne.ObslugaTerminaliMagazyn[nrMag];
+                zTerminala = CLOgolne.ObslugaTerminaliMagazyn[nrMag];
             }
-            var f = new FmHistoriaPozycji(lvi.Id, viz);
+            var f = new FmHistoriaPozycji(lvi.Id, zTerminala);
             f.ShowDialog();
         }
 
@@ -2326,8 +2326,8 @@ namespace SelroTro.Dokumenty
         }
 
         private void cmiEdytujSkanowanaIlosc_Click(object sender, EventArgs e) {
-            var tli = tvPozycje.SelectedItems[0];
-            var f = new FmEdytujKomorke(tli, PozycjeColumnOrder.ILOSC_ZESKANOWANA);
+            var lvi = tvPozycje.SelectedItems[0];
+            var f = new FmEdytujKomorke(lvi, PozycjeColumnOrder.ILOSC_ZESKANOWANA);
             f.ShowDialog();
             // The list reloads whatever the dialog returned.
             dt = null;
@@ -2398,10 +2398,10 @@ namespace SelroTro.Dokumenty
                             return;
                         }
 
-                        CLArtykul CLArtykul = fmArt.ZwrocWybranyArtykul();
-                        if(CLArtykul.DodajKodKreskowy(prefiksIndeks))
+                        CLArtykul wybranyArtykul = fmArt.ZwrocWybranyArtykul();
+                        if(wybranyArtykul.DodajKodKreskowy(prefiksIndeks))
                         {
-                            DodajArtykul(CLArtykul);
+                            DodajArtykul(wybranyArtykul);
                         }
                         else
                         {
@@ -2697,8 +2697,8 @@ namespace SelroTro.Dokumenty
         {
 	        if (objdok != null && objdok.Rodzaj.ContainsAny("W|V"))
 	        {
-		        var Z = new ZWMagazyn();
-		        var result = Z.OdblokujWZNaTerminal(objdok.DokId);
+		        var zwMagazyn = new ZWMagazyn();
+		        var result = zwMagazyn.OdblokujWZNaTerminal(objdok.DokId);
 		        
 		        // A result of 0 means nothing was unlocked.
 		        if(result == 0 )
