@@ -1765,7 +1765,7 @@ namespace SelroTro.Dokumenty
 					LokalizacjaZwroty[] lokalizacje;
 					// A result of -1 is an error, and 1 adds a warning. The returned locations are
 					// shown in both non-error cases.
-					var res = zwsp.SkasujPozycjeWZPowodyUsuniecia(pozIds.ToArray(), usunposwz.ToArray(), dok_id, (int)CLOgolne.SposobPodsumowania, CLUzytkownik.Uzytkownik.Uzyt_id, false, powodyUsuniecia.ToArray(), out lokalizacje);
+					var res = zwsp.SkasujPozycjeWZPowodyUsuniecia(pozIds.ToArray(), usunposwz.ToArray(), dok_id, CLOgolne.SposobPodsumowania, CLUzytkownik.Uzytkownik.Uzyt_id, false, powodyUsuniecia.ToArray(), out lokalizacje);
 					if (res == -1) 
 					{
 						Teksty.Blad(644);
@@ -1779,7 +1779,7 @@ namespace SelroTro.Dokumenty
             
             if (rodzaj.IndexOfAny(new char[] { 'F', 'G', 'R', '5', 'Z' }) != -1) 
 			{
-				if (!zwsp.UsunPozycjeZDokSp(pozIds.ToArray(), dok_id, (int)CLOgolne.SposobPodsumowania, rodzaj, CLUzytkownik.Uzytkownik.Uzyt_id)) 
+				if (!zwsp.UsunPozycjeZDokSp(pozIds.ToArray(), dok_id, CLOgolne.SposobPodsumowania, rodzaj, CLUzytkownik.Uzytkownik.Uzyt_id)) 
 				{
 					Teksty.Blad(644);
 					return;
@@ -1796,7 +1796,7 @@ namespace SelroTro.Dokumenty
                     LokalizacjaZwroty[] loks;
 					// Items are deleted one at a time, and the first failure stops the loop. The
 					// locations are shown only when every item succeeds.
-					if (!zwdos.SkasujPozycjeBraki_WZD(dok_id, 0, p, (int) CLOgolne.SposobPodsumowania, CLUzytkownik.Uzytkownik.Uzyt_id, rodzaj == "C", logs, out loks )) 
+					if (!zwdos.SkasujPozycjeBraki_WZD(dok_id, 0, p, CLOgolne.SposobPodsumowania, CLUzytkownik.Uzytkownik.Uzyt_id, rodzaj == "C", logs, out loks )) 
 					{
 						Teksty.Blad(644);
 						return;
@@ -2349,9 +2349,8 @@ namespace SelroTro.Dokumenty
                 return;
             }
             
-            var docId = dok_id;
             var zwDokument = new ZWDokument();
-            zwDokument.OznaczWzJakoZeskanowany(docId, CLUzytkownik.Uzytkownik.Uzyt_id);
+            zwDokument.OznaczWzJakoZeskanowany(dok_id, CLUzytkownik.Uzytkownik.Uzyt_id);
             // Disabled once marked. The constructor enables it only when the document is not yet
             // marked.
             btOznaczZeskanowana.Enabled = false;
