@@ -121,13 +121,13 @@ namespace SelroTro.Dokumenty
         /// <summary>
         /// Konstruktor dla powiązanych z dokumentem magazynowych
         /// </summary>
-        /// <param name="_obj">Obiekt dokument</param>
+        /// <param name="_dokument">Obiekt dokument</param>
         /// <param name="tryb">Tryb formatki modal lub nie</param>
         /// <param name="_czy_blokada">Blokada dodawania pozycji</param>
         /// <param name="_czy_wybor_do_korekty">blokada skontującej korekty zakupowej, zetowej</param>
         /// <param name="skanowanieKodow">wskazuje czy ma się pojawić skanowanie kodu paskowego</param>
         /// <param name="hideBottonButtons">pozwala usunąć dolne przyciski</param>
-		public FmPozycje(SelroTro.ObiektyDanych.CLDokumentBase _obj, FmDokumenty.TrybDokumentow tryb, bool _czy_blokada, bool _czy_wybor_do_korekty, bool skanowanieKodow = false, bool hideBottonButtons = false) 
+		public FmPozycje(SelroTro.ObiektyDanych.CLDokumentBase _dokument, FmDokumenty.TrybDokumentow tryb, bool _czy_blokada, bool _czy_wybor_do_korekty, bool skanowanieKodow = false, bool hideBottonButtons = false) 
 		{
 			InitializeComponent();
 			Teksty = new CLKomunikaty();
@@ -166,40 +166,40 @@ namespace SelroTro.Dokumenty
             CLDokumentSp dokPowiazany = null;
 			// "@" marks a collective correction, which is loaded through its own call. Id 0 marks
 			// a virtual document, which is used as passed in.
-			if (_obj.RodzajChar == '@')
+			if (_dokument.RodzajChar == '@')
             {
 				//korekta zbiorcza zakupowa, zetowa
-				objdok = CLDokumentSp.ZwrocDokumentKorektaZbiorcza(_obj.DokId);
+				objdok = CLDokumentSp.ZwrocDokumentKorektaZbiorcza(_dokument.DokId);
 			}
-			else if (_obj.DokId == 0) //jeżeli Id=0 to mamy do czynienia z dokumentem wirtualnym
+			else if (_dokument.DokId == 0) //jeżeli Id=0 to mamy do czynienia z dokumentem wirtualnym
             {
-				objdok = _obj;
+				objdok = _dokument;
 			}
 			else
 			{
 				// For a sales document with flag 2, the linked document is used. For "F" it
 				// replaces objdok; for other kinds it only supplies the number appended below.
-				if (!_obj.MagSp && ((CLDokumentSp) _obj).SprawdzZnacznik(2)) 
+				if (!_dokument.MagSp && ((CLDokumentSp) _dokument).SprawdzZnacznik(2)) 
 				{
-					if (_obj.Rodzaj == "F") 
+					if (_dokument.Rodzaj == "F") 
 					{
-						objdok = CLDokumentSp.ZwrocDokumentSp(((CLDokumentSp) (_obj)).IdPowiazanego);
+						objdok = CLDokumentSp.ZwrocDokumentSp(((CLDokumentSp) (_dokument)).IdPowiazanego);
 					}
 					else 
 					{
-						dokPowiazany = CLDokumentSp.ZwrocDokumentSp(((CLDokumentSp) (_obj)).IdPowiazanego);
+						dokPowiazany = CLDokumentSp.ZwrocDokumentSp(((CLDokumentSp) (_dokument)).IdPowiazanego);
 					}
 				}
 				// Otherwise the document is reloaded by id, as a warehouse or a sales document.
 				if (objdok == null) 
 				{
-					if (_obj.MagSp) 
+					if (_dokument.MagSp) 
 					{
-						objdok = ZwrocDokumentMag(_obj);
+						objdok = ZwrocDokumentMag(_dokument);
 					}
 					else 
 					{
-						objdok =CLDokumentSp.ZwrocDokumentSp(_obj.DokId);	
+						objdok =CLDokumentSp.ZwrocDokumentSp(_dokument.DokId);	
 					}
 				}
 			}
@@ -229,7 +229,7 @@ namespace SelroTro.Dokumenty
 
 			// Kinds containing Y or N are stocktaking documents. The flag drives permissions, the
 			// article picker and the edit rules.
-			if (_obj.Rodzaj.IndexOfAny(new char[] {
+			if (_dokument.Rodzaj.IndexOfAny(new char[] {
 				'Y', 'N'}) != -1) 
 			{
 				remanent = true;
@@ -244,12 +244,12 @@ namespace SelroTro.Dokumenty
 
 			czy_blokada = _czy_blokada;
 
-			numer = _obj.Numer;
-			if (_obj.Rodzaj == "F" && ((CLDokumentSp) (_obj)).FakturaParagonowa) 
+			numer = _dokument.Numer;
+			if (_dokument.Rodzaj == "F" && ((CLDokumentSp) (_dokument)).FakturaParagonowa) 
 			{
 				numer += " do " + objdok.Numer;
 			}
-			if (_obj.Rodzaj == "G" && ((CLDokumentSp) (_obj)).FakturaParagonowa) 
+			if (_dokument.Rodzaj == "G" && ((CLDokumentSp) (_dokument)).FakturaParagonowa) 
 			{
 				numer += " do " + dokPowiazany.Numer;
 			}
@@ -311,7 +311,7 @@ namespace SelroTro.Dokumenty
 			}
 
 			anArtykul.Visible = false;
-			if (remanent && _obj.Status == "Z") 
+			if (remanent && _dokument.Status == "Z") 
 			{
 				anArtykul.Visible = true;
 			}
@@ -326,7 +326,7 @@ namespace SelroTro.Dokumenty
 				edBruttoPLN.Visible = false;
 				edVatPLN.Visible = false;
 			}
-			if (_obj.Rodzaj.IndexOfAny(new char[] {
+			if (_dokument.Rodzaj.IndexOfAny(new char[] {
                 'K', 'T', 'J' 
             }) != -1) {
 				tvPozycje.CheckedListView = false;
@@ -336,7 +336,7 @@ namespace SelroTro.Dokumenty
 			{
 				anOdepnijWZ.Visible = true;
 			}
-			if (_obj.Rodzaj.IndexOf('W') == -1) 
+			if (_dokument.Rodzaj.IndexOf('W') == -1) 
 			{
 				lbPozostaloBrutto.Visible = false;
 				edPozostaloBrutto.Visible = false;
@@ -352,7 +352,7 @@ namespace SelroTro.Dokumenty
             // The caller's StatusMagazynowy is copied onto objdok, which may be a reloaded copy.
             if (objdok.RodzajChar == 'W' && SkanowaniePozycjiWlaczone)
             {
-                (objdok as CLDokumentMag).StatusMagazynowy =  (_obj as CLDokumentMag).StatusMagazynowy;
+                (objdok as CLDokumentMag).StatusMagazynowy =  (_dokument as CLDokumentMag).StatusMagazynowy;
                         
                 tvPozycje.Columns[(int)PozycjeColumnOrder.ILOSC_ZESKANOWANA].Visible = true;
                 if (_czy_blokada)
@@ -364,10 +364,10 @@ namespace SelroTro.Dokumenty
             }
 
             //to jest przycisk oznacz skanowana terminalem
-            bool viz = new string[] { "W", "V" }.Contains(_obj.Rodzaj) && _obj.Status != "S";
+            bool viz = new string[] { "W", "V" }.Contains(_dokument.Rodzaj) && _dokument.Status != "S";
             if (viz)
             {
-                int nrMag = ((CLDokumentMag)_obj).NrMagazynu;
+                int nrMag = ((CLDokumentMag)_dokument).NrMagazynu;
                 // Terminal handling is looked up by warehouse number. The button is enabled only
                 // while the document is not yet marked as scanned.
                 if (CLOgolne.ObslugaTerminaliMagazyn[nrMag])
@@ -376,14 +376,14 @@ namespace SelroTro.Dokumenty
                     if (viz)
                     {
                         ZWDokument zwDokument = new ZWDokument();
-                        bool terminalScan = zwDokument.SprawdzCzySkanowany(_obj.DokId);
+                        bool terminalScan = zwDokument.SprawdzCzySkanowany(_dokument.DokId);
                         btOznaczZeskanowana.Enabled = !terminalScan;
                     }
                 }
             } 
             
             //informacja o zaliczkach do faktury
-            var zaliczkaInfoMsg = new ZaliczkaService().GetInfo(_obj.DokId, _obj.Rodzaj);
+            var zaliczkaInfoMsg = new ZaliczkaService().GetInfo(_dokument.DokId, _dokument.Rodzaj);
             if (!string.IsNullOrEmpty(zaliczkaInfoMsg))
             {
                 MessageBox.Show(zaliczkaInfoMsg, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -398,7 +398,7 @@ namespace SelroTro.Dokumenty
             
             btOdblokujNaTerm.Visible = false;
             // The terminal unlock button is shown only to admins, on W or V documents.
-            if (_obj != null && _obj.Rodzaj.ContainsAny("W|V")
+            if (_dokument != null && _dokument.Rodzaj.ContainsAny("W|V")
                              && CLUzytkownik.Uzytkownik.Admin)
             {
 	            btOdblokujNaTerm.Visible = true;
@@ -408,14 +408,14 @@ namespace SelroTro.Dokumenty
 		/// <summary>
 		/// Zwraca obiekt Dok Mag z zachowaniem statusu magazynowego
 		/// </summary>
-		/// <param name="_obj"></param>
+		/// <param name="_dokument"></param>
 		/// <returns></returns>
-		private static CLDokumentMag ZwrocDokumentMag(CLDokumentBase _obj)
+		private static CLDokumentMag ZwrocDokumentMag(CLDokumentBase _dokument)
 		{
-			var res = CLDokumentMag.ZwrocDokumentMag(_obj.DokId);
+			var res = CLDokumentMag.ZwrocDokumentMag(_dokument.DokId);
 			// The reloaded document takes the caller's StatusMagazynowy, replacing the loaded
 			// value.
-			res.StatusMagazynowy = ((CLDokumentMag) (_obj)).StatusMagazynowy;
+			res.StatusMagazynowy = ((CLDokumentMag) (_dokument)).StatusMagazynowy;
 			return res;
 		}
 
