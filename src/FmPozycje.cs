@@ -121,13 +121,13 @@ namespace SelroTro.Dokumenty
         /// <summary>
         /// Konstruktor dla powiązanych z dokumentem magazynowych
         /// </summary>
-        /// <param name="_obj">Obiekt dokument</param>
+        /// <param name="_dokument">Obiekt dokument</param>
         /// <param name="tryb">Tryb formatki modal lub nie</param>
         /// <param name="_czy_blokada">Blokada dodawania pozycji</param>
         /// <param name="_czy_wybor_do_korekty">blokada skontującej korekty zakupowej, zetowej</param>
         /// <param name="skanowanieKodow">wskazuje czy ma się pojawić skanowanie kodu paskowego</param>
         /// <param name="hideBottonButtons">pozwala usunąć dolne przyciski</param>
-		public FmPozycje(SelroTro.ObiektyDanych.CLDokumentBase _obj, FmDokumenty.TrybDokumentow tryb, bool _czy_blokada, bool _czy_wybor_do_korekty, bool skanowanieKodow = false, bool hideBottonButtons = false) 
+		public FmPozycje(SelroTro.ObiektyDanych.CLDokumentBase _dokument, FmDokumenty.TrybDokumentow tryb, bool _czy_blokada, bool _czy_wybor_do_korekty, bool skanowanieKodow = false, bool hideBottonButtons = false) 
 		{
 			InitializeComponent();
 			Teksty = new CLKomunikaty();
@@ -163,43 +163,43 @@ namespace SelroTro.Dokumenty
 				}
 			}
 
-            CLDokumentSp tdoksp = null;
+            CLDokumentSp dokPowiazany = null;
 			// "@" marks a collective correction, which is loaded through its own call. Id 0 marks
 			// a virtual document, which is used as passed in.
-			if (_obj.RodzajChar == '@')
+			if (_dokument.RodzajChar == '@')
             {
 				//korekta zbiorcza zakupowa, zetowa
-				objdok = CLDokumentSp.ZwrocDokumentKorektaZbiorcza(_obj.DokId);
+				objdok = CLDokumentSp.ZwrocDokumentKorektaZbiorcza(_dokument.DokId);
 			}
-			else if (_obj.DokId == 0) //jeżeli Id=0 to mamy do czynienia z dokumentem wirtualnym
+			else if (_dokument.DokId == 0) //jeżeli Id=0 to mamy do czynienia z dokumentem wirtualnym
             {
-				objdok = _obj;
+				objdok = _dokument;
 			}
 			else
 			{
 				// For a sales document with flag 2, the linked document is used. For "F" it
 				// replaces objdok; for other kinds it only supplies the number appended below.
-				if (!_obj.MagSp && ((CLDokumentSp) _obj).SprawdzZnacznik(2)) 
+				if (!_dokument.MagSp && ((CLDokumentSp) _dokument).SprawdzZnacznik(2)) 
 				{
-					if (_obj.Rodzaj == "F") 
+					if (_dokument.Rodzaj == "F") 
 					{
-						objdok = CLDokumentSp.ZwrocDokumentSp(((CLDokumentSp) (_obj)).IdPowiazanego);
+						objdok = CLDokumentSp.ZwrocDokumentSp(((CLDokumentSp) (_dokument)).IdPowiazanego);
 					}
 					else 
 					{
-						tdoksp = CLDokumentSp.ZwrocDokumentSp(((CLDokumentSp) (_obj)).IdPowiazanego);
+						dokPowiazany = CLDokumentSp.ZwrocDokumentSp(((CLDokumentSp) (_dokument)).IdPowiazanego);
 					}
 				}
 				// Otherwise the document is reloaded by id, as a warehouse or a sales document.
 				if (objdok == null) 
 				{
-					if (_obj.MagSp) 
+					if (_dokument.MagSp) 
 					{
-						objdok = ZwrocDokumentMag(_obj);
+						objdok = ZwrocDokumentMag(_dokument);
 					}
 					else 
 					{
-						objdok =CLDokumentSp.ZwrocDokumentSp(_obj.DokId);	
+						objdok =CLDokumentSp.ZwrocDokumentSp(_dokument.DokId);	
 					}
 				}
 			}
@@ -229,7 +229,7 @@ namespace SelroTro.Dokumenty
 
 			// Kinds containing Y or N are stocktaking documents. The flag drives permissions, the
 			// article picker and the edit rules.
-			if (_obj.Rodzaj.IndexOfAny(new char[] {
+			if (_dokument.Rodzaj.IndexOfAny(new char[] {
 				'Y', 'N'}) != -1) 
 			{
 				remanent = true;
@@ -244,14 +244,14 @@ namespace SelroTro.Dokumenty
 
 			czy_blokada = _czy_blokada;
 
-			numer = _obj.Numer;
-			if (_obj.Rodzaj == "F" && ((CLDokumentSp) (_obj)).FakturaParagonowa) 
+			numer = _dokument.Numer;
+			if (_dokument.Rodzaj == "F" && ((CLDokumentSp) (_dokument)).FakturaParagonowa) 
 			{
 				numer += " do " + objdok.Numer;
 			}
-			if (_obj.Rodzaj == "G" && ((CLDokumentSp) (_obj)).FakturaParagonowa) 
+			if (_dokument.Rodzaj == "G" && ((CLDokumentSp) (_dokument)).FakturaParagonowa) 
 			{
-				numer += " do " + tdoksp.Numer;
+				numer += " do " + dokPowiazany.Numer;
 			}
 
 			dok_id = objdok.DokId;
@@ -311,7 +311,7 @@ namespace SelroTro.Dokumenty
 			}
 
 			anArtykul.Visible = false;
-			if (remanent && _obj.Status == "Z") 
+			if (remanent && _dokument.Status == "Z") 
 			{
 				anArtykul.Visible = true;
 			}
@@ -326,7 +326,7 @@ namespace SelroTro.Dokumenty
 				edBruttoPLN.Visible = false;
 				edVatPLN.Visible = false;
 			}
-			if (_obj.Rodzaj.IndexOfAny(new char[] {
+			if (_dokument.Rodzaj.IndexOfAny(new char[] {
                 'K', 'T', 'J' 
             }) != -1) {
 				tvPozycje.CheckedListView = false;
@@ -336,7 +336,7 @@ namespace SelroTro.Dokumenty
 			{
 				anOdepnijWZ.Visible = true;
 			}
-			if (_obj.Rodzaj.IndexOf('W') == -1) 
+			if (_dokument.Rodzaj.IndexOf('W') == -1) 
 			{
 				lbPozostaloBrutto.Visible = false;
 				edPozostaloBrutto.Visible = false;
@@ -352,7 +352,7 @@ namespace SelroTro.Dokumenty
             // The caller's StatusMagazynowy is copied onto objdok, which may be a reloaded copy.
             if (objdok.RodzajChar == 'W' && SkanowaniePozycjiWlaczone)
             {
-                (objdok as CLDokumentMag).StatusMagazynowy =  (_obj as CLDokumentMag).StatusMagazynowy;
+                (objdok as CLDokumentMag).StatusMagazynowy =  (_dokument as CLDokumentMag).StatusMagazynowy;
                         
                 tvPozycje.Columns[(int)PozycjeColumnOrder.ILOSC_ZESKANOWANA].Visible = true;
                 if (_czy_blokada)
@@ -364,10 +364,10 @@ namespace SelroTro.Dokumenty
             }
 
             //to jest przycisk oznacz skanowana terminalem
-            bool viz = new string[] { "W", "V" }.Contains(_obj.Rodzaj) && _obj.Status != "S";
+            bool viz = new string[] { "W", "V" }.Contains(_dokument.Rodzaj) && _dokument.Status != "S";
             if (viz)
             {
-                int nrMag = ((CLDokumentMag)_obj).NrMagazynu;
+                int nrMag = ((CLDokumentMag)_dokument).NrMagazynu;
                 // Terminal handling is looked up by warehouse number. The button is enabled only
                 // while the document is not yet marked as scanned.
                 if (CLOgolne.ObslugaTerminaliMagazyn[nrMag])
@@ -376,14 +376,14 @@ namespace SelroTro.Dokumenty
                     if (viz)
                     {
                         ZWDokument zwDokument = new ZWDokument();
-                        bool terminalScan = zwDokument.SprawdzCzySkanowany(_obj.DokId);
+                        bool terminalScan = zwDokument.SprawdzCzySkanowany(_dokument.DokId);
                         btOznaczZeskanowana.Enabled = !terminalScan;
                     }
                 }
             } 
             
             //informacja o zaliczkach do faktury
-            var zaliczkaInfoMsg = new ZaliczkaService().GetInfo(_obj.DokId, _obj.Rodzaj);
+            var zaliczkaInfoMsg = new ZaliczkaService().GetInfo(_dokument.DokId, _dokument.Rodzaj);
             if (!string.IsNullOrEmpty(zaliczkaInfoMsg))
             {
                 MessageBox.Show(zaliczkaInfoMsg, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -398,7 +398,7 @@ namespace SelroTro.Dokumenty
             
             btOdblokujNaTerm.Visible = false;
             // The terminal unlock button is shown only to admins, on W or V documents.
-            if (_obj != null && _obj.Rodzaj.ContainsAny("W|V")
+            if (_dokument != null && _dokument.Rodzaj.ContainsAny("W|V")
                              && CLUzytkownik.Uzytkownik.Admin)
             {
 	            btOdblokujNaTerm.Visible = true;
@@ -408,14 +408,14 @@ namespace SelroTro.Dokumenty
 		/// <summary>
 		/// Zwraca obiekt Dok Mag z zachowaniem statusu magazynowego
 		/// </summary>
-		/// <param name="_obj"></param>
+		/// <param name="_dokument"></param>
 		/// <returns></returns>
-		private static CLDokumentMag ZwrocDokumentMag(CLDokumentBase _obj)
+		private static CLDokumentMag ZwrocDokumentMag(CLDokumentBase _dokument)
 		{
-			var res = CLDokumentMag.ZwrocDokumentMag(_obj.DokId);
+			var res = CLDokumentMag.ZwrocDokumentMag(_dokument.DokId);
 			// The reloaded document takes the caller's StatusMagazynowy, replacing the loaded
 			// value.
-			res.StatusMagazynowy = ((CLDokumentMag) (_obj)).StatusMagazynowy;
+			res.StatusMagazynowy = ((CLDokumentMag) (_dokument)).StatusMagazynowy;
 			return res;
 		}
 
@@ -559,16 +559,16 @@ namespace SelroTro.Dokumenty
 			tvPozycje.BeginUpdate();
 			tvPozycje.Items.Clear();
 
-			var listdok = new Dictionary<int, CLPozycjaObl>();
+			var pozycjeObl = new Dictionary<int, CLPozycjaObl>();
 			//To są pozycje dokumentów wystawionych na bazie przygotowania do wydania.
 			var pozycjeWystawioneWzeta = new Dictionary<int, CLPozycjaObl>();
 			
 			int total = 0;
 			var positionsQuantities = new Dictionary<int, decimal>();
 
-			int i1 = 0;
+			int lp = 0;
 			// This pass builds calculation objects for every row, including deleted rows hidden by
-			// cbUkryjSkasowane. The totals computed from listdok therefore do not depend on the
+			// cbUkryjSkasowane. The totals computed from pozycjeObl therefore do not depend on the
 			// hide filter.
 			foreach (DataRow dr in dt.Rows) 
 			{
@@ -587,8 +587,8 @@ namespace SelroTro.Dokumenty
 				if (objdok.RodzajChar == '@') 
 				{
 					dskonto = decimal.Parse(dr["skonto"].ToString());
-					var obj = DateTime.Parse(dr["data_wystawienia_fa"].ToString());
-					if (obj < CLOgolne.DataSkontaREG) 
+					var dataWystawieniaFa = DateTime.Parse(dr["data_wystawienia_fa"].ToString());
+					if (dataWystawieniaFa < CLOgolne.DataSkontaREG) 
 					{
 						czySkontemRok = true;
 					}
@@ -635,7 +635,7 @@ namespace SelroTro.Dokumenty
 					, dr["status"].ToString() == "S"// zmienna korygujaca dzialanie
 					, czySkontemRokSql);// zmienna korygujaca dzialanie
 
-				listdok[pozId] = pozObl;
+				pozycjeObl[pozId] = pozObl;
 				
 				// Rows of a "W" document without doksp_id also go into a second set. Its gross
 				// total fills edPozostaloBrutto. When the set is empty, the field shows a fixed
@@ -646,20 +646,19 @@ namespace SelroTro.Dokumenty
 				}
 			}
 
-			var tupWynikiObl = listdok;
             // Kinds containing P, B or A use the changed currency calculation only when issued
             // after CLOgolne.ZmianaObliczenWalutowychNaPzDataOd. Other kinds never use it.
             var compatibilityMode = objdok.Rodzaj.IndexOfAny(new char[] { 'P', 'B', 'A' }) != -1;
-            var result = compatibilityMode && (objdok.DataWystawienia > CLOgolne.ZmianaObliczenWalutowychNaPzDataOd);
+            var cenaWPln = compatibilityMode && (objdok.DataWystawienia > CLOgolne.ZmianaObliczenWalutowychNaPzDataOd);
 
-            var oblicz = new CLObliczenia(tupWynikiObl, objdok.Kurs, objdok.Korekta, objdok.SposobPrzeliczania, result);
+            var oblicz = new CLObliczenia(pozycjeObl, objdok.Kurs, objdok.Korekta, objdok.SposobPrzeliczania, cenaWPln);
 			oblicz.WykonajObliczenia();
 
-			CLObliczenia oblicz2 = null;
+			CLObliczenia obliczWystawioneWzeta = null;
 			if (pozycjeWystawioneWzeta.Count > 0) 
 			{
-				oblicz2 = new CLObliczenia(pozycjeWystawioneWzeta, objdok.Kurs, objdok.Korekta, objdok.SposobPrzeliczania, result);
-				oblicz2.WykonajObliczenia();
+				obliczWystawioneWzeta = new CLObliczenia(pozycjeWystawioneWzeta, objdok.Kurs, objdok.Korekta, objdok.SposobPrzeliczania, cenaWPln);
+				obliczWystawioneWzeta.WykonajObliczenia();
 			}
             
 			if (marzaWartosc)
@@ -676,15 +675,15 @@ namespace SelroTro.Dokumenty
             // after sorting.
             foreach (DataRow dr in dt.Rows) 
 			{
-				int pozid_ = int.Parse(dr["poz_id"].ToString());
+				int pozId = int.Parse(dr["poz_id"].ToString());
 
 				// Deleted rows are skipped before anything else. Both here and with the filter
 				// off, total counts only rows that are not deleted.
 				if (dr["status"].ToString() == "S" && cbUkryjSkasowane.Checked) continue;
 
-				CLPozycjaObl pozObl = listdok[int.Parse(dr["poz_id"].ToString())];
+				CLPozycjaObl pozObl = pozycjeObl[int.Parse(dr["poz_id"].ToString())];
 
-				i1++;
+				lp++;
 				var lvi = tvPozycje.Items.Add("");
 
                 string nazwa = dr["nazwa"].ToString();
@@ -704,7 +703,7 @@ namespace SelroTro.Dokumenty
 
                 }
 
-                lvi.SubItems[(int)PozycjeColumnOrder.LP].Text = i1.ToString();
+                lvi.SubItems[(int)PozycjeColumnOrder.LP].Text = lp.ToString();
 				lvi.SubItems[(int)PozycjeColumnOrder.NAZWA].Text = nazwa;
 
 				lvi.SubItems[(int)PozycjeColumnOrder.PREFIKS].Text = dr["prefiks"].ToString();
@@ -741,28 +740,28 @@ namespace SelroTro.Dokumenty
                 
 				if (marzaWartosc)
 				{
-				    var temp = ShouldDisplayWorthWithDiscount
+				    var marza = ShouldDisplayWorthWithDiscount
 				        ? dr["margin_worth_with_discount"].FromDbToNullable<decimal>()
 				        : dr["margin_worth_without_discount"].FromDbToNullable<decimal>();
-                    lvi.SubItems[(int)PozycjeColumnOrder.MARZA].Text = temp.HasValue
-                        ? temp.GetValueOrDefault().ToDefaultUiFormat()
+                    lvi.SubItems[(int)PozycjeColumnOrder.MARZA].Text = marza.HasValue
+                        ? marza.GetValueOrDefault().ToDefaultUiFormat()
                         : "N/A";
                 }
 				else
 				{
-				    var temp = ShouldDisplayWorthWithDiscount
+				    var marza = ShouldDisplayWorthWithDiscount
 				        ? dr["margin_with_discount"].FromDbToNullable<decimal>()
 				        : dr["margin_without_discount"].FromDbToNullable<decimal>();
-                    lvi.SubItems[(int)PozycjeColumnOrder.MARZA].Text = temp.HasValue
-				        ? temp.GetValueOrDefault().ToDefaultUiFormat()
+                    lvi.SubItems[(int)PozycjeColumnOrder.MARZA].Text = marza.HasValue
+				        ? marza.GetValueOrDefault().ToDefaultUiFormat()
 				        : "N/A";
                 }
 									   
-                var temp2 = ShouldDisplayWorthWithDiscount 
+                var narzut = ShouldDisplayWorthWithDiscount 
                     ? dr["markup_with_discount"].FromDbToNullable<decimal>() 
                     : dr["markup_without_discount"].FromDbToNullable<decimal>();
-				lvi.SubItems[(int)PozycjeColumnOrder.NARZUT].Text = temp2.HasValue
-				    ? temp2.GetValueOrDefault().ToDefaultUiFormat()
+				lvi.SubItems[(int)PozycjeColumnOrder.NARZUT].Text = narzut.HasValue
+				    ? narzut.GetValueOrDefault().ToDefaultUiFormat()
 				    : "N/A";
                 
                 lvi.SubItems[(int)PozycjeColumnOrder.DATA_UTWORZENIA].Text = dr["data_modyfikacji"].ToString();
@@ -804,12 +803,12 @@ namespace SelroTro.Dokumenty
 				// definicja kolorow pozycji
 				if (!dr.IsNull("znacznik")) 
                 {
-					int roznica = int.Parse(dr["znacznik"].ToString());
-					if ((roznica & 256) == 256) 
+					int znacznik = int.Parse(dr["znacznik"].ToString());
+					if ((znacznik & 256) == 256) 
 					{
 						lvi.SubItems[(int)PozycjeColumnOrder.NAZWA].ForeColor = Color.DarkGreen;
 					}
-					else if ((roznica & 64) == 64) 
+					else if ((znacznik & 64) == 64) 
 					{
 						lvi.SubItems[(int)PozycjeColumnOrder.NAZWA].ForeColor = Color.DarkViolet;
 					}
@@ -819,7 +818,7 @@ namespace SelroTro.Dokumenty
                 // The deposit cell shows the number of note items. MaKaucje enables the return
                 // action for the row.
                 List<int> idsNotaPoz;
-                if (slownik_poz_kaucja.Count > 0 && slownik_poz_kaucja.TryGetValue(pozid_, out idsNotaPoz))
+                if (slownik_poz_kaucja.Count > 0 && slownik_poz_kaucja.TryGetValue(pozId, out idsNotaPoz))
 				{
 					lvi.SubItems[(int)PozycjeColumnOrder.ILOSC_KAUCJI].Text = idsNotaPoz.Count.ToString();
 					objpoz.MaKaucje = true;
@@ -836,7 +835,7 @@ namespace SelroTro.Dokumenty
 				if (objdok.RodzajChar == 'W' && !PozycjaSkasowana(objpoz))
 				{
 					decimal scannedQuantity = 0;
-                    positionsQuantities.TryGetValue(pozid_, out scannedQuantity);
+                    positionsQuantities.TryGetValue(pozId, out scannedQuantity);
 					var p = new SelroTro.Dokumenty.WZ.Pozycja(objpoz, scannedQuantity);
                     pozycjeWz.Add(p);
 
@@ -845,7 +844,7 @@ namespace SelroTro.Dokumenty
                     SetScannedQuantityColumn(lvi, p.IloscZeskanowana, p.Ilosc);
 				}
 
-				lvi.Id = pozid_;
+				lvi.Id = pozId;
 				lvi.Tag = objpoz;
 				WypelnijSubDocelowo(lvi, ndok); // wypełnia "do" na podst dokPowiązanego
 				// The selection is restored by item id, so it survives both the reload and the
@@ -879,7 +878,7 @@ namespace SelroTro.Dokumenty
 
 			if (pozycjeWystawioneWzeta.Count > 0) 
 			{
-				edPozostaloBrutto.Text = oblicz2.WartoscBruttoSumaPLN.ToDefaultUiFormat();
+				edPozostaloBrutto.Text = obliczWystawioneWzeta.WartoscBruttoSumaPLN.ToDefaultUiFormat();
 			}
 			else 
 			{
@@ -900,11 +899,11 @@ namespace SelroTro.Dokumenty
 
 			// Renumbered after sorting so LP follows the displayed order. For example, three rows
 			// sorted as C, A, B get 1, 2, 3 in that order.
-			i1 = 1;
+			lp = 1;
 			foreach (ContainerListViewItem lvi in tvPozycje.Items) 
 			{
-				lvi.SubItems[(int)PozycjeColumnOrder.LP].Text = i1.ToString();
-				i1++;
+				lvi.SubItems[(int)PozycjeColumnOrder.LP].Text = lp.ToString();
+				lp++;
 			}
 
 			if (zapamietaj_selected && lviact != null) 
@@ -1364,20 +1363,20 @@ namespace SelroTro.Dokumenty
         private void UstawLabele() 
 		{
 			int delta_x = 30; //przesuniecie miedzy labelami
-			int musm_x = 3;
+			int odstep_x = 3;
 
 			// Each edit box sits 3 px to the right of its label, and the next label 30 px to the
 			// right of that box. For example, a label at 7 with width 72 puts its box at 82. The
 			// foreign-currency net pair is skipped for documents in the default currency.
-			edLiczbaPozycji.Left = lbLiczbaPozycjiOpis.Left + lbLiczbaPozycjiOpis.Width + musm_x;
+			edLiczbaPozycji.Left = lbLiczbaPozycjiOpis.Left + lbLiczbaPozycjiOpis.Width + odstep_x;
 
 			lbIloscOpis.Left = edLiczbaPozycji.Left + edLiczbaPozycji.Width + delta_x;
-			edIlosc.Left = lbIloscOpis.Left + lbIloscOpis.Width + musm_x;
+			edIlosc.Left = lbIloscOpis.Left + lbIloscOpis.Width + odstep_x;
 
 			if (waluta != SelroTro.ObiektyDanych.Waluty.ZwrocNazwyWalut()[CLOgolne.WalutaDomyslna]) 
 			{
 				lbNettoWalOpis.Left = edIlosc.Left + edIlosc.Width + delta_x;
-				edNettoWal.Left = lbNettoWalOpis.Left + lbNettoWalOpis.Width + musm_x;
+				edNettoWal.Left = lbNettoWalOpis.Left + lbNettoWalOpis.Width + odstep_x;
 
 				lbNettoPLNOpis.Left = edNettoWal.Left + edNettoWal.Width + delta_x;
 			}
@@ -1386,16 +1385,16 @@ namespace SelroTro.Dokumenty
 				lbNettoPLNOpis.Left = edIlosc.Left + edIlosc.Width + delta_x;
 			}
             
-			edNettoPLN.Left = lbNettoPLNOpis.Left + lbNettoPLNOpis.Width + musm_x;
+			edNettoPLN.Left = lbNettoPLNOpis.Left + lbNettoPLNOpis.Width + odstep_x;
 
 			lbVatPLNOpis.Left = edNettoPLN.Left + edNettoPLN.Width + delta_x;
-			edVatPLN.Left = lbVatPLNOpis.Left + lbVatPLNOpis.Width + musm_x;
+			edVatPLN.Left = lbVatPLNOpis.Left + lbVatPLNOpis.Width + odstep_x;
 
 			lbBruttoPLNOpis.Left = edVatPLN.Left + edVatPLN.Width + delta_x;
-			edBruttoPLN.Left = lbBruttoPLNOpis.Left + lbBruttoPLNOpis.Width + musm_x;
+			edBruttoPLN.Left = lbBruttoPLNOpis.Left + lbBruttoPLNOpis.Width + odstep_x;
 
             lbPozostaloBrutto.Left = edBruttoPLN.Left + edBruttoPLN.Width + delta_x;
-			edPozostaloBrutto.Left = lbPozostaloBrutto.Left + lbPozostaloBrutto.Width + musm_x;
+			edPozostaloBrutto.Left = lbPozostaloBrutto.Left + lbPozostaloBrutto.Width + odstep_x;
 		}
 
 		private void FmPozycje_KeyDown(object sender, KeyEventArgs e) 
@@ -1436,33 +1435,33 @@ namespace SelroTro.Dokumenty
 		{
 			if (rodzaj == "J") 
 			{
-				var facg = new FmAnulowanie(objdok.NrDokPowiazanego, objdok.DataWystawienia.ToShortDateString(), objdok.Uwagi, true, false, objdok.UzytId);
-				if (facg.ShowDialog() != DialogResult.OK) return;
-				((CLDokumentSp)objdok).ZapiszUwagi(facg.ZwrocUwagi());
+				var fmAnulowanie = new FmAnulowanie(objdok.NrDokPowiazanego, objdok.DataWystawienia.ToShortDateString(), objdok.Uwagi, true, false, objdok.UzytId);
+				if (fmAnulowanie.ShowDialog() != DialogResult.OK) return;
+				((CLDokumentSp)objdok).ZapiszUwagi(fmAnulowanie.ZwrocUwagi());
 			}
 			else 
 			{
-				FmDokumenty.TrybDokumentow tryb_forDokumenty = FmDokumenty.TrybDokumentow.PRZEGLAD;
+				FmDokumenty.TrybDokumentow tryb_szczegolow = FmDokumenty.TrybDokumentow.PRZEGLAD;
 				// Details open editable only for unprinted documents, and never in pick mode. An
 				// invoice issued for a receipt opens its linked document as "F".
 				if (stan_wydruku_dok == "N") 
 				{
-					tryb_forDokumenty = FmDokumenty.TrybDokumentow.EDYCJA;
+					tryb_szczegolow = FmDokumenty.TrybDokumentow.EDYCJA;
 				}
 				if (tryb_formatki == FmDokumenty.TrybDokumentow.WYBOR) 
 				{
-					tryb_forDokumenty = FmDokumenty.TrybDokumentow.PRZEGLAD;
+					tryb_szczegolow = FmDokumenty.TrybDokumentow.PRZEGLAD;
 				}
 
 				int iddok = dok_id;
-				string rodzaj_idDOdok = objdok.Rodzaj;
+				string rodzaj_dok = objdok.Rodzaj;
 				if (objdok is CLDokumentSp && ((CLDokumentSp)objdok).FakturaParagonowa)
 				{
 					iddok = ((CLDokumentSp)objdok).IdPowiazanego;
-					rodzaj_idDOdok = "F";
+					rodzaj_dok = "F";
 				}
 
-				var result = FmDokumenty.PokazSzczegolyDokumentu(iddok, rodzaj_idDOdok, tryb_forDokumenty, false);
+				var result = FmDokumenty.PokazSzczegolyDokumentu(iddok, rodzaj_dok, tryb_szczegolow, false);
 				if (result == DialogResult.OK) 
 				{
 					var zwdok = new ZWDokument();
@@ -1684,7 +1683,7 @@ namespace SelroTro.Dokumenty
 				return;
 			}
              
-            var obj = new List<int>();
+            var pozIds = new List<int>();
 			var regenerationPositionsQuantity = new Dictionary<int, decimal>();
 			var usunposwz = new List<int>();
 			var usunposrem = new List<CLPozycja>();
@@ -1697,7 +1696,7 @@ namespace SelroTro.Dokumenty
 			{
                 if (!CzyMoznaUsunac(lvi))continue;
 
-                obj.Add(lvi.Id);
+                pozIds.Add(lvi.Id);
                 var pozObj = (CLPozycja)lvi.Tag;
                 regenerationPositionsQuantity.Add(lvi.Id, pozObj.Ilosc);
 
@@ -1709,12 +1708,12 @@ namespace SelroTro.Dokumenty
                 usunposrem.Add(pozObj);
 			}
 
-			if (obj.Count == 0) 
+			if (pozIds.Count == 0) 
 			{
 				if (tvPozycje.SelectedItems.Count == 0) return;
 				if (CzyMoznaUsunac(tvPozycje.SelectedItems[0])) 
 				{
-					obj.Add(tvPozycje.SelectedItems[0].Id);
+					pozIds.Add(tvPozycje.SelectedItems[0].Id);
 					var pozObj = (CLPozycja) tvPozycje.SelectedItems[0].Tag;
 					regenerationPositionsQuantity.Add(pozObj.PozId, pozObj.Ilosc);
 
@@ -1727,7 +1726,7 @@ namespace SelroTro.Dokumenty
 				}
 			}
 
-			if (obj.Count == 0) 
+			if (pozIds.Count == 0) 
 			{
 				return;
 			}
@@ -1761,12 +1760,12 @@ namespace SelroTro.Dokumenty
 			if (rodzaj.IndexOfAny(new char[] { 'W', '3' }) != -1) 
 			{
 				var powodyUsuniecia = new List<string>();
-				if (obj.Count > 0)
+				if (pozIds.Count > 0)
 				{
 					LokalizacjaZwroty[] lokalizacje;
 					// A result of -1 is an error, and 1 adds a warning. The returned locations are
 					// shown in both non-error cases.
-					var res = zwsp.SkasujPozycjeWZPowodyUsuniecia(obj.ToArray(), usunposwz.ToArray(), dok_id, (int)CLOgolne.SposobPodsumowania, CLUzytkownik.Uzytkownik.Uzyt_id, false, powodyUsuniecia.ToArray(), out lokalizacje);
+					var res = zwsp.SkasujPozycjeWZPowodyUsuniecia(pozIds.ToArray(), usunposwz.ToArray(), dok_id, CLOgolne.SposobPodsumowania, CLUzytkownik.Uzytkownik.Uzyt_id, false, powodyUsuniecia.ToArray(), out lokalizacje);
 					if (res == -1) 
 					{
 						Teksty.Blad(644);
@@ -1780,7 +1779,7 @@ namespace SelroTro.Dokumenty
             
             if (rodzaj.IndexOfAny(new char[] { 'F', 'G', 'R', '5', 'Z' }) != -1) 
 			{
-				if (!zwsp.UsunPozycjeZDokSp(obj.ToArray(), dok_id, (int)CLOgolne.SposobPodsumowania, rodzaj, CLUzytkownik.Uzytkownik.Uzyt_id)) 
+				if (!zwsp.UsunPozycjeZDokSp(pozIds.ToArray(), dok_id, CLOgolne.SposobPodsumowania, rodzaj, CLUzytkownik.Uzytkownik.Uzyt_id)) 
 				{
 					Teksty.Blad(644);
 					return;
@@ -1792,12 +1791,12 @@ namespace SelroTro.Dokumenty
 				string logs = "";
 	            var lokalizacje = new List<LokalizacjaZwroty>();
 
-				foreach(int p in obj)
+				foreach(int p in pozIds)
 				{
                     LokalizacjaZwroty[] loks;
 					// Items are deleted one at a time, and the first failure stops the loop. The
 					// locations are shown only when every item succeeds.
-					if (!zwdos.SkasujPozycjeBraki_WZD(dok_id, 0, p, (int) CLOgolne.SposobPodsumowania, CLUzytkownik.Uzytkownik.Uzyt_id, rodzaj == "C", logs, out loks )) 
+					if (!zwdos.SkasujPozycjeBraki_WZD(dok_id, 0, p, CLOgolne.SposobPodsumowania, CLUzytkownik.Uzytkownik.Uzyt_id, rodzaj == "C", logs, out loks )) 
 					{
 						Teksty.Blad(644);
 						return;
@@ -1813,7 +1812,7 @@ namespace SelroTro.Dokumenty
 	        if (rodzaj.IndexOfAny(new char[] { 'N' }) != -1) 
 			{
 				var posid = new List<string>();
-				foreach (int po in obj) 
+				foreach (int po in pozIds) 
 				{
 					posid.Add(po.ToString());
 				}
@@ -1978,11 +1977,11 @@ namespace SelroTro.Dokumenty
             }
 		}
 
-        private void ScannedQuantityCheckAndUpdateAfterEdition(CLPozycja obj)
+        private void ScannedQuantityCheckAndUpdateAfterEdition(CLPozycja objpoz)
         {
             var idMag = CLListaFilii.AkutalnaFilia.ZwrocMagazynGlowny().NrMagazynu;
             // kontrahent is loaded only when the document has one; without it the contractor id is 0.
-            var article = CLArtykul.ZwrocArtykul(obj.ArtId, kontrahent?.Kontr_id ?? 0, CLOgolne.WalutaDomyslna, true, idMag);
+            var article = CLArtykul.ZwrocArtykul(objpoz.ArtId, kontrahent?.Kontr_id ?? 0, CLOgolne.WalutaDomyslna, true, idMag);
             var artMsgName = "[" + article.Prefiks + " " + article.Indeks + "]";
             if (article.Regeneracja_id > 0)
             {
@@ -1994,7 +1993,7 @@ namespace SelroTro.Dokumenty
             {
                 // Scans above the new quantity either move to another item of the same article or,
                 // through the exception, are cut by RedundantQuantity. Both outcomes are reported.
-                if (_dokWz.SplitEditedPositionScans(obj.PozId))
+                if (_dokWz.SplitEditedPositionScans(objpoz.PozId))
                 {
                     Teksty.Informacja("Nadmiarowa liczba zeskanowanych została przeniesiona do innej pozycji artykułu " + artMsgName + ".");
 
@@ -2030,7 +2029,7 @@ namespace SelroTro.Dokumenty
 			f.ShowDialog();
 		}
 
-		private void Eksport(bool pb_mb) 
+		private void Eksport(bool formatPB) 
 		{
 			var exp = new CLExport();
 			var plik = exp.Export_SciezkaCSV("", true);
@@ -2044,7 +2043,7 @@ namespace SelroTro.Dokumenty
 			// The MB format has no header and unquoted fields; for "R" documents it adds the unit,
 			// the original number and the retail price converted at the retail rate for the item's
 			// currency.
-			if (pb_mb) 
+			if (formatPB) 
 			{
 				if (rodzaj.Contains("J")) 
 				{
@@ -2077,7 +2076,7 @@ namespace SelroTro.Dokumenty
                 if (rodzaj.Contains("J")) {
                     ilosc = poz.IloscPrzedKorekta.ToString();
                 }
-				if (pb_mb) 
+				if (formatPB) 
 				{
 					linia = "\"" + poz.Prefiks + "\";\"" + poz.Indeks + "\";\"" + ilosc + "\";\"" + cena.ToString() + "\";\"" + poz.Nazwa + "\";\"" + poz.NrDostawcy + "\"";
 				}
@@ -2086,9 +2085,9 @@ namespace SelroTro.Dokumenty
 					linia = poz.Prefiks + ";" + poz.Indeks + ";" + ilosc + ";" + cena.ToString() + ";" + poz.Nazwa;
 					if (rodzaj.Contains("R")) 
 					{
-						decimal cenca = poz.PodstawowaCenaZbytu;
-						cenca = Math.Round(cenca * (KursDetaliczny.ZwrocKursyDetaliczne())[poz.NrWalutyZbytu] , 2, MidpointRounding.AwayFromZero);
-						linia += ";" + poz.JednostkaMiary + ";" + poz.NrOryginalu + ";" + cenca.ToString() ;
+						decimal cenaDetaliczna = poz.PodstawowaCenaZbytu;
+						cenaDetaliczna = Math.Round(cenaDetaliczna * (KursDetaliczny.ZwrocKursyDetaliczne())[poz.NrWalutyZbytu] , 2, MidpointRounding.AwayFromZero);
+						linia += ";" + poz.JednostkaMiary + ";" + poz.NrOryginalu + ";" + cenaDetaliczna.ToString() ;
 					}
 				}
 
@@ -2309,15 +2308,15 @@ namespace SelroTro.Dokumenty
 
         private void btHistoriaPozycji_Click(object sender, EventArgs e)
         {
-            bool viz = false;
+            bool zTerminala = false;
             var lvi = tvPozycje.SelectedItems[0];
             if (objdok.MagSp)
             {
                 int nrMag = ((CLDokumentMag)objdok).NrMagazynu;
                 // History includes terminal data only for warehouses with terminal handling.
-                viz = CLOgolne.ObslugaTerminaliMagazyn[nrMag];
+                zTerminala = CLOgolne.ObslugaTerminaliMagazyn[nrMag];
             }
-            var f = new FmHistoriaPozycji(lvi.Id, viz);
+            var f = new FmHistoriaPozycji(lvi.Id, zTerminala);
             f.ShowDialog();
         }
 
@@ -2327,8 +2326,8 @@ namespace SelroTro.Dokumenty
         }
 
         private void cmiEdytujSkanowanaIlosc_Click(object sender, EventArgs e) {
-            var tli = tvPozycje.SelectedItems[0];
-            var f = new FmEdytujKomorke(tli, PozycjeColumnOrder.ILOSC_ZESKANOWANA);
+            var lvi = tvPozycje.SelectedItems[0];
+            var f = new FmEdytujKomorke(lvi, PozycjeColumnOrder.ILOSC_ZESKANOWANA);
             f.ShowDialog();
             // The list reloads whatever the dialog returned.
             dt = null;
@@ -2350,9 +2349,8 @@ namespace SelroTro.Dokumenty
                 return;
             }
             
-            var docId = dok_id;
             var zwDokument = new ZWDokument();
-            zwDokument.OznaczWzJakoZeskanowany(docId, CLUzytkownik.Uzytkownik.Uzyt_id);
+            zwDokument.OznaczWzJakoZeskanowany(dok_id, CLUzytkownik.Uzytkownik.Uzyt_id);
             // Disabled once marked. The constructor enables it only when the document is not yet
             // marked.
             btOznaczZeskanowana.Enabled = false;
@@ -2399,10 +2397,10 @@ namespace SelroTro.Dokumenty
                             return;
                         }
 
-                        CLArtykul CLArtykul = fmArt.ZwrocWybranyArtykul();
-                        if(CLArtykul.DodajKodKreskowy(prefiksIndeks))
+                        CLArtykul wybranyArtykul = fmArt.ZwrocWybranyArtykul();
+                        if(wybranyArtykul.DodajKodKreskowy(prefiksIndeks))
                         {
-                            DodajArtykul(CLArtykul);
+                            DodajArtykul(wybranyArtykul);
                         }
                         else
                         {
@@ -2698,8 +2696,8 @@ namespace SelroTro.Dokumenty
         {
 	        if (objdok != null && objdok.Rodzaj.ContainsAny("W|V"))
 	        {
-		        var Z = new ZWMagazyn();
-		        var result = Z.OdblokujWZNaTerminal(objdok.DokId);
+		        var zwMagazyn = new ZWMagazyn();
+		        var result = zwMagazyn.OdblokujWZNaTerminal(objdok.DokId);
 		        
 		        // A result of 0 means nothing was unlocked.
 		        if(result == 0 )
