@@ -40,7 +40,7 @@ namespace SelroTro.Dokumenty.Tests
 
 		/// <summary>
 		/// 3 asked, 1 free: 1 is reserved, 2 become a pending line that the documents module loads as a line
-		/// by its id (FmDokumenty.4: CLPozycja.ZaladujPozycje(lvi.Id)).
+		/// by its id (FmDokumenty.Edycja: CLPozycja.ZaladujPozycje(lvi.Id)).
 		/// </summary>
 		[Fact]
 		public void BrakNaMagazynieZostajeOczekujacaPozycja()

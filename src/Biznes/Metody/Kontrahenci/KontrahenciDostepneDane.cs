@@ -1,7 +1,7 @@
 namespace SelroTro.Biznes.Metody.Kontrahenci
 {
 	/// <summary>
-	/// FmDokumenty.5.cs imports it with using static and uses none of its members.
+	/// FmDokumenty.WydrukIUsuwanie.cs imports it with using static and uses none of its members.
 	/// </summary>
 	public static class KontrahenciDostepneDane
 	{
