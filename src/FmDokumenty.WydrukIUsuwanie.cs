@@ -471,7 +471,7 @@ namespace SelroTro.Dokumenty
 
                     // On a miss the out value is replaced by the default, so the column ends up
                     // empty rather than keeping string.Empty.
-                    slowinkMagazynow.TryGetValue(dr["nr_magazynu_poz"].ToInt(), out magaz);
+                    slownikMagazynow.TryGetValue(dr["nr_magazynu_poz"].ToInt(), out magaz);
 
                     it.SubItems[12].Text = magaz;
 

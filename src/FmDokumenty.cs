@@ -265,7 +265,7 @@ namespace SelroTro.Dokumenty
         private DataTable dtStopka;
         private DataTable dtPozOczekujace;
         private Dictionary<int, string> slownikUzytkownicy;
-        private Dictionary<int, string> slowinkMagazynow;
+        private Dictionary<int, string> slownikMagazynow;
         private Boolean obslugaMagazynowa;
 
         #region -- referencje do aktualnie wyswietlanych formatek szczegolow i pozycji
@@ -727,7 +727,7 @@ namespace SelroTro.Dokumenty
             // configured.
             anPokazObrazPDF.Visible = !String.IsNullOrWhiteSpace(CLOgolne.AdresUslugiDokumentySvc);
             UstawKomis();
-            slowinkMagazynow = MagazynyDostepne.ZwrocMagazynyWszystkieNazwa();
+            slownikMagazynow = MagazynyDostepne.ZwrocMagazynyWszystkieNazwa();
             UstawPanelPodsumowanie();
             // The lower split panel, which holds the reservation details, stays open only when the
             // pending-reservations view is selected.
@@ -754,10 +754,10 @@ namespace SelroTro.Dokumenty
         /// </summary>
         private void ZaladujSlownikUzytkownikow()
         {
-            var rodzaje = new ZWUzytkownik().ZwrocUzytkownikow(' ', false);
+            var uzytkownicy = new ZWUzytkownik().ZwrocUzytkownikow(' ', false);
             slownikUzytkownicy = new Dictionary<int, String>();
 
-            foreach (DataRow dRow in rodzaje.Rows)
+            foreach (DataRow dRow in uzytkownicy.Rows)
             {
                 slownikUzytkownicy[Convert.ToInt32(dRow["uzyt_id"])] = dRow["nazwisko_imie"].ToString();
             }
