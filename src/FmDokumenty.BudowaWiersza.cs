@@ -201,7 +201,7 @@ namespace SelroTro.Dokumenty
                         string magName = string.Empty;
                         // On an unknown warehouse number TryGetValue leaves magName null, so the
                         // cell gets null.
-                        slowinkMagazynow.TryGetValue(int.Parse(zwrotnicaDane[31]), out magName);
+                        slownikMagazynow.TryGetValue(int.Parse(zwrotnicaDane[31]), out magName);
                         lvi.SubItems[26].Text = magName;
                     }
 
@@ -306,7 +306,7 @@ namespace SelroTro.Dokumenty
                         // Runs for every warehouse document, so the name set in the PwM block
                         // above is written again for these rows.
                         string magName = string.Empty;
-                        slowinkMagazynow.TryGetValue(int.Parse(zwrotnicaDane[31]), out magName);
+                        slownikMagazynow.TryGetValue(int.Parse(zwrotnicaDane[31]), out magName);
                         lvi.SubItems[26].Text = magName;
 
                         // "-1" means there is no issue status. StatusMagazynowy and cell 27 are
@@ -577,8 +577,8 @@ namespace SelroTro.Dokumenty
                         lvi.SubItems[30].Text = SposobPlatnosci.ZwrocSposobPlatnosci()[nrSposobuPlatnosci].Rozliczenia.ToString();
                     }
 
-                    var dydekty = "-";
-                    var taczki = "-";
+                    var marza = "-";
+                    var narzut = "-";
 
                     // Dots are turned into commas, so "0.00", "0,00" and "0" all show as "-". A
                     // value such as "12.50" shows as "12,50".
@@ -586,18 +586,18 @@ namespace SelroTro.Dokumenty
                         "0,00" &&
                         zwrotnicaDane[25] != "0")
                     {
-                        dydekty = zwrotnicaDane[25].Replace('.', ',');
+                        marza = zwrotnicaDane[25].Replace('.', ',');
                     }
 
                     if (zwrotnicaDane[26].Replace('.', ',') !=
                         "0,00" &&
                         zwrotnicaDane[26] != "0")
                     {
-                        taczki = zwrotnicaDane[26].Replace('.', ',');
+                        narzut = zwrotnicaDane[26].Replace('.', ',');
                     }
 
-                    lvi.SubItems[10].Text = dydekty;
-                    lvi.SubItems[11].Text = taczki;
+                    lvi.SubItems[10].Text = marza;
+                    lvi.SubItems[11].Text = narzut;
 
                     // Row text colour precedence at the end: status "I" green over edited blue,
                     // and both over Brown, BlueViolet, Violet and Gray set earlier.
@@ -681,7 +681,7 @@ namespace SelroTro.Dokumenty
         /// Maps a warehouse issue status code to its display text. Unknown codes give an empty
         /// string.
         /// </summary>
-        private string ZwrocStatusWydanieMag(int v, int nrMagazynu)
+        private string ZwrocStatusWydanieMag(int kodStatusu, int nrMagazynu)
         {
             string status_wydania = "";
             // Scanning texts are used when the given warehouse has terminal handling or scanning
@@ -689,28 +689,28 @@ namespace SelroTro.Dokumenty
             // warehouse.
             var skanowanieWlaczone = CLOgolne.ObslugaTerminaliMagazyn[nrMagazynu] || SkanowaniePozycjiWlaczone;
 
-            switch (v)
+            switch (kodStatusu)
             {
                 case 0:
                     status_wydania = skanowanieWlaczone ? ProfiResource.StatusMagazynowyDoSkanowania : ProfiResource.StatusMagazynowyDoWydruku;
                     break;
-                case 2:
+                case (int)StatusWydania.Analiza:
                     status_wydania = skanowanieWlaczone ? ProfiResource.StatusMagazynowySkanowanie : ProfiResource.StatusMagazynowyWPrzygotowaniu;
                     break;
-                case 4:
+                case (int)StatusWydania.Wydanie:
                     status_wydania = Teksty.ZwrocTekst(2208);
                     break;
-                case 5:
+                case (int)StatusWydania.WydanieWstrzym:
                     status_wydania = Teksty.ZwrocTekst(842);
                     break;
-                case 1:
+                case (int)StatusWydania.Wydany:
                     status_wydania = Teksty.ZwrocTekst(865);
                     break;
                 // Codes 3 and 6 show the same text.
-                case 3:
+                case (int)StatusWydania.Roznica:
                     status_wydania = Teksty.ZwrocTekst(666);
                     break;
-                case 6:
+                case (int)StatusWydania.RoznicaNieskorygow:
                     status_wydania = Teksty.ZwrocTekst(666);
                     break;
                 case 7:
@@ -723,9 +723,9 @@ namespace SelroTro.Dokumenty
 
         #endregion
 
-        private string ZwrocDocelowo(string p)
+        private string ZwrocDocelowo(string docelowo)
         {
-            return CLOgolne.ZwrocDocelowoTekst(p, Teksty);
+            return CLOgolne.ZwrocDocelowoTekst(docelowo, Teksty);
         }
 
         #region simple-buttons-event
