@@ -343,7 +343,7 @@ namespace SelroTro.Dokumenty
             int kontrid = 0;
             const int pagesize = 40;
             int pagesizeLast = pagesize;
-            ZWDokument cfilia = new ZWDokument();
+            ZWDokument zwDokument = new ZWDokument();
             List<int> check_elements = new List<int>();//jako zapamiętane obiekty zachecone na liście
             // Ids of checked rows are saved before any branch clears the list, so they can be
             // checked again after reload. The id list is deduplicated.
@@ -405,7 +405,7 @@ namespace SelroTro.Dokumenty
             // full set for dok_id_korekty and return at once.
             if (anKorektyDlaFA.Checked || anKorektyDlaDostawy.Checked)
             {
-                linie = cfilia.ZaladujDokumentySpMagKorektyDlaFA(rodzaj, "", dok_id_korekty);
+                linie = zwDokument.ZaladujDokumentySpMagKorektyDlaFA(rodzaj, "", dok_id_korekty);
                 tvDokumenty.BeginUpdate();
                 tvDokumenty.Items.Clear();
                 WypelnijListeDokumentow_ZbudujWiersz(linie, NewItemCreateType.ADD);
@@ -418,7 +418,7 @@ namespace SelroTro.Dokumenty
 
             if (anZdDlaPz.Checked)
             {
-                linie = cfilia.ZwrocDokumentyDoceloweDlaPZ(dok_id_korekty);
+                linie = zwDokument.ZwrocDokumentyDoceloweDlaPZ(dok_id_korekty);
                 tvDokumenty.BeginUpdate();
                 tvDokumenty.Items.Clear();
                 WypelnijListeDokumentow_ZbudujWiersz(linie, NewItemCreateType.ADD);
@@ -437,7 +437,7 @@ namespace SelroTro.Dokumenty
                 {
                     ContainerListViewItem lvi = tvDokumenty.SelectedItems[0];
                     ZwrocDaneZItema(lvi, ref numer, ref dokid, ref kontrid);
-                    linie = cfilia.ZaladujDokumentSpMag_Id(dokid, base.KontrId, rodzaj, podtyp, pagesizeLast * 2, status, docelowo, DataOd, DataDo, kontrid, filia_id, filtr_uwagi, uzytkownik_id, ukryjSystemowe);
+                    linie = zwDokument.ZaladujDokumentSpMag_Id(dokid, base.KontrId, rodzaj, podtyp, pagesizeLast * 2, status, docelowo, DataOd, DataDo, kontrid, filia_id, filtr_uwagi, uzytkownik_id, ukryjSystemowe);
 
                     tvDokumenty.BeginUpdate();
                     tvDokumenty.Items.Clear();
@@ -455,7 +455,7 @@ namespace SelroTro.Dokumenty
             {
                 // A result left in lista_watek is used instead of a new query. It is cleared
                 // below, so only one STRONA_FIRST consumes it.
-                linie = lista_watek ?? cfilia.ZaladujDokumentySpMag(base.KontrId, rodzaj, podtyp, -1, false, pagesizeLast * 4, status, docelowo, DataOd, DataDo, sort_kontr ? -1 : 0, filia_id, filtr_uwagi, uzytkownik_id, ukryjSystemowe);
+                linie = lista_watek ?? zwDokument.ZaladujDokumentySpMag(base.KontrId, rodzaj, podtyp, -1, false, pagesizeLast * 4, status, docelowo, DataOd, DataDo, sort_kontr ? -1 : 0, filia_id, filtr_uwagi, uzytkownik_id, ukryjSystemowe);
                 // An empty first page clears the list but leaves the czy_ladowac_w_* flags
                 // unchanged.
                 if (linie.Length != 0)
@@ -481,7 +481,7 @@ namespace SelroTro.Dokumenty
             }
             if (strona == ZapytanieStrona.STRONA_LAST)
             {
-                linie = cfilia.ZaladujDokumentySpMag(base.KontrId, rodzaj, podtyp, -1, true, pagesizeLast * 4, status, docelowo, DataOd, DataDo, sort_kontr ? -1 : 0, filia_id, filtr_uwagi, uzytkownik_id, ukryjSystemowe);
+                linie = zwDokument.ZaladujDokumentySpMag(base.KontrId, rodzaj, podtyp, -1, true, pagesizeLast * 4, status, docelowo, DataOd, DataDo, sort_kontr ? -1 : 0, filia_id, filtr_uwagi, uzytkownik_id, ukryjSystemowe);
                 tvDokumenty.BeginUpdate();
                 tvDokumenty.Items.Clear();
                 WypelnijListeDokumentow_ZbudujWiersz(linie, NewItemCreateType.INSERT);
@@ -508,7 +508,7 @@ namespace SelroTro.Dokumenty
                 // page.
                 ContainerListViewItem lvi = tvDokumenty.LastVisibleItem;
                 ZwrocDaneZItema(lvi, ref numer, ref dokid, ref kontrid);
-                linie = cfilia.ZaladujDokumentySpMag(base.KontrId, rodzaj, podtyp, dokid, false, pagesizeLast, status, docelowo, DataOd, DataDo, kontrid, filia_id, filtr_uwagi, uzytkownik_id, ukryjSystemowe);
+                linie = zwDokument.ZaladujDokumentySpMag(base.KontrId, rodzaj, podtyp, dokid, false, pagesizeLast, status, docelowo, DataOd, DataDo, kontrid, filia_id, filtr_uwagi, uzytkownik_id, ukryjSystemowe);
                 if (linie.Length != 0)
                 {
                     tvDokumenty.BeginUpdate();
@@ -540,7 +540,7 @@ namespace SelroTro.Dokumenty
             {
                 ContainerListViewItem lvi = tvDokumenty.SelectedItems[0];
                 ZwrocDaneZItema(lvi, ref numer, ref dokid, ref kontrid);
-                linie = cfilia.ZaladujDokumentSpMag_Id(dokid, base.KontrId, rodzaj, podtyp, pagesizeLast * 2, status, docelowo, DataOd, DataDo, kontrid, filia_id, filtr_uwagi, uzytkownik_id, ukryjSystemowe);
+                linie = zwDokument.ZaladujDokumentSpMag_Id(dokid, base.KontrId, rodzaj, podtyp, pagesizeLast * 2, status, docelowo, DataOd, DataDo, kontrid, filia_id, filtr_uwagi, uzytkownik_id, ukryjSystemowe);
                 if (linie.Length != 0)
                 {
                     tvDokumenty.BeginUpdate();
@@ -575,11 +575,11 @@ namespace SelroTro.Dokumenty
                     int nowy_dokid = (dokid - pagesizeLast - 1);
                     int ilosc_rek = pagesizeLast;
                     if (nowy_dokid <= 0) ilosc_rek = pagesizeLast + nowy_dokid;
-                    linie = cfilia.ZaladujDokumentySpMag(base.KontrId, rodzaj, podtyp, nowy_dokid, true, ilosc_rek, status, docelowo, DataOd, DataDo, kontrid, filia_id, filtr_uwagi, uzytkownik_id, ukryjSystemowe);
+                    linie = zwDokument.ZaladujDokumentySpMag(base.KontrId, rodzaj, podtyp, nowy_dokid, true, ilosc_rek, status, docelowo, DataOd, DataDo, kontrid, filia_id, filtr_uwagi, uzytkownik_id, ukryjSystemowe);
                 }
                 else
                 {
-                    linie = cfilia.ZaladujDokumentySpMag(base.KontrId, rodzaj, podtyp, dokid, true, pagesizeLast, status, docelowo, DataOd, DataDo, kontrid, filia_id, filtr_uwagi, uzytkownik_id, ukryjSystemowe);
+                    linie = zwDokument.ZaladujDokumentySpMag(base.KontrId, rodzaj, podtyp, dokid, true, pagesizeLast, status, docelowo, DataOd, DataDo, kontrid, filia_id, filtr_uwagi, uzytkownik_id, ukryjSystemowe);
                 }
                 if (linie.Length != 0)
                 {
@@ -609,7 +609,7 @@ namespace SelroTro.Dokumenty
             }
             if (strona == ZapytanieStrona.KLAWISZ)
             {
-                linie = cfilia.ZaladujDokumentSpMagKlawisz(filtr, base.KontrId, rodzaj, podtyp, pagesizeLast * 2, status, docelowo, DataOd, DataDo, filia_id, filtr_uwagi, uzytkownik_id, ukryjSystemowe);
+                linie = zwDokument.ZaladujDokumentSpMagKlawisz(filtr, base.KontrId, rodzaj, podtyp, pagesizeLast * 2, status, docelowo, DataOd, DataDo, filia_id, filtr_uwagi, uzytkownik_id, ukryjSystemowe);
                 // A search with no match keeps the current list and only marks the number field
                 // red.
                 if (linie.Length != 0)
