@@ -807,18 +807,18 @@ namespace SelroTro.Dokumenty
             if (obj.StanWydrukowania == "N")
             {
                
-                CLDokumentSp ds2 = CLDokumentSp.ZwrocDokumentSp(obj.DokId);
+                CLDokumentSp dokumentZBazy = CLDokumentSp.ZwrocDokumentSp(obj.DokId);
                 // A sale date is passed only when the transaction date differs from the entry
                 // date; DateTime.MinValue means no separate sale date.
-                DateTime dataSprzedaży = ds2.DataWprowadzenia.Date != ds2.DataTransakcji ? ds2.DataTransakcji : DateTime.MinValue;
-                CLDokumentSp ds = (CLDokumentSp)obj;
+                DateTime dataSprzedaży = dokumentZBazy.DataWprowadzenia.Date != dokumentZBazy.DataTransakcji ? dokumentZBazy.DataTransakcji : DateTime.MinValue;
+                CLDokumentSp dokumentSp = (CLDokumentSp)obj;
                 string wydruk = "Z";
                 if (bezWydruku)
                     wydruk = "";
 				
                 // Documents not yet fiscalised and not in status "W" are issued first; otherwise
                 // they are only printed.
-                if (ds.Zafiskalizowany != "T" && ds.Status != "W" )
+                if (dokumentSp.Zafiskalizowany != "T" && dokumentSp.Status != "W" )
                 {
                     // A zero result from issuing stops here, so neither the extra copy nor the
                     // list refresh happens.
