@@ -88,14 +88,12 @@ namespace SelroTro.Dokumenty
             {
                 // Subitem 16 shows the print state, taken from the first character of
                 // StanWydrukowania after printing.
-                lvi.SubItems[16].Text = CLOgolne.ZwrocStatusWydrukowany(((Char)obj.StanWydrukowania[0]), Teksty);
+                lvi.SubItems[16].Text = CLOgolne.ZwrocStatusWydrukowany(obj.StanWydrukowania[0], Teksty);
             }
         }
 
         private void WydrukZakladkaWewn(ContainerListViewItem lvi, CLDokumentBase obj, string drukPdf)
         {
-            CLKomunikaty Komunikat = new CLKomunikaty();
-
             if (obj.StanWydrukowania == "N" && obj.Status == "Z" && rbRW.Checked)
             {
                 CLDokumentSp sp = (CLDokumentSp)obj;
@@ -118,7 +116,7 @@ namespace SelroTro.Dokumenty
 
             if (obj.WydrukujDokument(true, false, drukPdf))
             {
-                lvi.SubItems[16].Text = CLOgolne.ZwrocStatusWydrukowany(((Char)obj.StanWydrukowania[0]), Teksty);
+                lvi.SubItems[16].Text = CLOgolne.ZwrocStatusWydrukowany(obj.StanWydrukowania[0], Teksty);
             }
         }
 
@@ -143,7 +141,7 @@ namespace SelroTro.Dokumenty
 
                     if (doksp.WystawKorekte(out wybranaTablica, bezWydruku))
                     {
-                        lvi.SubItems[16].Text = CLOgolne.ZwrocStatusWydrukowany(((Char)obj.StanWydrukowania[0]), Teksty);
+                        lvi.SubItems[16].Text = CLOgolne.ZwrocStatusWydrukowany(obj.StanWydrukowania[0], Teksty);
 
                         // Issuing the correction assigns the final number, so the row text is
                         // updated.
@@ -157,7 +155,7 @@ namespace SelroTro.Dokumenty
             {
                 if (obj.WydrukujDokument(true, false, drukPdf))
                 {
-                    lvi.SubItems[16].Text = CLOgolne.ZwrocStatusWydrukowany(((Char)obj.StanWydrukowania[0]), Teksty);
+                    lvi.SubItems[16].Text = CLOgolne.ZwrocStatusWydrukowany(obj.StanWydrukowania[0], Teksty);
                 }
             }
         }
@@ -174,7 +172,7 @@ namespace SelroTro.Dokumenty
                 // The same lock, issue and unlock sequence applies to delivery corrections.
                 if (((CLDokumentSp)obj).WystawKorekteDostawy())
                 {
-                    lvi.SubItems[16].Text = CLOgolne.ZwrocStatusWydrukowany(((Char)obj.StanWydrukowania[0]), Teksty);
+                    lvi.SubItems[16].Text = CLOgolne.ZwrocStatusWydrukowany(obj.StanWydrukowania[0], Teksty);
 
                     //aby wszystkie wydruki byly traktowane jak robione z listy a nie z edycji
                     lvi.SubItems[0].Text = obj.Numer;
@@ -185,7 +183,7 @@ namespace SelroTro.Dokumenty
             {
                 if (obj.WydrukujDokument(true, false, drukPdf))
                 {
-                    lvi.SubItems[16].Text = CLOgolne.ZwrocStatusWydrukowany(((Char)obj.StanWydrukowania[0]), Teksty);
+                    lvi.SubItems[16].Text = CLOgolne.ZwrocStatusWydrukowany(obj.StanWydrukowania[0], Teksty);
                 }
             }
         }
@@ -196,13 +194,13 @@ namespace SelroTro.Dokumenty
 			if (tvDokumenty.SelectedItems.Count == 0) return;
 
 			TabPage tp = tcDokumenty.SelectedTab;
-			ContainerListViewItem it = tvDokumenty.SelectedItems[0];
+			ContainerListViewItem lvi = tvDokumenty.SelectedItems[0];
 		
-			CLDokumentBase o = (CLDokumentBase)it.Tag;
+			CLDokumentBase dokument = (CLDokumentBase)lvi.Tag;
 		
 			// wystawienie korekty / dostawy powoduje wyzerowanie kolumny NrDokPowiazanego
 			// Pobieramy numer dokumentu z wcześniej ustawionego Taga przed wydrukiem.
-			string nrDokPowiazanyWydruk = o.NrDokPowiazanego; 
+			string nrDokPowiazanyWydruk = dokument.NrDokPowiazanego; 
 			
 			// The flag stays off for the whole print and is restored in the finally block, so the
 			// list does not reload while a row is being printed or a correction is being issued.
@@ -210,68 +208,67 @@ namespace SelroTro.Dokumenty
 			
 			try
 			{
-				SelroTro.Komponenty.TreeList.ContainerListViewItem lvi = it;
 				if (tp == pageRezerwacje)
 				{
-					WydrukZakladkaRZ(lvi, o, drukPdf);
+					WydrukZakladkaRZ(lvi, dokument, drukPdf);
 				}
 				else
 				{
 					if (tp == pageFaktury && rbFaktury.Checked && !anKorektyDlaFA.Checked)
 					{
-						WydrukZakladkaFaktury(lvi, o, drukPdf, bezWydruku);
+						WydrukZakladkaFaktury(lvi, dokument, drukPdf, bezWydruku);
 					}
 
 					if (tp == pageParagony && rbParagony.Checked && !anKorektyDlaFA.Checked)
 					{
-						WydrukZakladkaParagony(lvi, o, drukPdf);
+						WydrukZakladkaParagony(lvi, dokument, drukPdf);
 					}
 
 					if (tp == pageWewn)
 					{
-						WydrukZakladkaWewn(lvi, o, drukPdf);
+						WydrukZakladkaWewn(lvi, dokument, drukPdf);
 					}
 
 					if (tp == pageWZ || tp == pagePZ || tp == pageZwroty || tp == pageZD || tp == pageDostawy && !anKorektyDlaDostawy.Checked && !rbDK.Checked)
 					{
-						if (o.Rodzaj == "Z" && o.Status == "Z")
+						if (dokument.Rodzaj == "Z" && dokument.Status == "Z")
 						{
-							CLDokumentSp c = (CLDokumentSp)o;
-							if (!c.WystawDokumentZD(true))
+							CLDokumentSp dokumentZD = (CLDokumentSp)dokument;
+							if (!dokumentZD.WystawDokumentZD(true))
 							{
 								return;
 							}
 						}
 						else
 						{
-							if (o.WydrukujDokument(true, false, drukPdf))
+							if (dokument.WydrukujDokument(true, false, drukPdf))
 							{
-								lvi.SubItems[16].Text = CLOgolne.ZwrocStatusWydrukowany(((Char)o.StanWydrukowania[0]), Teksty);
+								lvi.SubItems[16].Text = CLOgolne.ZwrocStatusWydrukowany(dokument.StanWydrukowania[0], Teksty);
 							}
 						}
 					}
 
 					if (tp == pageFaktury && rbKorekty.Checked || (tp == pageParagony && rbKorektyPar.Checked || anKorektyDlaFA.Checked))
 					{
-						WydrukZakladkaKorekty(lvi, o, drukPdf, bezWydruku);
+						WydrukZakladkaKorekty(lvi, dokument, drukPdf, bezWydruku);
 					}
 
 					if (tp == pageFaktury && rbZbiorcze.Checked)
 					{
-						if (o.WydrukujDokument(true, false, false, drukPdf))
+						if (dokument.WydrukujDokument(true, false, false, drukPdf))
 						{
-							lvi.SubItems[16].Text = CLOgolne.ZwrocStatusWydrukowany(((Char) o.StanWydrukowania[0]), this.Teksty);
+							lvi.SubItems[16].Text = CLOgolne.ZwrocStatusWydrukowany(dokument.StanWydrukowania[0], this.Teksty);
 						}
 					}
 
 	                if (tp == pageDostawy && rbDK.Checked || anKorektyDlaDostawy.Checked)
 					{
-						WydrukZakladkaDostawy(lvi, o, drukPdf);
+						WydrukZakladkaDostawy(lvi, dokument, drukPdf);
 					}
 
-	                if (tp == pageProforma && o.WydrukujDokument(true, false, drukPdf))
+	                if (tp == pageProforma && dokument.WydrukujDokument(true, false, drukPdf))
 	                {
-	                    lvi.SubItems[16].Text = CLOgolne.ZwrocStatusWydrukowany(((Char)o.StanWydrukowania[0]), Teksty);
+	                    lvi.SubItems[16].Text = CLOgolne.ZwrocStatusWydrukowany(dokument.StanWydrukowania[0], Teksty);
 	                }
 
 					Odswiez();
@@ -284,14 +281,14 @@ namespace SelroTro.Dokumenty
 	                // Any exception here, or from the external update below, is swallowed so that
 	                // a print which already succeeded is not reported as failed.
 	                if(tp != pageProforma)
-	                    o.UruchomWatekDoTworzeniaHtml(o.DokId, o.Rodzaj);
+	                    dokument.UruchomWatekDoTworzeniaHtml(dokument.DokId, dokument.Rodzaj);
 
 	                // Aktualizacja dokumentu zewnętrznego po utworzeniu dokumentu korekty/dostawy
 	                if (!string.IsNullOrEmpty(nrDokPowiazanyWydruk))
 	                {
 	                    // The external document is updated only when a linked number existed
 	                    // before printing and the document is a CLDokumentSp.
-	                    if (o != null && o is CLDokumentSp doksp)
+	                    if (dokument != null && dokument is CLDokumentSp doksp)
 	                    {
 	                        UpdateDocumentXExternal(doksp, nrDokPowiazanyWydruk);
 	                    }
@@ -416,9 +413,7 @@ namespace SelroTro.Dokumenty
                         // the rate table indexed by nr_stawki_vat and rounded half away from zero.
                         // For example, 100.00 at 23 gives 123.00, and 10.05 at 8 gives 10.854,
                         // which rounds to 10.85.
-                        Decimal wartosc_vat = Math.Round(cena * (1 + (vat[int.Parse(dr["nr_stawki_vat"].ToString())] / 100)), 2, MidpointRounding.AwayFromZero);
-
-                        cena = wartosc_vat;
+                        cena = Math.Round(cena * (1 + (vat[int.Parse(dr["nr_stawki_vat"].ToString())] / 100)), 2, MidpointRounding.AwayFromZero);
                     }
 
                     ContainerListViewItem it = tvDokumenty.Items.Add("");
@@ -438,19 +433,19 @@ namespace SelroTro.Dokumenty
                     it.SubItems[10].Text = dr["uwagi"].ToString().Replace("\n", " ").Replace("\r", " ");
                     it.SubItems[9].Text = CLListaFilii.ZwrocSlownikIdSkrot()[int.Parse(dr["filia_id"].ToString())];
 
-                    int ooo = int.Parse(dr["znacznik"].ToString());
+                    int znacznik = int.Parse(dr["znacznik"].ToString());
 
                     // znacznik is a bit field and each bit is tested on its own, so one row can
                     // carry several marks. Bit 2 marks a customer order, bit 4 a skladnica and bit
                     // 1024 a zwrotka. When both 4 and 1024 are set, red overrides green because it
                     // is assigned later, and both texts are appended to the description.
-                    if ((ooo & 2) == 2)
+                    if ((znacznik & 2) == 2)
                     {
                         // wystawione zamowienie klienta
                         it.SubItems[8].Text = "Z";
                     }
 
-                    if ((ooo & 4) == 4)
+                    if ((znacznik & 4) == 4)
                     {
                         // wystawiona skladnica
                         it.ForeColor = Color.Green;
@@ -460,7 +455,7 @@ namespace SelroTro.Dokumenty
                         opis_dok.Append(Teksty.ZwrocTekst(2097));
                     }
 
-                    if ((ooo & 1024) == 1024)
+                    if ((znacznik & 1024) == 1024)
                     {
                         // wystawiona zwrotka
                         it.ForeColor = Color.Red;
@@ -719,13 +714,13 @@ namespace SelroTro.Dokumenty
 			TabPage tp = tcDokumenty.SelectedTab;
 			odswiezac = false;
 			bool odblokuj = false;
-			CLDokumentBase d = null;
+			CLDokumentBase dokument = null;
 			
 			
-			ZWPozycje poz = new ZWPozycje();
-			ZWSprzedaz z = new ZWSprzedaz();
-			ZWDokument doko = new ZWDokument();
-			ZWDostawa dok = new ZWDostawa();
+			ZWPozycje zwPozycje = new ZWPozycje();
+			ZWSprzedaz zwSprzedaz = new ZWSprzedaz();
+			ZWDokument zwDokument = new ZWDokument();
+			ZWDostawa zwDostawa = new ZWDostawa();
 			
 			
 			try
@@ -753,7 +748,7 @@ namespace SelroTro.Dokumenty
 					
 					// The row is removed from the list only after the delete succeeds in the
 					// database.
-					if (!poz.UsunPozycjeOczekujaca(lvi.Id, CLUzytkownik.Uzytkownik.Uzyt_id, CLOgolne.AktualnieWybranaFilia))
+					if (!zwPozycje.UsunPozycjeOczekujaca(lvi.Id, CLUzytkownik.Uzytkownik.Uzyt_id, CLOgolne.AktualnieWybranaFilia))
 					{
 						Teksty.Blad(648);
 						return;
@@ -776,14 +771,14 @@ namespace SelroTro.Dokumenty
 				else
 				{
 					lvi = tvDokumenty.SelectedItems[0];
-					d = (CLDokumentBase)lvi.Tag;
+					dokument = (CLDokumentBase)lvi.Tag;
 					
-				    if (tp == pageZD && d != null)
+				    if (tp == pageZD && dokument != null)
 				    {
 				        string infoKomunikat = "";
 				        // A ZD document is checked for deletability first, and the reason is shown
 				        // if it cannot be deleted.
-				        if (!SprawdzCzyMoznaUsunacZD(d.DokId, poz, ref infoKomunikat))
+				        if (!SprawdzCzyMoznaUsunacZD(dokument.DokId, zwPozycje, ref infoKomunikat))
 				        {
 				            Teksty.Blad(infoKomunikat);
 				            return;
@@ -791,7 +786,7 @@ namespace SelroTro.Dokumenty
 				    }
 				    
 				    
-				    if (d.Status == "I" && !CLAkcja.SprawdzPrawo("RUI"))
+				    if (dokument.Status == "I" && !CLAkcja.SprawdzPrawo("RUI"))
 				    {
 				        Teksty.BrakUprawnien();
 				        return;
@@ -802,7 +797,7 @@ namespace SelroTro.Dokumenty
 				    // An issued invoice or receipt that is not a receipt-based invoice is
 				    // cancelled instead of deleted, and the method returns without asking for
 				    // confirmation.
-				    if (d.Rodzaj.IndexOfAny(new[] { 'F', 'G' }) != -1 && d.Status == "W" && !((CLDokumentSp)d).FakturaParagonowa)
+				    if (dokument.Rodzaj.IndexOfAny(new[] { 'F', 'G' }) != -1 && dokument.Status == "W" && !((CLDokumentSp)dokument).FakturaParagonowa)
 				    {
 				        cmiAnuluj_Click(null, null);
 				        tvDokumenty.Focus();
@@ -822,7 +817,7 @@ namespace SelroTro.Dokumenty
 
                     // The returned value also decides whether the finally block releases the
                     // document, so a failed lock is never released here.
-                    odblokuj = d.ZablokujDokument(true);
+                    odblokuj = dokument.ZablokujDokument(true);
 					if (odblokuj == false)
 						return;
 
@@ -831,7 +826,7 @@ namespace SelroTro.Dokumenty
 					// Each document kind has its own right and its own delete call. Only the
 					// branches that set usuniety cause the row to be removed; for the rest the row
 					// is rebuilt from the database.
-					if (d.Rodzaj == "X")
+					if (dokument.Rodzaj == "X")
 					{
 						if (!CLAkcja.SprawdzPrawo("RZU"))
 						{
@@ -839,7 +834,7 @@ namespace SelroTro.Dokumenty
 							return;
 						}
 						
-						if (!z.SkasujRezerwacje(d.DokId, CLUzytkownik.Uzytkownik.Uzyt_id, CLOgolne.AktualnieWybranaFilia, true))
+						if (!zwSprzedaz.SkasujRezerwacje(dokument.DokId, CLUzytkownik.Uzytkownik.Uzyt_id, CLOgolne.AktualnieWybranaFilia, true))
 						{
 							Teksty.Blad(623);
 							return;
@@ -847,7 +842,7 @@ namespace SelroTro.Dokumenty
 						usuniety = true;
 					}
 
-				    if (d.Rodzaj == "W" || d.Rodzaj == "3")
+				    if (dokument.Rodzaj == "W" || dokument.Rodzaj == "3")
 				    {
 				        if (!CLAkcja.SprawdzPrawo("WZI"))
 				        {
@@ -856,7 +851,7 @@ namespace SelroTro.Dokumenty
 				        }
 
                         LokalizacjaZwroty[] wybranaTablica;
-				        if (!z.SkasujWZ(d.DokId, (int)CLOgolne.SposobPodsumowania, CLUzytkownik.Uzytkownik.Uzyt_id, out wybranaTablica))
+				        if (!zwSprzedaz.SkasujWZ(dokument.DokId, (int)CLOgolne.SposobPodsumowania, CLUzytkownik.Uzytkownik.Uzyt_id, out wybranaTablica))
 				        {
 				            Teksty.Blad(623);
 				            return;
@@ -867,7 +862,7 @@ namespace SelroTro.Dokumenty
 				        usuniety = true;
 				    }
 
-					if (d.Rodzaj.IndexOfAny(new[] { '6' }) != -1)
+					if (dokument.Rodzaj.IndexOfAny(new[] { '6' }) != -1)
 					{
 						if (!CLAkcja.SprawdzPrawo("FPU"))
 						{
@@ -875,7 +870,7 @@ namespace SelroTro.Dokumenty
 							return;
 						}
 						
-						if (!doko.SkasujProformePlus(d.DokId, CLUzytkownik.Uzytkownik.Uzyt_id))
+						if (!zwDokument.SkasujProformePlus(dokument.DokId, CLUzytkownik.Uzytkownik.Uzyt_id))
 						{
 							Teksty.Blad(623);
 							return;
@@ -883,24 +878,24 @@ namespace SelroTro.Dokumenty
 						usuniety = true;
 					}
 
-                    if (d.Rodzaj == "F" || d.Rodzaj == "G" || d.Rodzaj == "M" || d.Rodzaj == "R" || d.Rodzaj == "5")
+                    if (dokument.Rodzaj == "F" || dokument.Rodzaj == "G" || dokument.Rodzaj == "M" || dokument.Rodzaj == "R" || dokument.Rodzaj == "5")
 				    {
-				        if (d.Status == "Z")
+				        if (dokument.Status == "Z")
 				        {
-				            if (d.Rodzaj == "G" && !CLAkcja.SprawdzPrawo("PAU"))
+				            if (dokument.Rodzaj == "G" && !CLAkcja.SprawdzPrawo("PAU"))
 				            {
 				                Teksty.Uwaga(862);
 				                return;
 				            }
 
-				            if (d.Rodzaj == "F" && !CLAkcja.SprawdzPrawo("FAU"))
+				            if (dokument.Rodzaj == "F" && !CLAkcja.SprawdzPrawo("FAU"))
 				            {
 				                Teksty.Uwaga(862);
 				                return;
 				            }
 
 				            // The third argument is true only for kind M.
-				            if (!CLDokumentSp.SkasujDokumentSpPrzygotowanie(d.DokId, false, d.Rodzaj == "M" ? true : false))
+				            if (!CLDokumentSp.SkasujDokumentSpPrzygotowanie(dokument.DokId, false, dokument.Rodzaj == "M" ? true : false))
 				            {
 				                Teksty.Blad(623);
 				                return;
@@ -909,7 +904,7 @@ namespace SelroTro.Dokumenty
 				        }
 				    }
 				    
-				    if (d.Rodzaj == "Z" && d.Status == "Z")
+				    if (dokument.Rodzaj == "Z" && dokument.Status == "Z")
 				    {
 				        string infoKomunikat;
 				        if (!(new RemoveDocumentZDDecorator()).RemoveDocumentZD(lvi.Id, out infoKomunikat))
@@ -923,16 +918,16 @@ namespace SelroTro.Dokumenty
                     // Prepared corrections of kinds K, T and { are removed through the correction
                     // object. A failure returns silently, because that call handles its own
                     // message.
-                    if (d.Rodzaj.ContainsAny("K|T|{") && d.Status == "Z")
+                    if (dokument.Rodzaj.ContainsAny("K|T|{") && dokument.Status == "Z")
                     {
-                        if (!CLDokumentSp.ZwrocDokumentSp(d.DokId).UsunKorektePrzygot())
+                        if (!CLDokumentSp.ZwrocDokumentSp(dokument.DokId).UsunKorektePrzygot())
                         {
                             return;
                         }
                         usuniety = true;
                     }
                     
-                    if (d.Rodzaj.IndexOfAny(new[] { 'V', 'C' }) != -1)
+                    if (dokument.Rodzaj.IndexOfAny(new[] { 'V', 'C' }) != -1)
 				    {
 				        if (!CLAkcja.SprawdzPrawo("ZWU"))
 				        {
@@ -940,8 +935,8 @@ namespace SelroTro.Dokumenty
 				            return;
 				        }
 
-				        LokalizacjaZwroty[] dane;
-				        int ret = dok.SkasujDokumentBraki_WZD(d.DokId, CLUzytkownik.Uzytkownik.Uzyt_id, (d.Rodzaj == "C"), "", out dane);
+				        LokalizacjaZwroty[] lokalizacje;
+				        int ret = zwDostawa.SkasujDokumentBraki_WZD(dokument.DokId, CLUzytkownik.Uzytkownik.Uzyt_id, (dokument.Rodzaj == "C"), "", out lokalizacje);
 
 				        // A return of 0 means failure, 1 means the document was deleted, and any
 				        // other value means it still exists and its row is reloaded. Locations are
@@ -955,7 +950,7 @@ namespace SelroTro.Dokumenty
 				            usuniety = true;
 				        else
 				            usuniety = false;
-				        FmListaLokalizacji.WypelnijLokalizacjeZwroty(dane);
+				        FmListaLokalizacji.WypelnijLokalizacjeZwroty(lokalizacje);
 				    }
 				    
 					if (usuniety)
@@ -975,8 +970,8 @@ namespace SelroTro.Dokumenty
 					{
 						// A document that was not removed is reloaded so that the row shows its
 						// current state.
-						string nr = PrzeladujDokument(d.DokId, d);
-						ZbudujWiersz(nr, NewItemCreateType.ADD, lvi);
+						string linia = PrzeladujDokument(dokument.DokId, dokument);
+						ZbudujWiersz(linia, NewItemCreateType.ADD, lvi);
 					}
 				}
 				
@@ -988,7 +983,7 @@ namespace SelroTro.Dokumenty
 				// The document is released only if this handler locked it, including when a branch
 				// above returned early after locking.
 				if (odblokuj)
-					doko.ZwolnijDokumentDoEdycji(d.DokId, d.Rodzaj, false, 0);
+					zwDokument.ZwolnijDokumentDoEdycji(dokument.DokId, dokument.Rodzaj, false, 0);
 				
 				odswiezac = true;
 			}
