@@ -67,7 +67,7 @@ namespace SelroTro.Dokumenty
         /// </summary>
         private void Odswiez(bool bez_zapamietania)
         {
-            ContainerListViewItem klw = null;
+            ContainerListViewItem zaznaczony = null;
             // Pending reservations load on a background worker. If the worker is still busy, this
             // call does nothing, and no refill or refocus happens.
             if (tcDokumenty.SelectedTab == pageRezerwacje && rbRezOczekujace.Checked)
@@ -90,27 +90,27 @@ namespace SelroTro.Dokumenty
 
 
                 if (tvDokumenty.SelectedItems.Count > 0)
-                    klw = (tvDokumenty.SelectedItems[0]);
-                if (klw != null)
+                    zaznaczony = (tvDokumenty.SelectedItems[0]);
+                if (zaznaczony != null)
                 {
                     // This branch also handles the WZ "only to invoice" case, so the later branch
                     // that tests the same condition is never reached.
                     if (tcDokumenty.SelectedTab == pageRezerwacje || (IsWzTabSelected && cbTylkoDoFakt.Checked))
                     {
-                        int id_kontrahent = klw.Id;
+                        int zaznaczoneId = zaznaczony.Id;
                         // This is the selected row's distance from the top of the viewport. After
                         // the refill, the scroll value becomes the new Y minus this offset. For
                         // example, a row at Y 400 with scroll 300 gives an offset of 100. If the
                         // row moves to Y 520, scroll becomes 420 and the row stays in the same
                         // visual place.
-                        int wysokosc_miedzy_kraniecLista = (klw.Y - tvDokumenty.VScrollBarValue);
+                        int wysokosc_miedzy_kraniecLista = (zaznaczony.Y - tvDokumenty.VScrollBarValue);
 
                         WypelnijListe(ZapytanieStrona.STRONA_FIRST, "");
                         if (tvDokumenty.Items.Count > 0)
                         {
                             if (tcDokumenty.SelectedTab == pageRezerwacje)
                             {
-                                var item = DajElementListyRezerwacji(id_kontrahent);
+                                var item = DajElementListyRezerwacji(zaznaczoneId);
 
                                 if (item == null)
                                 {
@@ -141,9 +141,9 @@ namespace SelroTro.Dokumenty
                     else if (tcDokumenty.SelectedTab == pageFaktury && cbTylkoWPrzygotFA.Checked
                              || tcDokumenty.SelectedTab == pageParagony && cbTylkoWPrzygotPG.Checked)
                     {
-                        int zaznaczonaIde = klw.Id;
-                        string selectedText = klw.Text;
-                        int wysokosc_miedzy_kraniecLista = (klw.Y - tvDokumenty.VScrollBarValue);
+                        int zaznaczoneId = zaznaczony.Id;
+                        string selectedText = zaznaczony.Text;
+                        int wysokosc_miedzy_kraniecLista = (zaznaczony.Y - tvDokumenty.VScrollBarValue);
 
                         // The list is refilled with the selected text, then re-sorted before the
                         // old id is looked up again.
@@ -152,15 +152,15 @@ namespace SelroTro.Dokumenty
 
                         if (tvDokumenty.Items.Count > 0)
                         {
-                            var poTZ = DajElementListyRezerwacji(zaznaczonaIde);
+                            var item = DajElementListyRezerwacji(zaznaczoneId);
 
-                            if (poTZ == null)
+                            if (item == null)
                             {
                                 MessageBox.Show(this, "Zmiana listy faktur lub paragonów !!!. Ustawienie na pierwszej pozycji z listy !!!", "Zmiana listy", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                poTZ = tvDokumenty.FirstVisibleItem;
+                                item = tvDokumenty.FirstVisibleItem;
                             }
 
-                            tvDokumenty.SetItemSelected(poTZ, true, true, true);
+                            tvDokumenty.SetItemSelected(item, true, true, true);
 
 
                             int wartoscWysZaznaczKraniecLista = (tvDokumenty.SelectedItems[0].Y - wysokosc_miedzy_kraniecLista);
@@ -176,8 +176,8 @@ namespace SelroTro.Dokumenty
                     }
                     else
                     {
-                        String selectedText = (klw).Text;
-                        int wysokosc_miedzy_kraniecLista = (klw.Y - tvDokumenty.VScrollBarValue);
+                        String selectedText = (zaznaczony).Text;
+                        int wysokosc_miedzy_kraniecLista = (zaznaczony.Y - tvDokumenty.VScrollBarValue);
 
                         WypelnijListe(ZapytanieStrona.ODSWIEZ, selectedText);
                         // When the number field is shown in red, the position is not restored and
@@ -269,20 +269,20 @@ namespace SelroTro.Dokumenty
             try
             {
                 CLKontrahent kontrahent;
-                CLDokumentBase klw = null;
+                CLDokumentBase dokument = null;
 
                 if (tvDokumenty.SelectedItems.Count > 0)
-                    klw = (CLDokumentBase)tvDokumenty.SelectedItems[0].Tag;
+                    dokument = (CLDokumentBase)tvDokumenty.SelectedItems[0].Tag;
                 int kontrID = KontrId;
                 if (KontrId == 0)
-                    kontrID = klw.KontrId;
+                    kontrID = dokument.KontrId;
 
                 kontrahent = CLKontrahent.ZaladujKontrahenta(kontrID);
 
                 // For documents bound for a receipt ("G"), a contractor with a NIP is rejected
                 // while the NIP receipt block is on. This check runs before the contractor is
                 // locked, so nothing needs releasing.
-                if ((klw as CLDokumentMag)?.Docelowo == "G" && CLOgolne.BlokadaPgNip)
+                if ((dokument as CLDokumentMag)?.Docelowo == "G" && CLOgolne.BlokadaPgNip)
                 {
                     if (!String.IsNullOrEmpty(kontrahent?.Nip))
                     {
@@ -300,7 +300,7 @@ namespace SelroTro.Dokumenty
                 if (IsWzTabSelected)
                 {
                     // Przekazanie możliwości utworzenia doc. do przygot. z PZ i PW lub RW i WZ
-                    komentarz_dokumentu = (klw as CLDokumentMag)?.Docelowo;
+                    komentarz_dokumentu = (dokument as CLDokumentMag)?.Docelowo;
                     // A "M" target in the only-to-invoice view is replaced by the chosen radio
                     // option. If both options were checked, "G" would win because it is tested
                     // last.
@@ -313,8 +313,8 @@ namespace SelroTro.Dokumenty
                     }
                 }
 
-                FmFakturowanie fkf = new FmFakturowanie(kontrID, komentarz_dokumentu);
-                fkf.ShowDialog();
+                FmFakturowanie fmFakturowanie = new FmFakturowanie(kontrID, komentarz_dokumentu);
+                fmFakturowanie.ShowDialog();
 
                 ZWKontrahent zw_kontr = new ZWKontrahent();
                 // The contractor is released only after the dialog closes. An exception from the
@@ -336,16 +336,16 @@ namespace SelroTro.Dokumenty
         private void SprawdzPrzypisanieZrodel()
         {
             var zwPozycje = new ZWPozycje();
-            var zleznieneIndeksy = zwPozycje.ZnajdzPozycjeNieprzypisaneDoZrodla();
+            var nieprzypisanePozycje = zwPozycje.ZnajdzPozycjeNieprzypisaneDoZrodla();
             
-            if (zleznieneIndeksy != null)
+            if (nieprzypisanePozycje != null)
             {
-                var lstPrtialyModelPosition = zwPozycje.ZnajdzPrzypisanieZrodla(zleznieneIndeksy);
+                var pozycjeBezZrodla = zwPozycje.ZnajdzPrzypisanieZrodla(nieprzypisanePozycje);
 
-                if (lstPrtialyModelPosition != null)
+                if (pozycjeBezZrodla != null)
                 {
                     string artykulyBezUstawieniaZrodla = "";
-                    foreach (PositionSourceDto item in lstPrtialyModelPosition)
+                    foreach (PositionSourceDto item in pozycjeBezZrodla)
                     {
                         // Each unresolved article is listed as prefix followed by index, separated
                         // by spaces.
@@ -415,25 +415,23 @@ namespace SelroTro.Dokumenty
 
             try
             {
-                ZWDokument dokument = new ZWDokument();
-
                 if (na_calosc)
                 {
                     // The correction kind is "K" for an invoice ("F") and "T" for any other kind.
-                    FmDokSzczegoly FmDokSzczegoly = new FmDokSzczegoly(((CLDokumentBase)dok_sp).Rodzaj == "F" ? "K" : "T", ((CLDokumentBase)dok_sp).KontrId, "", 0, ((CLDokumentBase)dok_sp).Numer, true, dok_sp.NrSposobuPlatnosci);
+                    FmDokSzczegoly fmSzczegoly = new FmDokSzczegoly(dok_sp.Rodzaj == "F" ? "K" : "T", dok_sp.KontrId, "", 0, dok_sp.Numer, true, dok_sp.NrSposobuPlatnosci);
 
-                    FmDokSzczegoly.UstawTytulKorekty_Zachowanie(1, "Z", false, true, "");
-                    FmDokSzczegoly.ShowDialog();
+                    fmSzczegoly.UstawTytulKorekty_Zachowanie(1, "Z", false, true, "");
+                    fmSzczegoly.ShowDialog();
 
-                    if (FmDokSzczegoly.DialogResult != DialogResult.OK)
+                    if (fmSzczegoly.DialogResult != DialogResult.OK)
                         return;
 
                     FmProgressMaly fmp = new FmProgressMaly();
                     fmp.Pokaz();
-                    bool wszystko_ok = new ZWSprzedaz().WystawKorekteNaCalosc(((CLDokumentBase)dok_sp).DokId,
-                                                                         ((FmDokSzczegoly)FmDokSzczegoly).ZwrocNrFaktora("K"), FmDokSzczegoly.ZwrocSposobPlatnosci("K")
-                                                                         , ((FmDokSzczegoly)FmDokSzczegoly).ZwrocTerminPlatnosci("K"), FmDokSzczegoly.ZwrocTytulKorekty(),
-                                                                         ((FmDokSzczegoly)FmDokSzczegoly).ZwrocUwagi("K"), ((FmDokSzczegoly)FmDokSzczegoly).ZwrocPochodzenieKorekty(), CLUzytkownik.Uzytkownik.Uzyt_id);
+                    bool wszystko_ok = new ZWSprzedaz().WystawKorekteNaCalosc(dok_sp.DokId,
+                                                                         fmSzczegoly.ZwrocNrFaktora("K"), fmSzczegoly.ZwrocSposobPlatnosci("K")
+                                                                         , fmSzczegoly.ZwrocTerminPlatnosci("K"), fmSzczegoly.ZwrocTytulKorekty(),
+                                                                         fmSzczegoly.ZwrocUwagi("K"), fmSzczegoly.ZwrocPochodzenieKorekty(), CLUzytkownik.Uzytkownik.Uzyt_id);
                     fmp.Zamknij();
 
                     // Because return runs inside try, the finally block still unlocks the document
@@ -543,15 +541,15 @@ namespace SelroTro.Dokumenty
             {
                 var dane_dok = dok_sp.UtworzFaktureDlaParagonu();
                 // An empty result means no invoice was created. Otherwise the result holds
-                // "code|number". The code is parsed as an integer and passed on for the GTU value,
-                // and the number is shown to the user. For example, "12|FV/5" gives code 12 and
+                // "id|number". The invoice id is parsed as an integer and passed on for the GTU value,
+                // and the number is shown to the user. For example, "12|FV/5" gives id 12 and
                 // number "FV/5".
                 if (dane_dok != "")
                 {
-                    int kod_bledu = Int32.Parse(dane_dok.Split('|')[0]);
+                    int id_faktury = Int32.Parse(dane_dok.Split('|')[0]);
                     string nowy_numer = dane_dok.Split('|')[1];
 
-                    new ZWSlowniki().SetDocumentGTUValue("FP", kod_bledu, "F", 0);
+                    new ZWSlowniki().SetDocumentGTUValue("FP", id_faktury, "F", 0);
 
                     Teksty.Informacja(Teksty.ZwrocTekst(759) + nowy_numer);
                     Odswiez();
@@ -624,16 +622,16 @@ namespace SelroTro.Dokumenty
 
                     ContainerListViewItem klw = tvDokumenty.SelectedItems[0];
                     CLPozycja poz_oczek = klw.Tag as CLPozycja;
-                    // This loads the newly selected contractor, despite the variable's name, and
-                    // its settings are used for the checks below.
-                    CLKontrahent stary_kontrahent = CLKontrahent.ZaladujKontrahenta(kontr_id);
+                    // This loads the newly selected contractor, and its settings are used for the
+                    // checks below.
+                    CLKontrahent nowyKontrahent = CLKontrahent.ZaladujKontrahenta(kontr_id);
 
-                    if (CantChangeContractor(stary_kontrahent?.Dokument_sprzedazy, klw.Id))
+                    if (CantChangeContractor(nowyKontrahent?.Dokument_sprzedazy, klw.Id))
                         return;
 
                     if (poz_oczek?.Docelowo == "G" && CLOgolne.BlokadaPgNip)
                     {
-                        if (!String.IsNullOrEmpty(stary_kontrahent?.Nip))
+                        if (!String.IsNullOrEmpty(nowyKontrahent?.Nip))
                         {
                             MessageBox.Show("Blokada wystawiania paragonów dla kontrahentów z NIPem jest załączona.", "Blokada", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return;
@@ -749,13 +747,13 @@ namespace SelroTro.Dokumenty
 
                         if (ContainsAny(doc.Rodzaj, "F"))
                         {
-                            CLDokumentSp fk = (CLDokumentSp)doc;
+                            CLDokumentSp faktura = (CLDokumentSp)doc;
 
                             //Zmiana danych w paragonie do faktury parag.
-                            if (fk.IdPowiazanego > 0 && fk.FakturaParagonowa == true)
+                            if (faktura.IdPowiazanego > 0 && faktura.FakturaParagonowa == true)
                             {
-                                CLDokumentBase prg = CLDokumentSp.ZwrocDokumentSp(fk.IdPowiazanego);
-                                prg.ZmienKontrahentaDokumentu(kontr_id, kontr_skrot, kontr_fiks, false, true, out zaczytany_NIP);
+                                CLDokumentBase paragon = CLDokumentSp.ZwrocDokumentSp(faktura.IdPowiazanego);
+                                paragon.ZmienKontrahentaDokumentu(kontr_id, kontr_skrot, kontr_fiks, false, true, out zaczytany_NIP);
 
                                 if (!String.IsNullOrEmpty(zaczytany_NIP))
                                 {
@@ -815,10 +813,10 @@ namespace SelroTro.Dokumenty
 
 
             var klw_sel = tvDokumenty.SelectedItems[0];
-            var zamowienie = (CLDokumentSp)klw_sel.Tag;
+            var dokumentListy = (CLDokumentSp)klw_sel.Tag;
 
-            var numer = zamowienie.NrDokPowiazanego;
-            CLDokumentSp doc = CLDokumentSp.ZwrocDokumentSp(zamowienie.DokId);
+            var numer = dokumentListy.NrDokPowiazanego;
+            CLDokumentSp doc = CLDokumentSp.ZwrocDokumentSp(dokumentListy.DokId);
 
             if (doc.Status == "Z")
             {
@@ -843,7 +841,7 @@ namespace SelroTro.Dokumenty
 
             doc.UruchomWatekDoTworzeniaHtml(doc.DokId, doc.Rodzaj);
 
-            // When the order has a linked number, the matching integration order is looked up.
+            // When the document has a linked number, the matching integration order is looked up.
             // BaseLinker data is updated only if that order carries an external id.
             if (!String.IsNullOrEmpty(numer))
             {
