@@ -86,8 +86,8 @@ namespace SelroTro.Dokumenty
             }
             foreach (ContainerListViewItem wiersz in tvDokumenty.CheckedItems)
             {
-                CLDokumentMag dmt = (CLDokumentMag)wiersz.Tag;
-                dmt.ZamknijRezerwacjeInternetowa();
+                CLDokumentMag rezerwacja = (CLDokumentMag)wiersz.Tag;
+                rezerwacja.ZamknijRezerwacjeInternetowa();
             }
             for (ContainerListViewItem wiersz = tvDokumenty.FirstVisibleItem; wiersz != null; wiersz = wiersz.NextVisibleItem)
             {
@@ -313,19 +313,19 @@ namespace SelroTro.Dokumenty
                 return;
             }
             String skrot = dokument.KontrSkrot;
-            FmAnulowanie fmA = new FmAnulowanie(dokument.Numer, dokument.DataWystawienia.ToShortDateString(), "", false, dokument.FakturaParagonowa, dokument.UzytId);
-            if (fmA.ShowDialog() != DialogResult.OK)
+            FmAnulowanie fmAnulowanie = new FmAnulowanie(dokument.Numer, dokument.DataWystawienia.ToShortDateString(), "", false, dokument.FakturaParagonowa, dokument.UzytId);
+            if (fmAnulowanie.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
             LokalizacjaZwroty[] zwroty = null;
             // AnulujDokument returns basket ids only when do_koszyka was chosen. A Koszyk window
             // is opened for each returned id, and ParametrModulu is set after Show.
-            int[] idKoszyk = dokument.AnulujDokument(fmA.ZwrocUwagi(), fmA.do_koszyka, out zwroty);
+            int[] idKoszyk = dokument.AnulujDokument(fmAnulowanie.ZwrocUwagi(), fmAnulowanie.do_koszyka, out zwroty);
 
             FmListaLokalizacji.WypelnijLokalizacjeZwroty(zwroty);
 
-            if (fmA.do_koszyka)
+            if (fmAnulowanie.do_koszyka)
             {
                 if (idKoszyk != null)
                 {
@@ -335,11 +335,11 @@ namespace SelroTro.Dokumenty
                         {
                             foreach (int id in idKoszyk)
                             {
-                                ModulBazowy.FmModulBazowy utw = CLModuly.ListaModulow["Koszyk"].CreateInstance(new object());
-                                utw.MdiParent = ParentForm;
-                                utw.UstawKontekstKontrahenta(dokument.KontrId, skrot);
-                                utw.Show();
-                                utw.ParametrModulu = id;
+                                ModulBazowy.FmModulBazowy koszyk = CLModuly.ListaModulow["Koszyk"].CreateInstance(new object());
+                                koszyk.MdiParent = ParentForm;
+                                koszyk.UstawKontekstKontrahenta(dokument.KontrId, skrot);
+                                koszyk.Show();
+                                koszyk.ParametrModulu = id;
                             }
                         }
                     }
@@ -350,10 +350,10 @@ namespace SelroTro.Dokumenty
             // cancellation.
             foreach (Form f in ParentForm.MdiChildren)
             {
-                ModulBazowy.FmModulBazowy ff = f as ModulBazowy.FmModulBazowy;
-                if (ff != null && f.Name == "FmRozliczenia")
+                ModulBazowy.FmModulBazowy modul = f as ModulBazowy.FmModulBazowy;
+                if (modul != null && f.Name == "FmRozliczenia")
                 {
-                    ff.ParametrModulu = "o";
+                    modul.ParametrModulu = "o";
                 }
             }
             Odswiez();
@@ -458,30 +458,30 @@ namespace SelroTro.Dokumenty
                     return;
                 }
 
-                ModulBazowy.FmModulBazowy utw = CLModuly.ListaModulow["Koszyk"].CreateInstance(new object());
-                utw.MdiParent = ParentForm;
+                ModulBazowy.FmModulBazowy koszyk = CLModuly.ListaModulow["Koszyk"].CreateInstance(new object());
+                koszyk.MdiParent = ParentForm;
                 String skrot = kon.Skrot;
-                utw.UstawKontekstKontrahenta(kon.Kontr_id, skrot);
+                koszyk.UstawKontekstKontrahenta(kon.Kontr_id, skrot);
                 // The Koszyk window may set Abort while taking the customer context, and it is not
                 // shown in that case. The parameter is set after Show according to the active tab.
-                if (utw.DialogResult != DialogResult.Abort)
+                if (koszyk.DialogResult != DialogResult.Abort)
                 {
-                    utw.Show();
+                    koszyk.Show();
                     if (IsWzTabSelected)
                     {
-                        utw.ParametrModulu = "'W'";
+                        koszyk.ParametrModulu = "'W'";
                     }
                     if (tcDokumenty.SelectedTab == pageFaktury)
                     {
-                        utw.ParametrModulu = "'F'";
+                        koszyk.ParametrModulu = "'F'";
                     }
                     if (tcDokumenty.SelectedTab == pageParagony)
                     {
-                        utw.ParametrModulu = "'G'";
+                        koszyk.ParametrModulu = "'G'";
                     }
                     if (tcDokumenty.SelectedTab == pageRezerwacje)
                     {
-                        utw.ParametrModulu = "'X'";
+                        koszyk.ParametrModulu = "'X'";
                     }
                 }
             }
@@ -913,16 +913,16 @@ namespace SelroTro.Dokumenty
 
             // When the window has no customer context, the customer is loaded from the document's
             // KontrId.
-            CLKontrahent k = kontrahent;
+            CLKontrahent kontr = kontrahent;
             if (kontrahent == null)
             {
-                k = CLKontrahent.ZaladujKontrahenta(dok.KontrId);
+                kontr = CLKontrahent.ZaladujKontrahenta(dok.KontrId);
             }
 
             // The check is for an exact empty string only, and it runs before any lock is taken,
             // so the early return has nothing to unlock. The progress window is closed by hand
             // here because this return comes before the try block.
-            if (k.Email_1 == "")
+            if (kontr.Email_1 == "")
             {
                 prog.Zamknij();
                 Teksty.Uwaga("Kontrahent nie ma zdefiniowanego adresu email.");
@@ -971,13 +971,13 @@ namespace SelroTro.Dokumenty
                     // The line value is cena × ilosc rounded to 2 places with midpoint away from
                     // zero, e.g. 12.345 × 1 gives 12.35 and 0.125 × 2 gives 0.25. The total is the
                     // sum of these rounded values, not the rounded product of raw sums.
-                    Decimal s = Decimal.Round(decimal.Parse(row["cena"].ToString()) * decimal.Parse(row["ilosc"].ToString()), 2, MidpointRounding.AwayFromZero);
-                    suma += s;
+                    Decimal wartoscNetto = Decimal.Round(decimal.Parse(row["cena"].ToString()) * decimal.Parse(row["ilosc"].ToString()), 2, MidpointRounding.AwayFromZero);
+                    suma += wartoscNetto;
 
-                    String wartosc = row["prefiks"].ToString() + ";" + row["indeks"].ToString() + ";" + row["zmieniona_nazwa"].ToString() + ";"
-                        + row["ilosc"].ToString() + ";" + row["cena"].ToString() + ";" + s.ToString();
+                    String linia = row["prefiks"].ToString() + ";" + row["indeks"].ToString() + ";" + row["zmieniona_nazwa"].ToString() + ";"
+                        + row["ilosc"].ToString() + ";" + row["cena"].ToString() + ";" + wartoscNetto.ToString();
 
-                    sw.WriteLine(wartosc);
+                    sw.WriteLine(linia);
                 }
 
                 sw.WriteLine(";;;;;Suma netto: " + suma.ToString());
@@ -998,7 +998,7 @@ namespace SelroTro.Dokumenty
 
                 // Email_1 may hold several addresses separated by ";". Each non-empty part becomes
                 // its own recipient.
-                foreach (String adres in k.Email_1.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+                foreach (String adres in kontr.Email_1.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     mail.To.Add(new System.Net.Mail.MailAddress(adres));
                 }
