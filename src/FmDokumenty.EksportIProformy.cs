@@ -239,22 +239,22 @@ namespace SelroTro.Dokumenty
             ExportNazwaPliku = "rez_oczekujace_" + DateTime.Now.ToString("yyyyMMdd");
             ds.DataSetName = "Rezerwacje oczekujące";
 
-            foreach (ContainerListViewItem obj in tvDokumenty.Items)
+            foreach (ContainerListViewItem wiersz in tvDokumenty.Items)
             {
                 DataRow row = dtPozOczekujace.NewRow();
                 dtPozOczekujace.Rows.Add(row);
-                row["Prefiks"] = obj.SubItems[0].ToString();
-                row["Indeks"] = obj.SubItems[1].ToString();
-                row["Nazwa"] = obj.SubItems[2].ToString();
+                row["Prefiks"] = wiersz.SubItems[0].ToString();
+                row["Indeks"] = wiersz.SubItems[1].ToString();
+                row["Nazwa"] = wiersz.SubItems[2].ToString();
                 // Price and quantity are parsed from displayed text using the current culture, so
                 // the list must show them in that format.
-                row["Cena"] = decimal.Parse(obj.SubItems[4].ToString());
-                row["Ilość"] = decimal.Parse(obj.SubItems[3].ToString());
-                row["Status"] = obj.SubItems[8].ToString();
-                row["Kontrahent"] = obj.SubItems[5].ToString();
-                row["Filia"] = obj.SubItems[9].ToString();
-                row["Data utworzenia"] = obj.SubItems[7].ToString();
-                row["Uwagi"] = obj.SubItems[10].ToString();
+                row["Cena"] = decimal.Parse(wiersz.SubItems[4].ToString());
+                row["Ilość"] = decimal.Parse(wiersz.SubItems[3].ToString());
+                row["Status"] = wiersz.SubItems[8].ToString();
+                row["Kontrahent"] = wiersz.SubItems[5].ToString();
+                row["Filia"] = wiersz.SubItems[9].ToString();
+                row["Data utworzenia"] = wiersz.SubItems[7].ToString();
+                row["Uwagi"] = wiersz.SubItems[10].ToString();
             }
             if (ds.Tables.Contains(dtPozycje.TableName))
             {
@@ -311,7 +311,7 @@ namespace SelroTro.Dokumenty
             // Index of the first price column: 4 after prefix, code, name and quantity, or 5 when
             // the tariff column takes position 4. The footer uses the same index so its label
             // lines up with the price columns.
-            int i = 4;
+            int kolumnaCeny = 4;
             foreach (DataRow row in dtTowary.Rows)
             {
                 if (row["status"].ToString().ToUpper() == "S")
@@ -333,13 +333,13 @@ namespace SelroTro.Dokumenty
                 if (CLOgolne.Cyrolia)
                 {
                     row2[4] = row["taryfa_celna"]; // TARYFA_CELNA
-                    i = 5;
+                    kolumnaCeny = 5;
                 }
                 
                 if (z_cenami)
                 {
-                    row2[i] = cena;
-                    row2[i + 1] = wart;
+                    row2[kolumnaCeny] = cena;
+                    row2[kolumnaCeny + 1] = wart;
                 }
                 else
                 {
@@ -361,8 +361,8 @@ namespace SelroTro.Dokumenty
 
                 DataRow sum = dtStopka.NewRow();
 
-                sum[i] = "Suma netto : ";
-                sum[i + 1] = sumaZakup;
+                sum[kolumnaCeny] = "Suma netto : ";
+                sum[kolumnaCeny + 1] = sumaZakup;
                 dtStopka.Rows.Add(sum);
             }
             else
@@ -423,13 +423,13 @@ namespace SelroTro.Dokumenty
         /// used when set; otherwise the document's contractor is loaded or chosen by the user, and
         /// a cancelled choice stops the action.
         /// </summary>
-        private void UtworzProforme(Proform faktura)
+        private void UtworzProforme(Proform rodzaj)
         {
             if (tvDokumenty.SelectedItems.Count == 0) { return; }
 
             ContainerListViewItem item = tvDokumenty.SelectedItems[0];
 
-            switch (faktura)
+            switch (rodzaj)
             {
                 case Proform.Faktura:
                     {
@@ -658,10 +658,10 @@ namespace SelroTro.Dokumenty
             int nr_mag_z = dok.NrMagazynu;
             int nr_filii_z = CLOgolne.AktualnieWybranaFilia;
             
-            int d1, d2;
-            d1 = 1;
-            d2 = 1;
-            if (nr_mag_z == 1) { d1 = 2; }
+            int nr_mag_do, nr_filii_do;
+            nr_mag_do = 1;
+            nr_filii_do = 1;
+            if (nr_mag_z == 1) { nr_mag_do = 2; }
 
             if (Teksty.Pytanie(1757) != DialogResult.Yes) { return; }
 
@@ -670,14 +670,14 @@ namespace SelroTro.Dokumenty
             if (fmMM.DialogResult != DialogResult.OK)
                 return;
 
-            d1 = fmMM.ZwrocNrMagazynu();
-            d2 = fmMM.ZwrocNrFilii();
+            nr_mag_do = fmMM.ZwrocNrMagazynu();
+            nr_filii_do = fmMM.ZwrocNrFilii();
             // Source and target must differ in warehouse or branch; moving to the same place is
             // refused.
-            if (nr_filii_z == d2 && nr_mag_z == d1) { Teksty.Uwaga(711); return; }
+            if (nr_filii_z == nr_filii_do && nr_mag_z == nr_mag_do) { Teksty.Uwaga(711); return; }
 
             ZWDokument zdok = new ZWDokument();
-            if (!zdok.WystawMM_Z_WZ(dok.DokId, CLUzytkownik.Uzytkownik.Uzyt_id, d1, nr_filii_z, d2))
+            if (!zdok.WystawMM_Z_WZ(dok.DokId, CLUzytkownik.Uzytkownik.Uzyt_id, nr_mag_do, nr_filii_z, nr_filii_do))
             {
                 Teksty.Blad(702);
                 return;
@@ -691,28 +691,28 @@ namespace SelroTro.Dokumenty
 
         private void btNaZbiorczeRwR_Click(object sender, EventArgs e)
         {
-            FmZakresDat zd = new FmZakresDat();
-            if (zd.ShowDialog(this) != DialogResult.OK)
+            FmZakresDat zakres = new FmZakresDat();
+            if (zakres.ShowDialog(this) != DialogResult.OK)
                 return;
 
             FmWyborKontr wyb = new FmWyborKontr(0);
             if (wyb.ShowDialog(this) != DialogResult.OK)
                 return;
 
-            CLKontrahent k = wyb.ZwrocWybranegoKontrahentaCalosc();
+            CLKontrahent kontr = wyb.ZwrocWybranegoKontrahentaCalosc();
 
             ZWSprzedaz zs = new ZWSprzedaz();
             FmProgressMaly pm = new FmProgressMaly();
             pm.Pokaz();
-            int v = zs.WystawZbiorczeRwR(zd.ZwrocDateOd(), zd.ZwrocDateDo(), k.Kontr_id, k.Nr_sposobu_platnosci, CLUzytkownik.Uzytkownik.Uzyt_id);
+            int wynik = zs.WystawZbiorczeRwR(zakres.ZwrocDateOd(), zakres.ZwrocDateDo(), kontr.Kontr_id, kontr.Nr_sposobu_platnosci, CLUzytkownik.Uzytkownik.Uzyt_id);
             pm.Zamknij();
             // The result is read as 0 for an error, -1 for a warning case and any other value for
             // success.
-            if (v == 0)
+            if (wynik == 0)
             {
                 Teksty.Blad(702); return;
             }
-            if (v == -1)
+            if (wynik == -1)
             {
                 Teksty.Uwaga(1166);
             }
