@@ -39,13 +39,13 @@ namespace SelroTro.Dokumenty {
 	        // The && binds tighter than ||, so invoices are taken only when not limited to
 	        // prepared ones; the proforma and ZD tabs always qualify.
 	        if (tcDokumenty.SelectedTab == pageFaktury && !cbTylkoWPrzygotFA.Checked || tcDokumenty.SelectedTab == pageProforma || tcDokumenty.SelectedTab == pageZD) {
-                dokument = CLDokumentSp.ZwrocDokumentSp((int)item.Id);
+                dokument = CLDokumentSp.ZwrocDokumentSp(item.Id);
 	        }
 	        else if (tcDokumenty.SelectedTab == pageFaktury && rbZbiorcze.Checked) {
-                dokument = CLDokumentSp.ZwrocDokumentKorektaZbiorcza((int)item.Id);
+                dokument = CLDokumentSp.ZwrocDokumentKorektaZbiorcza(item.Id);
 	        }
 	        else if (tcDokumenty.SelectedTab == pagePZ) {
-                dok_mag = CLDokumentMag.ZwrocDokumentMag((int)item.Id);
+                dok_mag = CLDokumentMag.ZwrocDokumentMag(item.Id);
                 // Only receipt documents of kind "P" have a scanned image here; any other
                 // warehouse kind falls through to the load error.
                 if (dok_mag.Rodzaj != "P")
@@ -214,10 +214,10 @@ namespace SelroTro.Dokumenty {
 
         private void btKomis_Click(object sender, EventArgs e) {
 	        this.odswiezac = false;
-	        CLDokumentyDostawcy d = new CLDokumentyDostawcy(true);
-	        d.PobierzWZKomisowe();
-	        if (d.NoweArtykuly.Count > 0) {
-		        FmNoweArtykuly fna = new FmNoweArtykuly(d.NoweArtykuly);
+	        CLDokumentyDostawcy dostawca = new CLDokumentyDostawcy(true);
+	        dostawca.PobierzWZKomisowe();
+	        if (dostawca.NoweArtykuly.Count > 0) {
+		        FmNoweArtykuly fna = new FmNoweArtykuly(dostawca.NoweArtykuly);
 		        fna.ShowDialog();
 	        }	        
 	        Teksty.Informacja(784);
@@ -341,8 +341,8 @@ namespace SelroTro.Dokumenty {
             // A receipt-based invoice prints as "P"; otherwise the global setting picks "X", a
             // layout without splitting by VAT delivery dates. For example, kind "S" with that
             // setting gives "SX".
-            var st = faktura.FakturaParagonowa ? "P" : Ogolne.CLOgolne.WydrukFaBezPodzialuNaDatyDostawyVat ? "X" : "";
-            string typDok = faktura.Rodzaj + st;
+            var przyrostek = faktura.FakturaParagonowa ? "P" : Ogolne.CLOgolne.WydrukFaBezPodzialuNaDatyDostawyVat ? "X" : "";
+            string typDok = faktura.Rodzaj + przyrostek;
             var imageBytes = ClSerwerWydruku.ZwrocObrazFa(faktura.DokId, typDok);
             // Slashes in the number are not valid in a file name, so "FV/1/2020" becomes
             // "FV_1_2020.pdf".
@@ -351,18 +351,15 @@ namespace SelroTro.Dokumenty {
             // overwrites the earlier file.
             var sciezkaPliku = Path.Combine(Application.StartupPath, nazwaPliku);
             File.WriteAllBytes(sciezkaPliku, imageBytes);
-            string emailOdbiorcy = CLKontrahent.ZaladujKontrahenta(dok.KontrId).Email_1;
+            string adresOdbiorcy = CLKontrahent.ZaladujKontrahenta(dok.KontrId).Email_1;
             var zalogowany = new DanePodmiotuGospodarczego().ZwrocDaneOPodmiocieGosp();
-            string topic = zalogowany.DanePodstawowe.Nazwa + ", " + faktura.Numer;
-            string bodyMail = Teksty.ZwrocTekst(2149);
+            string temat = zalogowany.DanePodstawowe.Nazwa + ", " + faktura.Numer;
+            string tresc = Teksty.ZwrocTekst(2149);
 
-            string adresOdbiorcy = emailOdbiorcy;
-            string temat = topic;
-            string mojTekst1 = bodyMail;
             var mojTekst2 = string.Empty;
             var mojTekst3 = string.Empty;
             CLUslugaEmail mail = new CLUslugaEmail();
-            mail.WyslijMailaKonfiguracjaUstawienia(adresOdbiorcy, temat, mojTekst1, mojTekst2, mojTekst3, sciezkaPliku, string.Empty);
+            mail.WyslijMailaKonfiguracjaUstawienia(adresOdbiorcy, temat, tresc, mojTekst2, mojTekst3, sciezkaPliku, string.Empty);
             bwUsunPdfMail.RunWorkerAsync(sciezkaPliku);
             Teksty.Informacja(2150);
         }
@@ -400,10 +397,10 @@ namespace SelroTro.Dokumenty {
 
         private void btZamowienie_Click(object sender, EventArgs e)
         {
-            FmProgressMaly fm1 = new FmProgressMaly();
-            fm1.Pokaz();
+            FmProgressMaly prog = new FmProgressMaly();
+            prog.Pokaz();
             DataTable dt = CLZamowienie.ZwrocListeOczekujacychDoZamowienia();
-            fm1.Zamknij();
+            prog.Zamknij();
             if (dt.Rows.Count == 0) {
                 Teksty.Uwaga(813);
                 return;
@@ -469,7 +466,7 @@ namespace SelroTro.Dokumenty {
 	        if (CLModuly.ListaModulow.ContainsKey("Rozliczenia")) {
 		        var modul = CLModuly.ListaModulow["Rozliczenia"].CreateInstance(new object());
 		        modul.UstawKontekstKontrahenta(dok.KontrId, nazwa);
-				((FmModulBazowy)modul).MdiParent = ParentForm;
+				modul.MdiParent = ParentForm;
 				// Ustawienie komunikatu parametryzującego moduł.
 				if (item.SubItems[30].Text != "F") {
 			        //Dostawca
@@ -478,7 +475,7 @@ namespace SelroTro.Dokumenty {
 		        else {
 			        modul.ParametrModulu = "F" + "|" + dok.Rodzaj + "|" + (Ogolne.PBExtensions.ContainsAny(dok.Rodzaj, "D|Z") ? dok.NrFaktDostawcy : dok.Numer); //Faktura sprzedaży
 		        }
-				((FmModulBazowy)modul).Show();
+				modul.Show();
 			}
         }
 
@@ -492,8 +489,8 @@ namespace SelroTro.Dokumenty {
             // them.
             if (this.tcDokumenty.SelectedTab != pageRezerwacje || rbRezOczekujace.Checked)
                 return;
-            FmPodgladRezerwacji fm1 = new FmPodgladRezerwacji((CLDokumentMag)this.tvDokumenty.SelectedItems[0].Tag);
-            fm1.Show();
+            FmPodgladRezerwacji fmPodglad = new FmPodgladRezerwacji((CLDokumentMag)this.tvDokumenty.SelectedItems[0].Tag);
+            fmPodglad.Show();
         }
 
         private void OnSelectedDocumentChanged(object sender, EventArgs e)
@@ -508,8 +505,8 @@ namespace SelroTro.Dokumenty {
                 // the filter stays consistent with the selection.
                 if (!string.IsNullOrEmpty(UzupelnijFiltr(this.edNumer.Text)))
                 {
-                    string str = item.Text.Trim();
-                    if (str.Length < this.UzupelnijFiltr(this.edNumer.Text).Length || !str.Substring(0, this.UzupelnijFiltr(this.edNumer.Text).Length).Equals(this.UzupelnijFiltr(this.edNumer.Text), StringComparison.InvariantCultureIgnoreCase))
+                    string numer = item.Text.Trim();
+                    if (numer.Length < this.UzupelnijFiltr(this.edNumer.Text).Length || !numer.Substring(0, this.UzupelnijFiltr(this.edNumer.Text).Length).Equals(this.UzupelnijFiltr(this.edNumer.Text), StringComparison.InvariantCultureIgnoreCase))
                         this.edNumer.Text = string.Empty;
                 }
                 // Waiting reservations have no document object, so the stored selection is left
@@ -603,7 +600,7 @@ namespace SelroTro.Dokumenty {
                 }
                 else if (tcDokumenty.SelectedTab == pageProforma)
                 {
-                    var fm1 = new FmProforma(CLKontrahent.ZaladujKontrahenta(wybranyDokument.KontrId), CLDokumentSp.ZwrocDokumentSp(wybranyDokument.DokId), true)
+                    var fmProforma = new FmProforma(CLKontrahent.ZaladujKontrahenta(wybranyDokument.KontrId), CLDokumentSp.ZwrocDokumentSp(wybranyDokument.DokId), true)
                     {
                         Dock = DockStyle.Fill,
                         TopLevel = false,
@@ -612,9 +609,9 @@ namespace SelroTro.Dokumenty {
                     };
                     dokInPanel2 = wybranyDokument;
 
-                    formInPanel2 = fm1;
-                    splitContainer1.Panel2.Controls.Add(fm1);
-                    fm1.Show();
+                    formInPanel2 = fmProforma;
+                    splitContainer1.Panel2.Controls.Add(fmProforma);
+                    fmProforma.Show();
                     return;
                 }
 
@@ -680,7 +677,7 @@ namespace SelroTro.Dokumenty {
 
             // The form is made non-top-level so it can be hosted as a child control filling the
             // lower split panel.
-            var fm1 = new FmPozycje(dok, tryb, false, false, false, true)
+            var fmPozycje = new FmPozycje(dok, tryb, false, false, false, true)
             {
                 Dock = DockStyle.Fill,
                 TopLevel = false,
@@ -691,9 +688,9 @@ namespace SelroTro.Dokumenty {
             // formInPanel2, and the duplicate check compares against dokInPanel2.
             dokInPanel2 = dok;
 
-            formInPanel2 = fm1;
-            splitContainer1.Panel2.Controls.Add(fm1);
-            fm1.Show();
+            formInPanel2 = fmPozycje;
+            splitContainer1.Panel2.Controls.Add(fmPozycje);
+            fmPozycje.Show();
 
 
             if (this.tvDokumenty.SelectedItems.Count == 0)
