@@ -33,8 +33,6 @@ namespace SelroTro.Dokumenty
             {
                 if (item != null)
                 {
-                    var zwPozycje = new ZWPozycje();
-                    var zwD = new ZWDostawa();
                     var zwDokumenty = new ZWDokument();
 
                     CLDokumentBase doc = (CLDokumentBase)item.Tag;
