@@ -681,12 +681,12 @@ namespace SelroTro.Dokumenty
         #endregion
         private void btPobierzFaktury_Click(object sender, System.EventArgs e)
         {
-            FmOnlineInvoices fmOgol = new FmOnlineInvoices();
-            DialogResult resu = fmOgol.ShowDialog();
+            FmOnlineInvoices fmFaktury = new FmOnlineInvoices();
+            DialogResult wynik = fmFaktury.ShowDialog();
             
             // Invoices are downloaded only when the dialog is confirmed and IsSelroTro holds. New
             // articles found in the download are listed afterwards for the user.
-            if (resu == DialogResult.OK && fmOgol.IsSelroTro())
+            if (wynik == DialogResult.OK && fmFaktury.IsSelroTro())
             {
                 CLDokumentyDostawcy dostawca = new CLDokumentyDostawcy(true);
                 dostawca.PobierzFaktury();
@@ -756,16 +756,16 @@ namespace SelroTro.Dokumenty
 					
 					// The neighbour is taken before removal so that the selection moves to the
 					// next row, or to the previous row at the end of the list.
-					SelroTro.Komponenty.TreeList.ContainerListViewItem nx = lvi.NextVisibleItem;
+					SelroTro.Komponenty.TreeList.ContainerListViewItem sasiedni = lvi.NextVisibleItem;
 					
-					if (nx == null)
-						nx = lvi.PreviousVisibleItem;
+					if (sasiedni == null)
+						sasiedni = lvi.PreviousVisibleItem;
 
 					tvDokumenty.Items.Remove(lvi);
 					
-					if (nx != null)
+					if (sasiedni != null)
 					{
-						tvDokumenty.SetItemSelected(nx, true);
+						tvDokumenty.SetItemSelected(sasiedni, true);
 					}
 				}
 				else
@@ -955,15 +955,15 @@ namespace SelroTro.Dokumenty
 				    
 					if (usuniety)
 					{
-						SelroTro.Komponenty.TreeList.ContainerListViewItem nx = lvi.NextVisibleItem;
-						if (nx == null)
-							nx = lvi.PreviousVisibleItem;
+						SelroTro.Komponenty.TreeList.ContainerListViewItem sasiedni = lvi.NextVisibleItem;
+						if (sasiedni == null)
+							sasiedni = lvi.PreviousVisibleItem;
 						
 						tvDokumenty.Items.Remove(lvi);
 						
-						if (nx != null)
+						if (sasiedni != null)
 						{
-							tvDokumenty.SetItemSelected(nx, true);
+							tvDokumenty.SetItemSelected(sasiedni, true);
 						}
 					}
 					else
