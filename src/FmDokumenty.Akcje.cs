@@ -107,13 +107,13 @@ namespace SelroTro.Dokumenty {
 		        kontr_id = dok.KontrId;
 	        if (kontr_id == 0)
 				return;
-	        CLKontrahent k = CLKontrahent.ZaladujKontrahenta(kontr_id);
+	        CLKontrahent kontr = CLKontrahent.ZaladujKontrahenta(kontr_id);
 	        // The customer is locked for editing while the dialog is open and released afterwards;
 	        // if the lock fails, nothing opens.
 	        if (!CLKontrahent.ZablokujKontrahenta(kontr_id))
 		        return;
 	        
-			FmRezerwacje fm = new FmRezerwacje(kontr_id, k.Nr_waluty, k.Skrot);
+			FmRezerwacje fm = new FmRezerwacje(kontr_id, kontr.Nr_waluty, kontr.Skrot);
 			fm.ShowDialog();
 	        new ZWKontrahent().ZwolnijKontrahentaDoEdycji(kontr_id);
         }
@@ -261,10 +261,10 @@ namespace SelroTro.Dokumenty {
 		        kontr_id = dok.KontrId;
 	        if (kontr_id == 0)
 				return;
-	        CLKontrahent k = CLKontrahent.ZaladujKontrahenta(kontr_id);
+	        CLKontrahent kontr = CLKontrahent.ZaladujKontrahenta(kontr_id);
 	        if (!CLKontrahent.ZablokujKontrahenta(kontr_id))
 		        return;
-	        FmWZ fm = new FmWZ(kontr_id, k.Nr_waluty, k.Skrot);
+	        FmWZ fm = new FmWZ(kontr_id, kontr.Nr_waluty, kontr.Skrot);
 	        fm.ShowDialog();
 	        new ZWKontrahent().ZwolnijKontrahentaDoEdycji(kontr_id);
         }

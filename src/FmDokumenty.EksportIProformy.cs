@@ -472,21 +472,21 @@ namespace SelroTro.Dokumenty
         /// </summary>
         private CLKontrahent ZaladujKontrahenta(CLDokumentSp obj)
         {
-            CLKontrahent k;
+            CLKontrahent kontr;
             if (obj.KontrId == 0)
             {
                 FmWyborKontr wyb = new FmWyborKontr(0);
                 wyb.ZablokujDetal();
                 if (wyb.ShowDialog() != DialogResult.OK)
                     return null;
-                k = wyb.ZwrocWybranegoKontrahentaCalosc();
+                kontr = wyb.ZwrocWybranegoKontrahentaCalosc();
             }
             else
             {
-                k = CLKontrahent.ZaladujKontrahenta(obj.KontrId);
+                kontr = CLKontrahent.ZaladujKontrahenta(obj.KontrId);
             }
 
-            return k;
+            return kontr;
         }
 
         private void UtworzProformeZParagonu(CLDokumentSp obj, CLKontrahent kontrprof)
@@ -503,9 +503,9 @@ namespace SelroTro.Dokumenty
             if (obj.Status == "I") { btZamknijInternet_Click(null, null); }
             // The exchange rate is taken from today's rate table for the contractor's currency,
             // and that table's id is passed with the rate.
-            KursNBP k = new KursNBP(DateTime.Now);
-            decimal kurswaluty = k.SlownikKursyNBP[kontrprof.Nr_waluty];
-            if (!zwsprzedaz.UtworzProformeZParagonu(obj.DokId, kontrprof.Kontr_id, kontrprof.Nr_waluty, kurswaluty, k.TabelaId, obj.Numer, CLUzytkownik.Uzytkownik.Uzyt_id))
+            KursNBP tabelaKursow = new KursNBP(DateTime.Now);
+            decimal kurswaluty = tabelaKursow.SlownikKursyNBP[kontrprof.Nr_waluty];
+            if (!zwsprzedaz.UtworzProformeZParagonu(obj.DokId, kontrprof.Kontr_id, kontrprof.Nr_waluty, kurswaluty, tabelaKursow.TabelaId, obj.Numer, CLUzytkownik.Uzytkownik.Uzyt_id))
             {
                 wpokaz.Zamknij();
                 Teksty.Blad("Wystąpił błąd podczas tworzenia faktury proforma."); return;
@@ -526,9 +526,9 @@ namespace SelroTro.Dokumenty
             wpokaz.Pokaz();
 
             if (obj.Status == "I") { btZamknijInternet_Click(null, null); }
-            KursNBP k = new KursNBP(DateTime.Now);
-            decimal kurswaluty = k.SlownikKursyNBP[kontrprof.Nr_waluty];
-            if (!zwsprzedaz.UtworzProformeZFaktury(obj.DokId, kontrprof.Kontr_id, kontrprof.Nr_waluty, kurswaluty, k.TabelaId, obj.Numer, CLUzytkownik.Uzytkownik.Uzyt_id))
+            KursNBP tabelaKursow = new KursNBP(DateTime.Now);
+            decimal kurswaluty = tabelaKursow.SlownikKursyNBP[kontrprof.Nr_waluty];
+            if (!zwsprzedaz.UtworzProformeZFaktury(obj.DokId, kontrprof.Kontr_id, kontrprof.Nr_waluty, kurswaluty, tabelaKursow.TabelaId, obj.Numer, CLUzytkownik.Uzytkownik.Uzyt_id))
             {
                 wpokaz.Zamknij();
                 Teksty.Blad("Wystąpił błąd podczas tworzenia faktury proforma."); return;
@@ -589,9 +589,9 @@ namespace SelroTro.Dokumenty
                 wpokaz.Pokaz();
 
                 if (obj.Status == "I") { tvDokumenty.ClearCheckedItems(); btZamknijInternet_Click(null, null); }
-                KursNBP k = new KursNBP(DateTime.Now);
-                decimal kurswaluty = k.SlownikKursyNBP[kontrprof.Nr_waluty];
-                if (!zwsprzedaz.UtworzProformeZRezerwacji(new int[] {obj.DokId}, kontrprof.Kontr_id, kontrprof.Nr_waluty, kurswaluty, k.TabelaId, obj.Numer, CLUzytkownik.Uzytkownik.Uzyt_id))
+                KursNBP tabelaKursow = new KursNBP(DateTime.Now);
+                decimal kurswaluty = tabelaKursow.SlownikKursyNBP[kontrprof.Nr_waluty];
+                if (!zwsprzedaz.UtworzProformeZRezerwacji(new int[] {obj.DokId}, kontrprof.Kontr_id, kontrprof.Nr_waluty, kurswaluty, tabelaKursow.TabelaId, obj.Numer, CLUzytkownik.Uzytkownik.Uzyt_id))
                 {
                     wpokaz.Zamknij();
                     Teksty.Blad("Wystąpił błąd podczas tworzenia faktury proforma."); return;
@@ -615,8 +615,8 @@ namespace SelroTro.Dokumenty
                 FmProgressMaly wpokaz = new FmProgressMaly();
                 wpokaz.Pokaz();
 
-                KursNBP k = new KursNBP(DateTime.Now);
-                decimal kurswaluty = k.SlownikKursyNBP[kontrahent.Nr_waluty];
+                KursNBP tabelaKursow = new KursNBP(DateTime.Now);
+                decimal kurswaluty = tabelaKursow.SlownikKursyNBP[kontrahent.Nr_waluty];
                 // Wykonanie na serwerze
                 List<int> dok_idlist = new List<int>();
                 foreach (ContainerListViewItem ci in tvDokumenty.CheckedItems)
@@ -626,7 +626,7 @@ namespace SelroTro.Dokumenty
                     obj.ZamknijRezerwacjeInternetowa();
                     dok_idlist.Add(obj.DokId);
                 }
-                if (!zwsprzedaz.UtworzProformeZRezerwacji(dok_idlist.ToArray(), base.KontrId, kontrahent.Nr_waluty, kurswaluty, k.TabelaId, "", CLUzytkownik.Uzytkownik.Uzyt_id))
+                if (!zwsprzedaz.UtworzProformeZRezerwacji(dok_idlist.ToArray(), base.KontrId, kontrahent.Nr_waluty, kurswaluty, tabelaKursow.TabelaId, "", CLUzytkownik.Uzytkownik.Uzyt_id))
                 {
                     wpokaz.Zamknij();
                     Teksty.Blad("Wystąpił błąd podczas tworzenia faktury proforma."); return;
