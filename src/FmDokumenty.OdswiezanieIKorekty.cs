@@ -296,24 +296,24 @@ namespace SelroTro.Dokumenty
                 if (!CLKontrahent.ZablokujKontrahenta(kontrID))
                     return;
 
-                String komentarz_dokumentu = "";
+                String docelowo = "";
                 if (IsWzTabSelected)
                 {
                     // Przekazanie możliwości utworzenia doc. do przygot. z PZ i PW lub RW i WZ
-                    komentarz_dokumentu = (dokument as CLDokumentMag)?.Docelowo;
+                    docelowo = (dokument as CLDokumentMag)?.Docelowo;
                     // A "M" target in the only-to-invoice view is replaced by the chosen radio
                     // option. If both options were checked, "G" would win because it is tested
                     // last.
-                    if (komentarz_dokumentu == "M" && cbTylkoDoFakt.Checked)
+                    if (docelowo == "M" && cbTylkoDoFakt.Checked)
                     {
                         if (rbNaFaktureZam.Checked)
-                            komentarz_dokumentu = "F";
+                            docelowo = "F";
                         if (rbNaPrzymiarkeZam.Checked)
-                            komentarz_dokumentu = "G";
+                            docelowo = "G";
                     }
                 }
 
-                FmFakturowanie fmFakturowanie = new FmFakturowanie(kontrID, komentarz_dokumentu);
+                FmFakturowanie fmFakturowanie = new FmFakturowanie(kontrID, docelowo);
                 fmFakturowanie.ShowDialog();
 
                 ZWKontrahent zw_kontr = new ZWKontrahent();
