@@ -338,11 +338,11 @@ namespace SelroTro.Dokumenty
 
             var fmEdycjaPozycji = new FmEdycjaPozycji(_pozycjaKorygowana,
                 kontrahent,
-                true == true,
-                false == true,
+                true,
+                false,
                 artykulWKoszyk,
                 0,
-                false == true,
+                false,
                 "K");
 
             fmEdycjaPozycji.ShowDialog();
